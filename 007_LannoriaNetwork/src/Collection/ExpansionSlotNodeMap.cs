@@ -1,0 +1,94 @@
+using System;
+using Lannoria.Network.Collection.Base;
+using Lannoria.Network.Node.Device.Computer.Part;
+using Lannoria.Network.Collection.Base.MapComparer;
+using Lannoria.Network.Node;
+
+namespace Lannoria.Network.Collection
+{
+	/// <summary>
+	/// Holds expansion slot nodes keyed by each node's GUID; only the key and value types set here
+	/// are specific to this map.
+	/// </summary>
+	[Serializable]
+	public class ExpansionSlotNodeMap : NodeDictionary
+	{
+		#region Constructors
+
+		public ExpansionSlotNodeMap()
+		{ }
+
+		public ExpansionSlotNodeMap( CompoundConnectedNode parent )
+			: base( parent )
+		{ }
+
+		#endregion
+
+		#region Change Events
+
+		public void Add( ExpansionSlotNode node )
+		{
+			// Dictionary.Add throws if a node with the same GUID is already present, so adding a
+			// node twice is an error.
+			Dictionary.Add( node.GUID, node );
+		}
+
+		#endregion
+
+		#region IDictionary Members
+
+		public void Remove( Guid key )
+		{
+			Dictionary.Remove( key );
+		}
+
+		public void Clear()
+		{
+			Dictionary.Clear();
+		}
+
+		/// <summary>
+		/// Hides the base indexer so callers get an ExpansionSlotNode without a cast; the setter
+		/// replaces any entry already under the key.
+		/// </summary>
+		public new ExpansionSlotNode this[Guid key]
+		{
+			get
+			{
+				return ( ExpansionSlotNode )Dictionary[key];
+			}
+
+			set
+			{
+				Dictionary[key] = value;
+			}
+		}
+
+		public bool Contains( Guid key )
+		{
+			return Dictionary.Contains( key );
+		}
+
+		#endregion
+
+		#region MapEvents Implementation Members
+
+		public override Type KeyType
+		{
+			get
+			{
+				return typeof( Guid );
+			}
+		}
+
+		public override Type ValueType
+		{
+			get
+			{
+				return typeof( ExpansionSlotNode );
+			}
+		}
+
+		#endregion
+	}
+}

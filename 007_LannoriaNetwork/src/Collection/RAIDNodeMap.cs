@@ -1,0 +1,92 @@
+using System;
+using Lannoria.Network.Node.Device.Storage;
+using Lannoria.Network.Collection.Base;
+using Lannoria.Network.Node;
+
+namespace Lannoria.Network.Collection
+{
+	/// <summary>
+	/// Holds RAID nodes keyed by each node's GUID; only the key and value types set here are
+	/// specific to this map.
+	/// </summary>
+	[Serializable]
+	public class RAIDNodeMap : NodeDictionary
+	{
+		#region Constructors
+
+		public RAIDNodeMap()
+		{ }
+
+		public RAIDNodeMap( CompoundConnectedNode parent )
+			: base( parent )
+		{ }
+
+		#endregion
+
+		#region Change Events
+
+		public void Add( RAIDNode node )
+		{
+			// Dictionary.Add throws if a node with the same GUID is already present, so adding a
+			// node twice is an error.
+			Dictionary.Add( node.GUID, node );
+		}
+
+		#endregion
+
+		#region IDictionary Members
+
+		public void Remove( Guid key )
+		{
+			Dictionary.Remove( key );
+		}
+
+		public void Clear()
+		{
+			Dictionary.Clear();
+		}
+
+		/// <summary>
+		/// Hides the base indexer so callers get a RAIDNode without a cast; the setter replaces any
+		/// entry already under the key.
+		/// </summary>
+		public new RAIDNode this[Guid key]
+		{
+			get
+			{
+				return ( RAIDNode )Dictionary[key];
+			}
+
+			set
+			{
+				Dictionary[key] = value;
+			}
+		}
+
+		public bool Contains( Guid key )
+		{
+			return Dictionary.Contains( key );
+		}
+
+		#endregion
+
+		#region MapEvents Implementation Members
+
+		public override Type KeyType
+		{
+			get
+			{
+				return typeof( Guid );
+			}
+		}
+
+		public override Type ValueType
+		{
+			get
+			{
+				return typeof( RAIDNode );
+			}
+		}
+		#endregion
+	}
+}

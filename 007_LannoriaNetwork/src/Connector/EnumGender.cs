@@ -1,0 +1,9 @@
+namespace Lannoria.Network.Connector
+{
+	public enum EnumGender
+	{
+		Male,
+		Female,
+		NA
+	}
+}

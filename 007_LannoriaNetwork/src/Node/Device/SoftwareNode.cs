@@ -1,0 +1,18 @@
+using System;
+using Lannoria.Product.Definition;
+namespace Lannoria.Network.Node.Device 
+{
+	[Serializable]
+	public abstract class SoftwareNode:AssociatedDeviceNode
+	{
+		protected SoftwareNode(string name,CompoundConnectedNode parent):base(name,parent)
+		{
+		}
+		/// <summary>
+		/// The definition is not kept; only the name and parent reach the base.
+		/// </summary>
+		protected SoftwareNode(Lannoria.Product.Definition.Device softwareDefinition,string name,CompoundConnectedNode parent):base(name,parent)
+		{ 
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using Lannoria.BillOfMaterial;
+
+namespace Lannoria.BillOfMaterial.Builder
+{
+	/// <summary>
+	/// Ignores the BOM passed in; both build methods return null, so callers get null back whatever
+	/// the data.
+	/// </summary>
+	public class XMLBuilder  : IBOMBuilder
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		internal XMLBuilder (BOM bom ) {
+		
+		}
+
+		public object buildDocument()
+		{
+			return null;
+		}
+
+		public object buildObject()
+		{
+			return null;
+		}
+	}
+}

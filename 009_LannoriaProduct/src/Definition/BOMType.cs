@@ -1,0 +1,4 @@
+namespace Lannoria.Product.Definition
+{
+    public enum BOMType { NONE, NSD, NSS, ISS, ALL };
+}

@@ -1,0 +1,34 @@
+using NUnit.Framework;
+
+
+using Lannoria.Product.Compiler.Filter;
+using Lannoria.Product.Compiler.Composition;
+using Lannoria.Product.Definition;
+using Lannoria.Product.Collection;
+using Lannoria.Product.Manager;
+
+using Lannoria.Product.Builder.Business;
+
+namespace Lannoria.Product.Query
+{
+    /// <summary>
+    /// Needs the configured product XML to contain a RAID product named "RAID_RA8k".
+    /// </summary>
+    [TestFixture()]
+    public class DeviceManagerTest
+    {
+        [Test()]
+        public void FindByNameT()
+        {
+            Manager.ManagerDevice mgrDevice = Manager.ManagerDevice.Instance();
+            // Loads again on top of the load already done by Instance().
+            mgrDevice.Persistence.Load();
+            Device device = mgrDevice.ManagerStorage.ManagerRAID.Query.FindByName("RAID_RA8k");
+            if (device == null)
+            {
+                // Asserting true equals false forces the test to fail when the device is missing.
+                Assertion.AssertEquals("FindByNameQuery failed", true, false);
+            }
+        }
+    }
+}

@@ -1,0 +1,45 @@
+namespace Lannoria.UILogic
+{
+	/// <summary>
+	/// Summary description for EnumDataFormat.
+	/// </summary>
+	public enum EnumDataFormat
+	{
+		/// <summary>
+		/// Tells the screen layer how a field's data should be shown or read.
+		/// </summary>
+		DF_INT, 
+		DF_FLOAT, 
+		DF_STRING ,
+		DF_ARRAY ,
+		DF_LISTBOX ,
+		DF_TEXTBOX ,
+		DF_BUTTON ,
+		DF_CHECKBOX,
+		DF_DROPDOWNLIST ,
+		DF_CONNECTIONDATALIST,
+		DF_BOOL,
+		DF_DATETIME,
+		DF_RADIOBUTTON,
+		DF_SERVERINFO,
+		DF_PROJECTINFO,
+		DF_INTERNALDISKINFO,
+		DF_HBAINFO,
+		DF_EXTERNALARRAYINFO,
+		DF_EXTERNALTAPEINFO,
+		DF_NETWORKINFO,
+		DF_SCHEDULEINFO,
+		DF_DESIGNINFO,
+		DF_SOLUTIONINFO,
+		DF_SUMMARYINFO,
+		DF_ARRAYLIST,
+		DF_VOLUMELIST,
+		DF_SCHEDULESUMMARYLIST,
+		DF_BOM,
+		DF_TAPEDEVICEINFOLIST,
+		DF_AUDITINFO,
+		DF_BOTTLENECKINFO,
+        DF_CONNECTIONINFO,
+        DF_PROJECTSUMMARYINFO
+	}
+}
