@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Lannoria.Log;
 
 namespace Lannoria.Common.Collection
 {

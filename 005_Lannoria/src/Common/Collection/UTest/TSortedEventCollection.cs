@@ -1,7 +1,6 @@
 using System;
 using NUnit.Framework;
 using System.Xml.Serialization;
-using Lannoria.Log;
 using Lannoria.Diagnostics;
 
 namespace Lannoria.Common.Collection.UTest

@@ -8,9 +8,6 @@ namespace Lannoria.Common.Quantity.Complex {
 	public class Utilization {
 		#region Fields
 
-		/// <summary>
-		/// The bandwidth is only read here, and the constructor that sets it is not in this class.
-		/// </summary>
 		private Bandwidth bandwidth;
 		private TimeSpan timeSpan;
 		private DateTime startTime;
@@ -20,6 +17,11 @@ namespace Lannoria.Common.Quantity.Complex {
 		private float averageDuration;
 
 		#endregion Fields
+
+		public Utilization(Bandwidth bandwidth, TimeSpan timeSpan) {
+			this.bandwidth = bandwidth;
+			this.timeSpan = timeSpan;
+		}
 
 		#region Properties
 
