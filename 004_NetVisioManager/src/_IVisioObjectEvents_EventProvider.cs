@@ -24,7 +24,6 @@ namespace NetVisioManager {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(container));
         }
         public void Dispose() {
-            this.Finalize();
             // Stops the collector from running the same cleanup again.
             System.GC.SuppressFinalize(this);
         }
