@@ -7,6 +7,7 @@ cd "$(dirname "$0")"
 PARTS="stubs/Stubs.csproj
 005_Lannoria/Lannoria.csproj
 012_LannoriaSchedule/LannoriaSchedule.csproj
+009_LannoriaProduct/LannoriaProduct.csproj
 003_LannoriaReport/LannoriaReport.csproj
 004_NetVisioManager/NetVisioManager.csproj
 006_VISIOMANAGERLib/VISIOMANAGERLib.csproj"

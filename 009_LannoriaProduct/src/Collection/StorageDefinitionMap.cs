@@ -1,6 +1,5 @@
 using System;                   
 
-using Lannoria.Utility;
 using Lannoria.Collection;
 
 using Lannoria.Product.Definition;

@@ -2,7 +2,6 @@ using System.Diagnostics;
 using System;                             
 using System.Collections.Specialized;
 
-using Lannoria.Utility;
 
 namespace Lannoria.Product.Definition
 {

@@ -1,5 +1,4 @@
 using System;                             
-using Lannoria.Utility;
 using Lannoria.Product;
 
 namespace Lannoria.Product.Definition

@@ -4,7 +4,6 @@ namespace Lannoria.Product.Definition
 	using System.Collections.Specialized;
 	using System.Diagnostics;
 	using Lannoria;
-	using Lannoria.Common.UOM;
 
 	/// <summary>
 	/// One orderable part with its part numbers, counts and installation details. Reference members

@@ -3,7 +3,6 @@ namespace Lannoria.Product.Definition {
 	using System.Collections.Specialized;
 	using System.Diagnostics;
 	using Lannoria;
-	using Lannoria.Common.UOM;
 	using Lannoria.Product;
 	using Lannoria.Product.Collection;
 

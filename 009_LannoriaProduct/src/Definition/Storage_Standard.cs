@@ -15,7 +15,7 @@ namespace Lannoria.Product.Definition
 
 			public string CompanyName;
 
-			public Lannoria.Product.Definition.Storage.Model Model = new Lannoria.Product.Definition.Storage.Model();
+			public Lannoria.Product.Definition.Model Model = new Lannoria.Product.Definition.Model();
 
 			public Lannoria.Common.Quantity.Complex.Reliability Reliability = new Lannoria.Common.Quantity.Complex.Reliability();
 

@@ -4,13 +4,11 @@ using Lannoria.Common.Configuration;
 using Lannoria.Common.Persistence;
 using Lannoria.Diagnostics;
 
-using Lannoria.Product.Compiler.Filter;
 using Lannoria.Product.Compiler.Composition;
 using Lannoria.Product.Persistence;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Definition;
 
-using Lannoria.Product.Builder.Business;
 using Lannoria.Product.Query;
 
 namespace Lannoria.Product.Manager

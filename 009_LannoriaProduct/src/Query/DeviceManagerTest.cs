@@ -1,13 +1,11 @@
 using NUnit.Framework;
 
 
-using Lannoria.Product.Compiler.Filter;
 using Lannoria.Product.Compiler.Composition;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Manager;
 
-using Lannoria.Product.Builder.Business;
 
 namespace Lannoria.Product.Query
 {

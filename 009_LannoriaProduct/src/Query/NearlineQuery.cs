@@ -1,6 +1,5 @@
 using System;
 
-using Lannoria.Product.Compiler.Filter;
 using Lannoria.Product.Compiler.Composition;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Definition;

@@ -1,4 +1,3 @@
-using Lannoria.Product.Compiler.Filter;
 using Lannoria.Product.Compiler.Composition;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Definition;

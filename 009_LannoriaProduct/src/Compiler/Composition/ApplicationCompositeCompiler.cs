@@ -1,4 +1,3 @@
-using Lannoria.Utility;
 
 
 using Lannoria.Product.Definition;

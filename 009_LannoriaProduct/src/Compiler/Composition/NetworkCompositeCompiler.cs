@@ -1,4 +1,3 @@
-using Lannoria.Utility;
 
 namespace Lannoria.Product.Compiler.Composition
 {

@@ -1,6 +1,5 @@
 using System;                             
 
-using Lannoria.Utility;
 
 
 using Lannoria.Product.Definition;

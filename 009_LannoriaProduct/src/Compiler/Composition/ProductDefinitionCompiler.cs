@@ -1,7 +1,5 @@
 using Lannoria.Product;
 
-using Lannoria.Utility;
-using Lannoria.PersistenceObject;
 
 using Lannoria.Product.Manager;
 

@@ -1,7 +1,6 @@
 using System;                             
 using System.Xml.Serialization;
 using Lannoria.Product;
-using Lannoria.Utility;
 
 namespace  Lannoria.Product.Definition.Accessories
 {

@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using System;
 
-using Lannoria.Utility;
 using Lannoria.Product;
 
 namespace Lannoria.Product.Definition.Accessories

@@ -2,7 +2,6 @@ using System.Diagnostics;
 using System;
 using System.Collections.Specialized;
 
-using Lannoria.Utility;
 using Lannoria.Product;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Collection;
@@ -85,8 +84,8 @@ namespace Lannoria.Product.Definition.Accessories
 			index = 0;
             while(index < arrBOM.Count)
 			{
-				// Each bill of materials item must be a Bom.ProductName, or the cast throws.
-				Trace.Write( ((Lannoria.Product.Definition.Bom.ProductName)arrBOM[index]).ToString() ,	"Bom Item");
+				// Each bill of materials item is a BOMType.
+				Trace.Write( ((Lannoria.Product.Definition.BOMType)arrBOM[index]).ToString() ,	"Bom Item");
 				index++;
 			}
 

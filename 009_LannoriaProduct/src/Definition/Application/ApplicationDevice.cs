@@ -1,5 +1,4 @@
 using System;                             
-using Lannoria.Utility;
 
 
 namespace Lannoria.Product.Definition.Application

@@ -1,10 +1,8 @@
 using System.Diagnostics;                  
 using System;                             
 
-using Lannoria.Utility;
 
 using Lannoria.Product.Collection;
-using Lannoria.Product.Definition.Bom;
 
 namespace Lannoria.Product.Definition.Application
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Lannoria.Utility;
 
 using Lannoria.Common.Quantity.Complex;
 namespace Lannoria.Product.Definition.Application

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Xml.Serialization;
-using Lannoria.Utility;
 using Lannoria.Common;
-using Lannoria.Utility.Exceptions;
-using PriceTable = Lannoria.Product.Collection.PriceTable;
 
 
 namespace Lannoria.Product.Definition.Computer

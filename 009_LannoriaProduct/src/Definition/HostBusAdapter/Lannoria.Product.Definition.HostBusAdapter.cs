@@ -1,14 +1,8 @@
 using System;
 using System.Xml.Serialization;
-using Lannoria.Utility;
 using Lannoria.Common;
 using Lannoria.Common.Exceptions;
 using Lannoria.Diagnostics;
-using Lannoria.Utility.Exceptions;
-using Lannoria.Utility.Quantity;
-using MomentParser = Lannoria.Utility.Utility.MomentParser;
-using PriceTable = Lannoria.Product.Collection.PriceTable;
-using LocalizedString = Lannoria.Product.LocalizationManager.LocalizedString;
 
 namespace Lannoria.Product.Definition.HostBusAdapter
 {

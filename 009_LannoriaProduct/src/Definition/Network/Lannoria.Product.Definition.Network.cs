@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Lannoria.Utility;
 using Lannoria.Common;
-using PriceTable = Lannoria.Product.Collection.PriceTable;
 
 namespace Lannoria.Product.Definition.Network
 {

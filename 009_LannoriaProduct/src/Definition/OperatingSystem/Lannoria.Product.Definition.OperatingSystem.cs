@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Specialized;
 using System.Xml.Serialization;
-using Lannoria.Utility;
 using System.Diagnostics;
-using Lannoria.Product.IO;
-using Lannoria.Product.ProductManagers;
 using Lannoria.Common;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Definition.HostBusAdapter;
-using ProductType = Lannoria.Common.ProductType;
-using PriceTable = Lannoria.Product.Collection.PriceTable;
 
 namespace Lannoria.Product.Definition.OperatingSystem
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using PriceTable = Lannoria.Product.Collection.PriceTable;
 using System.Diagnostics;
 
 namespace Lannoria.Product.Definition.Parts

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Specialized;
 using System.Xml.Serialization;
-using Lannoria.Utility;
 using Lannoria.Common;
-using Lannoria.Utility.Exceptions;
-using Lannoria.Product.ProductManagers;
 using Lannoria.Product.Manager;
 using Lannoria.Common.Quantity;
-using PriceTable = Lannoria.Product.Collection.PriceTable;
 
 namespace Lannoria.Product.Definition.Storage
 {

@@ -1,11 +1,9 @@
 using System;
 
-using Lannoria.Product.Compiler.Filter;
 using Lannoria.Product.Compiler.Composition;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Definition;
 
-using Lannoria.Product.Builder.Business;
 using Lannoria.Product.Query;
 
 namespace Lannoria.Product.Manager.OperatingSystem

@@ -1,9 +1,7 @@
-using Lannoria.Product.Compiler.Filter;
 using Lannoria.Product.Compiler.Composition;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Collection;
 
-using Lannoria.Product.Builder.Business;
 
 using StorageMgrTapeDrive = Lannoria.Product.Manager.Storage.TapeDrive;
 using StorageMgrHardDisk = Lannoria.Product.Manager.Storage.HardDisk;

@@ -1,6 +1,4 @@
-using Lannoria.Utility;
 
-using Lannoria.PersistenceObject;
 
 using Lannoria.Product.Definition;
 

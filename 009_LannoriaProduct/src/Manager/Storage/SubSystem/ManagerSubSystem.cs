@@ -1,9 +1,7 @@
-using Lannoria.Product.Compiler.Filter;
 using Lannoria.Product.Compiler.Composition;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Collection;
 
-using Lannoria.Product.Builder.Business;
 using Lannoria.Product.Query;
 
 namespace Lannoria.Product.Manager.Storage.SubSystem

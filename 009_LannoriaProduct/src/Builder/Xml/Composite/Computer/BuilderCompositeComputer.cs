@@ -161,7 +161,7 @@ namespace Lannoria.Product.Builder.Xml.Composite.Computer
                         builderBlade.buildObject();
                         // Traced before the manager's Add, so a success line can appear for an
                         // entry that is then rejected by Add.
-                        Trace.WriteLine("Succesfully Build " + cpu.ProductType.Name, TraceLevel.Information);
+                        Trace.WriteLine("Succesfully Build " + cpu.ProductType.Name, TraceLevel.Info);
                         manager.Add(cpu.ProductType.Name, cpu);
 
                     }

@@ -4,6 +4,7 @@ using Lannoria.Product.Definition.Network;
 using Lannoria.Product.Builder.Xml.Specialization.Network;
 using System.Diagnostics;
 using System.Xml;
+using Switch = Lannoria.Product.Definition.Network.Switch;
 
 
 namespace Lannoria.Product.Builder.Xml.Composite.Network

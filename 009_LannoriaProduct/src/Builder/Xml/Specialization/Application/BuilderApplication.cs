@@ -24,11 +24,11 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Application
 
 		#region Public Member Functions
 		/// <summary>
-		/// No null guard here; subclasses with a null node or target must either check before
-		/// calling this or never get as far as it.
+		/// A null node gives null, as in BuilderDevice, so the subclasses may call this unchecked.
 		/// </summary>
 		public override Object buildObject()
 		{
+			if (null == nodeApplication) return null;
 			// The generic flag comes from an attribute, whereas the company name is read from a
 			// child element.
 			applicationDevice.GenericProduct = Lannoria.Common.XmlUtils.Definitions.ToBoolean ( Lannoria.Common.XmlUtils.Definitions.getAttributeValue ( nodeApplication, XmlDefinition.GENERIC_ATTRIBUTE ) );

@@ -20,7 +20,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Application
 
 		/// <summary>
 		/// Adds nothing of its own; a database gets only the shared application and device fields,
-		/// and a null node reaches the base unchecked.
+		/// and a null node is left to the base, which returns null.
 		/// </summary>
 		public override Object buildObject()
 		{

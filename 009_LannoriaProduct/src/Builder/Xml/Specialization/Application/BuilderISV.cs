@@ -20,8 +20,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Application
 
 		public override Object buildObject()
 		{
-			// Returns null before the base runs, so a missing ISV node never reaches
-			// BuilderApplication's unguarded reads.
+			// Returns null before the base runs, so a missing ISV node reads no OS references.
 			if(( nodeISV == null )  || ( iSV == null )) 
 			{
 				return null;

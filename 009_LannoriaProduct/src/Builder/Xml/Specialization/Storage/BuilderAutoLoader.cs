@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Specialized;
 using System.Xml; 
-using Lannoria.Common.Utils;
 using Lannoria.Common.XmlUtils;
-using Lannoria.Product.CostService;
 using Lannoria.Product.Builder;
 using Lannoria.Product.Collection;
-using Lannoria.Product.Definition.Specialization;
 using Lannoria.Product.Definition.Storage;
 using Lannoria.Product.Definition;
 

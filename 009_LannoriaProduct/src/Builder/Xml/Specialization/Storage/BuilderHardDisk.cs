@@ -1,5 +1,4 @@
 using System.Xml;
-using Lannoria.Product.Builder.Storage;
 using Lannoria.Product.Definition.Storage;
 
 namespace Lannoria.Product.Builder.Xml.Specialization.Storage

@@ -1,8 +1,8 @@
 using System.Xml;
-using Lannoria.Product.Builder.Storage;
 using Lannoria.Product.Definition.Storage;
 using Lannoria.Common;
 using Lannoria.Common.XmlUtils;
+using XmlUtils = Lannoria.Common.XmlUtils;
 
 namespace Lannoria.Product.Builder.Xml.Specialization.Storage
 {

@@ -1,8 +1,8 @@
-using Lannoria.Product.Builder.Storage;
 using Lannoria.Product.Definition.Storage;
 using System.Xml;
 using Lannoria.Common;
 using Lannoria.Common.XmlUtils;
+using XmlUtils = Lannoria.Common.XmlUtils;
 using Lannoria.Product.Definition;
 
 namespace Lannoria.Product.Builder.Xml.Specialization.Storage

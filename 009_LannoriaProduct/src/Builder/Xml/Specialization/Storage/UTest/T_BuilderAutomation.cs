@@ -1,7 +1,6 @@
 using System.Xml;
 using NUnit.Framework;
 using Lannoria.Common.XmlUtils;
-using Lannoria.Common.Logging;
 using Lannoria.Common.Configuration;
 using Lannoria.Product.Manager.Storage.Automation;
 using Lannoria.Product.Definition;
