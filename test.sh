@@ -8,6 +8,8 @@ PARTS="stubs/Stubs.csproj
 005_Lannoria/Lannoria.csproj
 012_LannoriaSchedule/LannoriaSchedule.csproj
 009_LannoriaProduct/LannoriaProduct.csproj
+010_LannoriaQualification/LannoriaQualification.csproj
+007_LannoriaNetwork/LannoriaNetwork.csproj
 003_LannoriaReport/LannoriaReport.csproj
 004_NetVisioManager/NetVisioManager.csproj
 006_VISIOMANAGERLib/VISIOMANAGERLib.csproj"

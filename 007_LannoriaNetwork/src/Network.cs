@@ -235,7 +235,7 @@ namespace Lannoria.Network
 
 					// Two non-DAS types mixed, for example SAN and LAN, cannot be sized together
 					// and stop the query.
-					throw new Exception( "Unable to handle more than one type of environments [" + env.ToString() + " & " + job.EnumEnvironmentType.ToString() + "]" );
+					throw new System.Exception( "Unable to handle more than one type of environments [" + env.ToString() + " & " + job.EnumEnvironmentType.ToString() + "]" );
 				}
 			}
 

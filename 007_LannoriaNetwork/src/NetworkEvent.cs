@@ -5,7 +5,6 @@ using Lannoria.Network.Node.Device;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Network.Node.Device.HostBusAdapter;
-using Lannoria.Network.Node.Device.NetworkEquipment;
 using Lannoria.Network.Node.NetworkTopology;
 
 namespace Lannoria.Network

@@ -1,4 +1,3 @@
-using Lannoria.Utilities;
 using Lannoria.Common;
 
 namespace Lannoria.Qualification

@@ -44,6 +44,19 @@ namespace Lannoria.Qualification
 		}
 		
 		[Test]
+		public void IsValidDisqualifiedT()
+		{
+			Lannoria.Qualification.Qualification nsd = ManagerQualification.Instance().GetQualification(EnumQualificationType.NSD);
+
+			Query query = new Query();
+			query.Add((OS)ManagerDevice.Instance().ManagerOperatingSystem.ManagerOS.Query.FindByName("OS_WinServer_2003_32"));
+			query.Add((Lannoria.Product.Definition.Application.ISV)ManagerDevice.Instance().ManagerApplication.ManagerISV.Query.FindByName("ISV_TapeWare"));
+			query.Add((TapeDrive)ManagerDevice.Instance().ManagerStorage.ManagerTapeDrive.Query.FindByName("TapeDrive_DLT8000External"));
+
+			Assert.IsFalse(nsd.IsValid(query));
+		}
+
+		[Test]
 		public void IsValidQueryArrayT()
 		{
 			Query query = new Query();

@@ -1,19 +1,11 @@
 using System;
 
-using Lannoria.Utilities;
 using Lannoria.Product;
 using Lannoria.Common;
 
 // Product
-using Lannoria.Product.Containment;
-using Lannoria.Product.Logical;
-using Lannoria.Product.Rules.Inclusion;
-using Lannoria.Product.Rules.Range;
-using Lannoria.Product.Rules.IO_Channel;
 using ProductDefinition = Lannoria.Product.Definition;
 using ProductCollection = Lannoria.Product.Collection;
-using ContainerProductCollection = Lannoria.Product.ContainerProductCollection;
-using ProductAttributes = Lannoria.Product.Attributes;
 
 using Lannoria.Qualification.Collection;
 

@@ -32,9 +32,7 @@ namespace Lannoria.Qualification
 			os.ProductType.Name = "OS_WinServer_2003_32";
 			
 			Query query = new Query();
-			// Expects true even before the add, so this check does not tell an empty query from
-			// one holding the OS.
-			Assertion.AssertEquals("OS Exist failed",true,query.Exist(os));
+			Assertion.AssertEquals("OS Exist failed",false,query.Exist(os));
 			query.Add(os);
 			Assertion.AssertEquals("OS Add failed",true,query.Exist(os));
 		}

@@ -5,13 +5,13 @@ using Lannoria.Diagnostics;
 using Lannoria.Common.Quantity;
 using Lannoria.Network.DataPath;
 using Lannoria.Network.Connector;
-using Lannoria.Network.Customer;
 using Lannoria.Network.Node;
 using Lannoria.Network.Passthrough;
 #endregion
 
 namespace Lannoria.Network.Behavior
 {
+  using Exception = System.Exception;
   #region Abstract Behavior
   /// <summary>
   /// Defines behavior of a connected node at each unit time period.

@@ -1,7 +1,6 @@
 using System;
 using Lannoria.Network.Collection.Base;
 using Lannoria.Network.Node.Device.Computer;
-using Lannoria.Network.Collection.Base.MapComparer;
 using Lannoria.Network.Node;
 
 namespace Lannoria.Network.Collection

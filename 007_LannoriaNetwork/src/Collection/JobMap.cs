@@ -4,6 +4,7 @@ using Lannoria.Network.Node.Application.ISV;
 
 namespace Lannoria.Network.Collection
 {
+	using Exception = System.Exception;
 	/// <summary>
 	/// Holds jobs keyed by GUID; adding a duplicate is ignored.
 	/// </summary>

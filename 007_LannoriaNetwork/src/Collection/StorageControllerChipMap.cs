@@ -7,6 +7,7 @@ using Lannoria.Network.Collection.Base;
 
 namespace Lannoria.Network.Collection
 {
+	using Network = Lannoria.Network;
 	/// <summary>
 	/// Summary description for StorageControllerChipMap.
 	/// </summary>

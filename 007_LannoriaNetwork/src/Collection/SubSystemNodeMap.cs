@@ -2,7 +2,6 @@ using System;
 
 using Lannoria;
 using Lannoria.Network.Collection.Base;
-using Lannoria.SDK;
 
 namespace Lannoria.Network.Collection
 {

@@ -2,11 +2,11 @@ using System;
 using System.Collections;
 
 using Lannoria;
-using Lannoria.SDK;
 using Lannoria.Network.Node.Volume;
 
 namespace Lannoria.Network.Collection
 {
+	using Exception = System.Exception;
 	/// <summary>
 	/// Summary description for VolumeMap.
 	/// </summary>

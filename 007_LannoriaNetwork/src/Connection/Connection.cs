@@ -4,7 +4,6 @@ using System;
 using System.Xml;
 using Lannoria.Common.Configuration;
 using Lannoria.Common.Quantity;
-using Lannoria.Common.Quantity.Common;
 using Lannoria.Diagnostics;
 using Lannoria.Network.Connector;
 using Lannoria.Network.Exception;
@@ -52,10 +51,6 @@ namespace Lannoria.Network.Connection
             this.endPointTwo = endPointTwo;
             this.endPointOne._Connection_ = this;
             this.endPointTwo._Connection_ = this;
-
-            // Adds Physical to the shared map on every construction; Add replaces an existing
-            // entry, so repeats leave one Physical level.
-            ValidationLevelSetup();
         }
 
         public Connection(EndPoint endPointOne,
@@ -65,7 +60,14 @@ namespace Lannoria.Network.Connection
             // The caller's map is kept as is, so changes made to it later change what the next
             // Connect requires.
             this.colProtocolRequested = colProtocolRequested;
+        }
 
+        /// <summary>
+        /// Physical is the default level of the shared map, set once; callers may clear or change
+        /// the levels afterwards.
+        /// </summary>
+        static Connection()
+        {
             ValidationLevelSetup();
         }
 

@@ -22,7 +22,7 @@ namespace Lannoria.Network.Connector
     static FactoryConnector myInstance = new FactoryConnector();
 
     protected FactoryConnector()
-		: base(true, Lannoria.Common.Collection.EnumSortMode.DataMatches)
+		: base(true, Lannoria.Common.Collection.EnumSortMode.Auto)
 		{
       Initialize();
     }

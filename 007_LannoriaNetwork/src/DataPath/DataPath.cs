@@ -169,7 +169,7 @@ namespace Lannoria.Network.DataPath
 			foreach( Edge.Edge edge in edgesOfDataPath )
 			{
 				ElementDataPath element = new ElementDataPath( this, edge,
-					new Affinity( 0.0, Affinity.Sign.Zero ), new Affinity( 0.0, Affinity.Sign.Zero ) );
+					new Affinity( 0.0, Affinity.Sign.Neutral ), new Affinity( 0.0, Affinity.Sign.Neutral ) );
 				element.Connect();	//only creates a two-way connection
 				if( !element.Valid )
 					throw new DataPathException( "Cannot form a valid element in the Data Path" );

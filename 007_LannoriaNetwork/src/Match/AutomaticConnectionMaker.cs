@@ -35,7 +35,7 @@ namespace Lannoria.Network.Match
             // Partial accepts any count; All requires at least as many remaining receiving
             // connectors as remaining new ones. Example: 2 receiving against 3 new throws.
             if (this.Policy == EnumConnectPolicy.Partial) return;
-            else if (this.Policy == EnumConnectPolicy.All && receivingRemainingConnectorCount >= newRemainingConnectorCount) return;
+            else if (this.Policy == EnumConnectPolicy.Full && receivingRemainingConnectorCount >= newRemainingConnectorCount) return;
             else throw new MatchingException("Not enough connectors on receiving end. Number of receiving open connectors is less than new connectors");
         }
 

@@ -8,6 +8,7 @@ using Lannoria.Network.DataPath;
 
 namespace Lannoria.Network.Node
 {
+    using Exception = System.Exception;
     [Serializable]
     public abstract class ConnectedNode : Node
     {

@@ -5,6 +5,7 @@ using Lannoria.Product.Manager;
 
 namespace Lannoria.Network.Node
 {
+    using Exception = System.Exception;
     /// <summary>
     /// Stores a device definition by product name and part number, so after deserialization it can
     /// be found again through ManagerDevice.
@@ -18,9 +19,9 @@ namespace Lannoria.Network.Node
 		/// Not serialized; it is looked up again on first read.
 		/// </summary>
 		[NonSerialized] 
-		private Device deviceDefinition;
+		private Product.Definition.Device deviceDefinition;
 
-		public Device DeviceDefinition
+		public Product.Definition.Device DeviceDefinition
 		{
 			get
 			{

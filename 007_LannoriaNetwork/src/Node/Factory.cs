@@ -9,6 +9,7 @@ using Lannoria.Network.Node.Volume;
 
 namespace Lannoria.Network.Node
 {
+	using Exception = System.Exception;
 	/// <summary>
 	/// Builds the node type that matches the definition's runtime type.
 	/// </summary>

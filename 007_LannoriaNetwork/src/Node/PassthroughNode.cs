@@ -1,12 +1,12 @@
 using System;
 using System.Xml;
 
-using Lannoria.Network.Common;
 
 using Lannoria.Network.Connector;
 
 namespace Lannoria.Network.Node
 {
+	using Network = Lannoria.Network;
 	/// <summary>
 	/// A Passthrough Node is any network simple connected node
 	/// that can act as a pass-through to network data paths.
@@ -25,7 +25,7 @@ namespace Lannoria.Network.Node
 	[Serializable()]
 	public abstract class PassthroughNode: SimpleConnectedNode
 	{
-		public PassthroughNode(string name, Node.CompoundConnectedNode parent) : base(name, parent)
+		public PassthroughNode(string name, CompoundConnectedNode parent) : base(name, parent)
 		{
 		}
 

@@ -1,14 +1,6 @@
 using System;
-using Common;
-using Common.Xml;
 using NUnit.Framework;
-using Schedule;
-using Product;
-using Lannoria.Network.Event;
 using Lannoria.Product.Definition;
-using Lannoria.Product.Definition.Component;
-using Lannoria.Product.Definition.Device;
-using Lannoria.Product.Definition.Device.Computer.WorkGroup;
 
 namespace Lannoria.Network.Node
 {

@@ -84,7 +84,7 @@ namespace Lannoria.Network.Parser
 			{
 				// Enabled is checked on every node, so clearing it during a walk stops the
 				// remaining nodes and subtrees from being visited.
-				Trace.WriteLine(this.GetType() + " - Disabled is set to true. Not processing any nodes", TraceLevel.Debug);
+				Trace.WriteLine(this.GetType() + " - Disabled is set to true. Not processing any nodes", TraceLevel.Verbose);
 				return;
 			}
 			//</stop can be disabled>

@@ -9,6 +9,7 @@ using Lannoria.Diagnostics;
 
 namespace Lannoria.Network.Parser
 {
+	using Exception = System.Exception;
 	/// <summary>
 	/// Topology parser simplifies overriding the more popular visitable nodes. 
 	/// </summary>

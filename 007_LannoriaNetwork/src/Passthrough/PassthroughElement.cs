@@ -106,7 +106,7 @@ namespace Lannoria.Network.Passthrough
                 }
                 catch (System.Exception e)
                 {
-                    Trace.WriteLine(e.Message + "\n" + e.StackTrace, TraceLevel.Exception);
+                    Trace.WriteLine(e.Message + "\n" + e.StackTrace, TraceLevel.Error);
                     mb.Normalized = Double.NaN;
                 }
                 return mb;

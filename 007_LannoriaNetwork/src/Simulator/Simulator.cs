@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using Lannoria.Common.Configuration;
 using Lannoria.Network.Node;
-using Lannoria.Utility;
 using Lannoria.Diagnostics;
 
 namespace Lannoria.Network.Simulator
@@ -45,9 +44,9 @@ namespace Lannoria.Network.Simulator
 
 		  Node.Node root	= WorkingCopy.Node;
 
-		  Trace.Separator();
-		  Trace.WriteLine( "NetworkSimulator::Started", Diagnostics.TraceLevel.Silly );
-		  Trace.Separator();
+		  Trace.Separator(SeparatorType.Single);
+		  Trace.WriteLine( "NetworkSimulator::Started", Diagnostics.TraceLevel.Verbose );
+		  Trace.Separator(SeparatorType.Single);
 
 		  // The first event is at time zero; each pass asks the root for the next event until it
 		  // returns null.
@@ -84,8 +83,8 @@ namespace Lannoria.Network.Simulator
 
 		  while ( nEvent != null )
 		  {
-              Trace.Separator();
-              Trace.WriteLine("NetworkSimulator::Event=" + nEvent.ToString(), Diagnostics.TraceLevel.Silly);
+              Trace.Separator(SeparatorType.Single);
+              Trace.WriteLine("NetworkSimulator::Event=" + nEvent.ToString(), Diagnostics.TraceLevel.Verbose);
 
               XmlElement passes = null;
               if (ConfigManager.Instance().XmlLogging )
@@ -107,8 +106,8 @@ namespace Lannoria.Network.Simulator
 			  // The loop only ends once NextEvent returns null.
 			  nEvent = root.NextEvent( nEvent.DateTime );
 		  }
-		  Trace.Separator();
-		  Trace.WriteLine("NetworkSimulator::Finished Execution", Diagnostics.TraceLevel.Silly );
+		  Trace.Separator(SeparatorType.Single);
+		  Trace.WriteLine("NetworkSimulator::Finished Execution", Diagnostics.TraceLevel.Verbose );
 
           if ( ConfigManager.Instance().XmlLogging )
           {
@@ -131,7 +130,7 @@ namespace Lannoria.Network.Simulator
                   Lannoria.Diagnostics.Trace.WriteLine(ex.StackTrace, Lannoria.Diagnostics.TraceLevel.Error );              
               }
           }
-		  Trace.Separator();
+		  Trace.Separator(SeparatorType.Single);
 	  }
 
       /// <summary>

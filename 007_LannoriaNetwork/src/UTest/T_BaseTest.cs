@@ -5,11 +5,8 @@ using Microsoft.Win32;
 using NUnit.Framework;
 
 using Lannoria.Diagnostics;
-using Lannoria.Log;
-using Lannoria.Common.Xml;
 using Lannoria.Common.Quantity;
 
-using Lannoria.Common.Preferences;
 using Lannoria.Product.Definition.Computer;
 using Lannoria.Product.Definition.Network;
 using Lannoria.Product.Definition.Accessories;
@@ -19,8 +16,6 @@ using Lannoria.Product.Manager.Computer;
 using Lannoria.Product.Manager.Network;
 using Lannoria.Product.Manager.Accessories;
 
-using Lannoria.Network.Manager.Compound;
-using Lannoria.Network.Builder.Compound;
 
 using Lannoria.Product.Manager.Storage;
 using Lannoria.Product.Definition.Storage;

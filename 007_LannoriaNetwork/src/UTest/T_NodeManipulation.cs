@@ -2,18 +2,15 @@ using System;
 
 using NUnit.Framework;
 
-using Name = Lannoria.Network.UTest.Common.Naming;
 
 using Lannoria.Diagnostics;
 using Lannoria.Network.Builder;
 
-using Lannoria.Network.UTest.Common;
 
 using Lannoria.Network.Query;
 using Lannoria.Network.Collection;
 
 using Lannoria.Network.Node;
-using Lannoria.Network.Node.State;
 using Lannoria.Network.Node.Workload;
 
 using Lannoria.Network.Node.NetworkTopology;
@@ -22,7 +19,6 @@ using Lannoria.Network.DataPath;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Network.Node.Device.HostBusAdapter;
-using Lannoria.Network.Node.Device.NetworkEquipment;
 
 using Lannoria.Network.Connector;
 using Lannoria.Network.Connector.Family;
@@ -30,7 +26,6 @@ using Lannoria.Network.Connector.Family;
 using Lannoria.Network.Connection;
 using Lannoria.Network.Match;
 
-using Lannoria.Network.IO;
 
 namespace Lannoria.Network.UTest
 {

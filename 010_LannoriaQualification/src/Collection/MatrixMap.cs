@@ -47,14 +47,14 @@ namespace Lannoria.Qualification.Collection
 
 		public void Print()
 		{
-			Trace.Write("Number of matrices : ",this.Count.ToString());
+			Trace.Write("Number of matrices : " + this.Count.ToString());
 
 			// Enumerates the stored values; each is a Matrix because keys and values are the same
 			// object.
 			foreach (Lannoria.Qualification.Matrix.Matrix entry in Dictionary)
 			{
-				Trace.Write("Principle Count : " , entry.PrincipleMap.Count.ToString());
-				Trace.Write("Qualified Count : " , entry.QualifiedMap.Count.ToString());
+				Trace.Write("Principle Count : " + entry.PrincipleMap.Count.ToString());
+				Trace.Write("Qualified Count : " + entry.QualifiedMap.Count.ToString());
 			}
 		}
 

@@ -30,7 +30,7 @@ namespace Lannoria.Qualification.Collection
 				if(this.Count > 0 && index >= 0 && index < this.Count)
 				{
 					int i = 0;
-					IDictionaryEnumerator ide = GetEnumerator();
+					IDictionaryEnumerator ide = Dictionary.GetEnumerator();
 				
 					ide.Reset();
 

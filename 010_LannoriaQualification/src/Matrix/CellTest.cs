@@ -2,7 +2,6 @@ using System;
 using NUnit.Framework;
 
 using Lannoria.Diagnostics;
-using Lannoria.Testing;
 using Lannoria.Qualification.Matrix;
 using Lannoria.Product.Definition;
 using Lannoria.Qualification.Rule;

@@ -1,4 +1,3 @@
-using Lannoria.Utilities;
 using Lannoria.Product;
 
 using ProductDefinition = Lannoria.Product.Definition;

@@ -5,7 +5,6 @@ using Lannoria.Product.Collection;
 using Lannoria.Qualification.Collection;
 using Lannoria.Qualification.Rule;
 using Lannoria.Qualification.Matrix;
-using ComponentInfo = Lannoria.Qualification.Matrix.Definitions.enumMatrixXmlComponent;
 
 namespace Lannoria.Qualification.Matrix
 {

@@ -8,6 +8,7 @@ using Lannoria.Product.Definition.Application;
 using Lannoria.Product.Definition.Computer;
 using Lannoria.Product.Definition.Storage;
 using Lannoria.Product.Definition.OperatingSystem;
+using OS = Lannoria.Product.Definition.OperatingSystem.OS;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Query;
 

@@ -1,7 +1,6 @@
 using System;
 using NUnit.Framework;
 using Lannoria.Product.Definition;
-using Lannoria.Testing;
 
 namespace Lannoria.Qualification.Matrix
 {

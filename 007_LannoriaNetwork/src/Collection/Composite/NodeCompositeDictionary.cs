@@ -2,12 +2,12 @@
 using System;
 using System.Collections;
 
-using Lannoria.Network.Customer;
 using Lannoria.Common;
 #endregion
 
 namespace Lannoria.Network.Collection.Composite
 {
+  using Exception = System.Exception;
   #region NodeCompositeCollection
   [Serializable]
   public class NodeCompositeDictionary : Lannoria.Collection.CompositeDictionaryBase

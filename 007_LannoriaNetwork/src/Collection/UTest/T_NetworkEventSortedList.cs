@@ -35,7 +35,7 @@ namespace Lannoria.Network.Collection.UTest
 			eventList.UpdateSorting();
 
 			foreach( NetworkEvent evt in eventList )
-				Diagnostics.Trace.WriteLine( "Event Time = " + evt.DateTime, Diagnostics.TraceLevel.Low );
+				Diagnostics.Trace.WriteLine( "Event Time = " + evt.DateTime, Diagnostics.TraceLevel.Verbose );
 			
 			Diagnostics.Trace.WriteLine( "-----------------------------------------" );
 
@@ -44,13 +44,13 @@ namespace Lannoria.Network.Collection.UTest
 			eventList.Add( new NetworkEvent( this, new DateTime( 2000, 1, 2 ), EnumVerb.BackupStarted ) );
 
 			foreach( NetworkEvent evt in eventList )
-				Diagnostics.Trace.WriteLine( "Event Time = " + evt.DateTime, Diagnostics.TraceLevel.Low );
+				Diagnostics.Trace.WriteLine( "Event Time = " + evt.DateTime, Diagnostics.TraceLevel.Verbose );
 		}
 
 		[Test]
 		public void TestTwo()
 		{
-			Diagnostics.Trace.WriteLine( "------------------------------", Diagnostics.TraceLevel.Low );
+			Diagnostics.Trace.WriteLine( "------------------------------", Diagnostics.TraceLevel.Verbose );
 
 			NetworkEventSortedList eventList = new NetworkEventSortedList();
 			eventList.Add( new NetworkEvent( this, new DateTime( 2000, 1, 2 ), EnumVerb.BackupStarted ) );
@@ -63,7 +63,7 @@ namespace Lannoria.Network.Collection.UTest
 			// With events on 1–6 Jan and 3 Jan as the current time, NextEvent should return 4 Jan.
 			// A null result would make this line throw. The tests only write traces and make no
 			// assertions.
-			Diagnostics.Trace.WriteLine( "Event Time = " + eventList.NextEvent( d ).DateTime , Diagnostics.TraceLevel.Low );
+			Diagnostics.Trace.WriteLine( "Event Time = " + eventList.NextEvent( d ).DateTime , Diagnostics.TraceLevel.Verbose );
 	
 		}
 

@@ -5,7 +5,6 @@ using Lannoria.Network.Connector;
 
 using NUnit.Framework;
 
-using Lannoria.SDK;
 
 namespace Lannoria.Network.Connection.UTest
 {

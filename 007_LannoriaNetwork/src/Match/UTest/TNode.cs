@@ -3,6 +3,7 @@ using Lannoria.Network.Node;
 
 namespace Lannoria.Network.Match.UTest
 {
+    using Connector = Lannoria.Network.Connector.Connector;
     /// <summary>
     /// Test node whose connectors are split into a fibre list and an ethernet list; Connectors
     /// merges both, fibre first.

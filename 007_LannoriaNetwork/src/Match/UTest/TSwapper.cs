@@ -6,7 +6,6 @@ using Lannoria.Network.Connection;
 using Lannoria.Network.Connector;
 
 using Lannoria.Common.Quantity;
-using Lannoria.Common.Unit;
 
 using Lannoria.Diagnostics;
 

@@ -1,11 +1,6 @@
 using System;
 using System.Xml;
-using Schedule;
-using Common;
-using Common.Xml;
-using Product;
 using Lannoria.Product.Definition.Application;
-using Lannoria.Network.Event;
 using Lannoria.Network.Node.Device.Computer;
 
 namespace Lannoria.Network.Node.Application

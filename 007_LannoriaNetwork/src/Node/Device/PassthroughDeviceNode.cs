@@ -1,6 +1,5 @@
 using System;
 
-using Lannoria.Network.Common;
 using Lannoria.Network.Connector;
 using Lannoria.Network.Node.Device.Storage;
 
@@ -19,7 +18,7 @@ namespace Lannoria.Network.Node.Device
 		/// </summary>
 		/// <param name="name"></param>
 		/// <param name="parent"></param>
-		protected PassthroughDeviceNode(string name, Node.CompoundConnectedNode parent)
+		protected PassthroughDeviceNode(string name, CompoundConnectedNode parent)
 			: base(name,parent)
 		{
 
@@ -31,7 +30,7 @@ namespace Lannoria.Network.Node.Device
 		/// <param name="deviceDefinition"></param>
 		/// <param name="name"></param>
 		/// <param name="parent"></param>
-		protected PassthroughDeviceNode(Product.Definition.Device deviceDefinition, string name, Node.CompoundConnectedNode parent)
+		protected PassthroughDeviceNode(Product.Definition.Device deviceDefinition, string name, CompoundConnectedNode parent)
 			: base(name,parent)
 		{
 			// The definition is set after the base constructor runs, so it is still unset during

@@ -4,7 +4,7 @@ using Lannoria.Network.Query.NodeQuery;
 namespace Lannoria.Network.Query.DeviceQuery
 {
     [Serializable]
-	public class DeviceQuery : NodeQuery
+	public class DeviceQuery : NodeQuery.NodeQuery
 	{
 		/// <summary>
 		/// Adds nothing to NodeQuery.

@@ -1,6 +1,5 @@
 using System;
 using Lannoria.Network.Query.DeviceQuery;
-using Lannoria.Network.Util.Collection;
 using Lannoria.Network.Node.OS;
 using Lannoria.Network.Collection;
 

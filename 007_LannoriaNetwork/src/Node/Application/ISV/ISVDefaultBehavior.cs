@@ -2,6 +2,7 @@ using System;
 using Lannoria.Schedule;
 namespace Lannoria.Network.Node.Application.ISV
 {
+	using Exception = System.Exception;
 	[Serializable]
 	public class ISVDefaultBehavior : Behavior.Behavior
 	{

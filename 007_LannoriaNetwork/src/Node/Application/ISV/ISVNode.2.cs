@@ -4,10 +4,10 @@ using System.Xml.Serialization;
 using System.Collections;
 
 using Lannoria.Collection;
-using Lannoria.Network.Common;
 
 namespace Lannoria.Network.Node.Application.ISV
 {
+	using Network = Lannoria.Network;
 	/// <summary>
 	/// Definition of Job
 	/// </summary>
@@ -580,7 +580,7 @@ namespace Lannoria.Network.Node.Application.ISV
 			{
 				Diagnostics.Trace.Write("\t\t");
 				Diagnostics.Trace.Write(oldStatus + "->");
-				Diagnostics.Trace.Write(Status);
+				Diagnostics.Trace.Write(Status.ToString());
 				Diagnostics.Trace.Write(".......");
 				Diagnostics.Trace.Write(" ");
 				Diagnostics.Trace.Write("Job:" + this.Path.Job.Name +  ", Session:" + this.GUID.ToString());
@@ -934,7 +934,7 @@ namespace Lannoria.Network.Node.Application.ISV
 	[Serializable]
 	public class SessionList: Lannoria.Common.Collection.SortedCollectionEventBase
 	{
-		public SessionList(): base(new SessionComparer(), true,Lannoria.Common.Collection.EnumSortMode.Ascending){}
+		public SessionList(): base(new SessionComparer(), true,Lannoria.Common.Collection.EnumSortMode.Auto){}
 
 		/// <summary>
 		/// Accessor
@@ -1021,7 +1021,7 @@ namespace Lannoria.Network.Node.Application.ISV
 	public class SortedInvocationList : Lannoria.Common.Collection.SortedCollectionEventBase
 	{
 
-		public SortedInvocationList(): base(new InvocationComparer(), true,Lannoria.Common.Collection.EnumSortMode.Ascending){}
+		public SortedInvocationList(): base(new InvocationComparer(), true,Lannoria.Common.Collection.EnumSortMode.Auto){}
 	
 		/// <summary>
 		/// Add a invocation event to the time line

@@ -3,6 +3,7 @@ using Lannoria.Product.Definition.Accessories;
 
 namespace Lannoria.Network.Node.Device.Accessories
 {
+    using Network = Lannoria.Network;
     /// <summary>
     /// Passthrough device with exactly two ends, connectorOne and connectorTwo. Both ends are
     /// always created as male SCSI Centronics connectors.

@@ -2,6 +2,7 @@ using System;
 
 namespace Lannoria.Network.Node.Device.Chip
 {
+    using Network = Lannoria.Network;
     /// <summary>
     /// The default build has one male FC_2GB interface and two male SCSI_VHDCI storage ports.
     /// </summary>

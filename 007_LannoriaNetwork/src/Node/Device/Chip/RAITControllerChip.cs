@@ -2,6 +2,7 @@ using System;
 
 namespace Lannoria.Network.Node.Device.Chip
 {
+    using Network = Lannoria.Network;
     /// <summary>
     /// The host side is a male PCI_100MHz connector, so this chip plugs into a slot. Config keeps
     /// the base default of JBOD.

@@ -2,6 +2,7 @@ using System;
 
 namespace Lannoria.Network.Node.Device.Chip
 {
+    using Network = Lannoria.Network;
     #region StorageControllerChip
     /// <summary>
     /// Base type for controllers that sit between storage-side connectors and one host-facing

@@ -323,6 +323,13 @@ namespace Lannoria.Network.Node.Device.Computer {
 			ISV.Add( computer.ISV );
 			computer.ISV.Clear();
 
+			// A card is still linked to the source's motherboard; that link is dropped so adding
+			// the card here links it to this motherboard. Its peripheral links stay.
+			foreach ( StorageControllerCard card in computer.StorageControllerCards ) {
+				if ( card.SystemBusConnector.IsConnected ) {
+					card.SystemBusConnector.Edge.DisConnect();
+				}
+			}
 			StorageControllerCards.Add( computer.StorageControllerCards );
 			computer.StorageControllerCards.Clear();
 

@@ -1,7 +1,6 @@
 using System;
 using Lannoria.Collection;
 using Lannoria.Common.Quantity;
-using Lannoria.Network.DesignMap;
 using Lannoria.Product.Definition;
 using Lannoria.Network.Node;
 

@@ -5,6 +5,7 @@ using Lannoria.Product.Definition.Network;
 
 namespace Lannoria.Network.Node.Device.Networking
 {
+  using Connector = Lannoria.Network.Connector.Connector;
   [Serializable]
   public abstract class NetworkingNode : PassthroughDeviceNode
   {

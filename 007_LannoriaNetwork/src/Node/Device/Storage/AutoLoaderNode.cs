@@ -9,6 +9,7 @@ using Lannoria.Diagnostics;
 using Lannoria.Network.Exception;
 using System.Collections.Specialized;
 using Lannoria.Network.Connector;
+using Lannoria.Network.Node.Volume;
 using Lannoria.Network.Match;
 using Lannoria.Product.Manager.Storage.TapeDrive;
 

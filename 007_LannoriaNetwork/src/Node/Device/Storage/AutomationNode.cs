@@ -12,7 +12,7 @@ using Lannoria.Network.Node.Device.Networking;
 using Lannoria.Network.Node.Volume;
 using Lannoria.Product.Definition.Network;
 using Lannoria.Product.Definition.Storage;
-using Lannoria.Product.Definition.Storage.Options;
+using NewOption = Lannoria.Product.Definition.Storage.Options.NewOption;
 using Lannoria.Product.Manager;
 
 namespace Lannoria.Network.Node.Device.Storage
@@ -97,7 +97,7 @@ namespace Lannoria.Network.Node.Device.Storage
             {
                 foreach (NewOption item in this.DeviceDefinition.Options.New)
                 {
-                    if (item.Type == NewOption.EnumNewOptionType.Drive)
+                    if (item.Type == NewOption.EnumNewOptionType.DriveUpgradeKit)
                     {
                         return item.ProductDefinition;
                     }
@@ -262,7 +262,7 @@ namespace Lannoria.Network.Node.Device.Storage
             {
                 if (!this.DeviceDefinition.IsDirectSCSIConnect)
                 {
-                    Connector.Connector[] locals = this.FindBridgeConnectors(Family.EnumConnectorFamily.SCSI);
+                    Connector.Connector[] locals = this.FindBridgeConnectors(Connector.Family.EnumConnectorFamily.SCSI);
                     Edge.Edge[] edges = new HelperConnection().Execute(subNode, locals, this);
                     if (edges.Length > 0)
                     {
@@ -275,7 +275,7 @@ namespace Lannoria.Network.Node.Device.Storage
                     }
 
                     this.NewBridge(true);
-                    locals = this.FindBridgeConnectors(Family.EnumConnectorFamily.SCSI);
+                    locals = this.FindBridgeConnectors(Connector.Family.EnumConnectorFamily.SCSI);
                     edges = new HelperConnection().Execute(subNode, locals, this);
                     if (edges.Length > 0)
                     {
@@ -348,7 +348,7 @@ namespace Lannoria.Network.Node.Device.Storage
                 }
                 else
                 {
-                    return this.FindBridgeConnectors(Family.EnumConnectorFamily.FC);
+                    return this.FindBridgeConnectors(Connector.Family.EnumConnectorFamily.FC);
                 }
             }
         }
@@ -367,12 +367,12 @@ namespace Lannoria.Network.Node.Device.Storage
             }
             return list.ToArray();
         }
-        private Connector.Connector[] FindBridgeConnectors(Family.EnumConnectorFamily family)
+        private Connector.Connector[] FindBridgeConnectors(Connector.Family.EnumConnectorFamily family)
         {
             ConnectorList list = new ConnectorList();
             foreach (BridgeNode bridge in this.Bridges)
             {
-                Trace.WriteLine(this.GetType().Name + " - It is very unfortunate that xml does not support internal and external connectors for bridges", TraceLevel.Debug);
+                Trace.WriteLine(this.GetType().Name + " - It is very unfortunate that xml does not support internal and external connectors for bridges", TraceLevel.Verbose);
                 list.Add(bridge.Ports[family]);
             }
             return list.ToArray();

@@ -1,7 +1,6 @@
 using System;
 
 using Lannoria.Network.Behavior;
-using Lannoria.Network.Common.Query;
 using Lannoria.Network.Node.Volume;
 using Lannoria.Product.Definition.Storage;
 

@@ -11,6 +11,7 @@ using Lannoria.Product.Definition.Storage;
 
 namespace Lannoria.Network.Node.Device.Storage
 {
+    using Network = Lannoria.Network;
     /// <summary>
     /// RAID array. Its member disks connect to the controller's storage connectors, and its volumes
     /// live on one virtual hard disk.

@@ -56,8 +56,17 @@ namespace Lannoria.Network.Node.Device.Storage
 
                 // The parent is read from the old node before the swapper runs.
                 CompoundConnectedNode parent = oldNode.Parent;
-                TapeDriveConnectorSwapper swapper = new TapeDriveConnectorSwapper();
-                swapper.Execute(oldTape, this, parent);
+                if (oldNode is NearlineStoragePlaceholder)
+                {
+                    TapeDriveConnectorSwapper swapper = new TapeDriveConnectorSwapper();
+                    swapper.Execute(oldTape, this, parent);
+                }
+                else
+                {
+                    // A real tape drive hands each of its links over to an open connector of the
+                    // same kind on this drive.
+                    new ConnectorSwapper().Execute(oldTape, this);
+                }
 
                 base.OnPostSwapFrom(oldTape);
             }

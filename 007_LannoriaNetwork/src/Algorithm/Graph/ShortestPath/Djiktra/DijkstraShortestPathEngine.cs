@@ -10,6 +10,7 @@ using Lannoria.Network.Collection;
 
 namespace Lannoria.Network.Algorithm.Graph.ShortestPath.Djiktra
 {
+  using Exception = System.Exception;
   /// <summary>
   /// Djiktra's Shortest Path Engine -- CORE SHORTEST PATH ENGINE
   /// </summary>

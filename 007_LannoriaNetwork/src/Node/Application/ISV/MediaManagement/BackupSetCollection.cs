@@ -29,7 +29,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
       {
         switch (invk.BackupType)
         {
-          case EnumBackupType.Baseline:
+          case EnumBackupType.Full:
           {
             this.New();
             
@@ -71,7 +71,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
       switch (rotation)
       {
         // See if we need to remove the oldest due to size constraints 
-        case EnumBackupSetRotation.CountBased:
+        case EnumBackupSetRotation.Count:
         {
           // The set just created is left out of the count. Example: count 3 with 5 sets gives 4 >
           // 3, removing the oldest; at most one set goes per call.
@@ -90,7 +90,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
       switch (rotation)
       {
         // See if we need to remove the oldest due to size constraints 
-        case EnumMediaSetRotation.CountBased:
+        case EnumMediaSetRotation.Count:
         {
           // Unlike backup sets, all media sets count here, and at most one, the first, is removed
           // per call.

@@ -7,6 +7,7 @@ using Lannoria.Network.Node.Device.Storage;
 
 namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 {
+	using Exception = System.Exception;
 	/// <summary>
 	/// Media written by one invocation; it shares the manager's remaining medium with every other
 	/// set of the same job.

@@ -6,6 +6,7 @@ using Lannoria.Diagnostics;
 
 namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 {
+	using Exception = System.Exception;
 	/// <summary>
 	/// Media sets of one backup set, one per invocation, with the newest kept as the current set.
 	/// </summary>
@@ -32,7 +33,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 
 				BackupPlacement placement;
 
-				// Differential, cumulative and incremental runs share the partial placement rule
+				// Differential, partial and incremental runs share the partial placement rule
 				// and one first-run flag.
 				switch (invk.BackupType)
 				{
@@ -50,7 +51,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 						IsFirstPartialBackup = false;
 						break;
 					}
-					case EnumBackupType.Cumulative:
+					case EnumBackupType.Partial:
 					{
 						placement = OwnerBackupSet.OwnerManagerMediaRetention.Policy.Placement.PartialBackup;
 						ProcessMediaSetPlacement (placement, IsFirstPartialBackup);
@@ -88,7 +89,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 		{
 			if (isInitial)
 			{
-				if (placement.Initial == EnumModePlacement.Continue)
+				if (placement.Initial == EnumModePlacement.Append)
 				{
 					return;
 				}
@@ -103,7 +104,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 			}
 			else if (isInitial == false)
 			{
-				if (placement.Next == EnumModePlacement.Continue)
+				if (placement.Next == EnumModePlacement.Append)
 				{
 					return;
 				}
@@ -126,7 +127,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 			}
 		}
 		/// <summary>
-		/// QueryPartial returns differential sets while QueryDifferential returns cumulative sets,
+		/// QueryPartial returns differential sets while QueryDifferential returns partial sets,
 		/// so names and types do not match.
 		/// </summary>
 		internal MediaSetCollection QueryPartial
@@ -147,7 +148,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 		{
 			get
 			{
-				return QueryMediaSet (EnumBackupType.Cumulative);
+				return QueryMediaSet (EnumBackupType.Partial);
 			}
 		}
 		private MediaSetCollection QueryMediaSet (EnumBackupType backupType)

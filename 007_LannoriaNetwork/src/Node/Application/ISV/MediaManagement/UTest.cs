@@ -30,9 +30,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 			// across tests.
 			Trace.Listeners.Add (new TextWriterTraceListener (Console.Out));
 		}
-		/// <summary>
-		/// This method has no Test attribute, so NUnit does not run it on its own.
-		/// </summary>
+		[Test]
 		public void TestOne ()
 		{
 			// create SAN
@@ -110,13 +108,15 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 			Console.Write ("Tape Connections " + sc_Ej.Length);
 
 			// Sets differential rotation to MoveNext before the simulation reads the policy.
-			job.MediaRetentionManager.Policy.Rotation.Differential.RotationMode = EnumMediaSetRotation.MoveNext;
+			job.MediaRetentionManager.Policy.Rotation.Differential.RotationMode = EnumMediaSetRotation.All;
 
 			// network
 
 			network.Node.PrintSummary ();
 			Simulator.Simulator simulator = new Simulator.Simulator (network);
 			simulator.Execute ();
+
+			Assert.IsFalse (double.IsNaN (path.IdealTransferTime));
 		}
 		[TearDown]
 		public void TearDown ()

@@ -2,6 +2,7 @@ using System;
 
 namespace Lannoria.Network.Node.Device.Computer.Part
 {
+    using Network = Lannoria.Network;
     /// <summary>
     /// A slot joins a card, through the female connector, to a bus, through the male connector.
     /// Both use the PCI_100MHz type.

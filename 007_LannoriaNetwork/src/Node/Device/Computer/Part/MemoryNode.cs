@@ -6,6 +6,7 @@ using Lannoria.Product.Definition.Computer;
 
 namespace Lannoria.Network.Node.Device.Computer.Part
 {
+    using Network = Lannoria.Network;
     /// <summary>
     /// A memory module has a single male Memory connector and uses interleave behavior.
     /// </summary>
@@ -273,11 +274,11 @@ namespace Lannoria.Network.Node.Device.Computer.Part
         /// <summary>
         /// The cast throws if the base parent is not a ComputerNode.
         /// </summary>
-        public new Lannoria.Network.Node.Device.Computer.Part.ComputerNode Parent
+        public new Lannoria.Network.Node.Device.Computer.ComputerNode Parent
         {
             get
             {
-                return (Lannoria.Network.Node.Device.Computer.Part.ComputerNode)base.Parent;
+                return (Lannoria.Network.Node.Device.Computer.ComputerNode)base.Parent;
             }
             set
             {
