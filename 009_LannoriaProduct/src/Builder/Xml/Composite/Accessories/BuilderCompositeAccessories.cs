@@ -128,18 +128,17 @@ namespace Lannoria.Product.Builder.Xml.Composite.Accessories
 
 
 
-            // The same node goes to every child builder, and each child applies its own name
-            // check, so a child whose check does not match this node adds nothing and does not
-            // fail.
+            // The media group builder picks its children out of this node; cables and extension
+            // kits get their own list node.
             BuilderCompositeMediaGroup mediagroup = new BuilderCompositeMediaGroup(Accessories_node, manager.ManagerMediaGroup);
             mediagroup.buildObject();
 
 
-            BuilderCompositeCable cable = new BuilderCompositeCable(Accessories_node, manager.ManagerCable);
+            BuilderCompositeCable cable = new BuilderCompositeCable(Accessories_node[XmlDefinition.ACC_CABLE_NODE], manager.ManagerCable);
             cable.buildObject();
 
 
-            BuilderCompositeExtensionKits extensionKits = new BuilderCompositeExtensionKits(Accessories_node, manager.ManagerExtensionKits);
+            BuilderCompositeExtensionKits extensionKits = new BuilderCompositeExtensionKits(Accessories_node[XmlDefinition.EXTENSIONKITS_NODE], manager.ManagerExtensionKits);
             extensionKits.buildObject();
 
             return manager;

@@ -65,6 +65,9 @@ namespace Lannoria.Product.Builder.Xml.Composite.Storage
 			BuilderCompositeSubSystem compositeSubSystem = new BuilderCompositeSubSystem( subSystem_nodeList , manager.ManagerSubSystem ) ;
 			compositeSubSystem.buildObject() ;
 
+			XmlNode optical_nodeList = storage_node[XmlDefinition.OPTICALLIST_NODE];
+			new BuilderCompositeOptical( optical_nodeList , manager.ManagerOptical ).buildObject() ;
+
 			// Returns the manager as object; callers that need the type must cast it.
 			return manager ;
 		}
