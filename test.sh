@@ -7,12 +7,16 @@ cd "$(dirname "$0")"
 PARTS="stubs/Stubs.csproj
 005_Lannoria/Lannoria.csproj
 012_LannoriaSchedule/LannoriaSchedule.csproj
+003_LannoriaReport/LannoriaReport.csproj
+004_NetVisioManager/NetVisioManager.csproj
+006_VISIOMANAGERLib/VISIOMANAGERLib.csproj
 009_LannoriaProduct/LannoriaProduct.csproj
 010_LannoriaQualification/LannoriaQualification.csproj
 007_LannoriaNetwork/LannoriaNetwork.csproj
-003_LannoriaReport/LannoriaReport.csproj
-004_NetVisioManager/NetVisioManager.csproj
-006_VISIOMANAGERLib/VISIOMANAGERLib.csproj"
+008_LannoriaBillOfMaterial/LannoriaBillOfMaterial.csproj
+002_LannoriaProject/LannoriaProject.csproj
+001_LannoriaEngine/LannoriaEngine.csproj
+011_Lannoria/LannoriaExport.csproj"
 DLLS=""
 for p in $PARTS; do
   dotnet build "$p" -nologo -v q -clp:ErrorsOnly
@@ -21,7 +25,7 @@ done
 cd bin
 export MONO_IOMAP=all
 set +e
-mono "$HOME/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" $DLLS --noresult | tee ../test.log
+mono "$HOME/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" $DLLS --noresult --skipnontestassemblies | tee ../test.log
 rc=$?
 set -e
 # The plain closing line: "N passed, N failed".

@@ -53,7 +53,7 @@ namespace Lannoria.Engine
 		/// </summary>
 		private void Execute(Lannoria.Project.Project project, Lannoria.Project.Design design, bool simulate, bool analyze, bool optimize)
 		{
-			Trace.Separator(SeparatorType.Major);
+			Trace.Separator(SeparatorType.Double);
 			Trace.WriteLine("START : " + this.GetType().Name, TraceLevel.Info);
 
 			this.Subject.NotifyShow();
@@ -70,9 +70,9 @@ namespace Lannoria.Engine
 
 			Trace.NewLine();
 			Trace.NewLine();
-			Trace.Separator(SeparatorType.Solution);
+			Trace.Separator(SeparatorType.Aesterik);
 			Trace.WriteLine("\t\tEQUIPMENT " + this.GetType().Name, TraceLevel.Info);
-			Trace.Separator(SeparatorType.Solution);
+			Trace.Separator(SeparatorType.Aesterik);
 
 			Lannoria.Network.Network net = this.Simulate(project.Equipment);
 			this.Subject.NotifyMessage("Equipment");
@@ -106,9 +106,9 @@ namespace Lannoria.Engine
 
 				Trace.NewLine();
 				Trace.NewLine();
-				Trace.Separator(SeparatorType.Solution);
+				Trace.Separator(SeparatorType.Aesterik);
 				Trace.WriteLine("\t\tSOLUTION [" + solution.Name + "], " + this.GetType().Name, TraceLevel.Info);
-				Trace.Separator(SeparatorType.Solution);
+				Trace.Separator(SeparatorType.Aesterik);
 
 				System.Console.WriteLine("----------------------------------------------------------------");
 				System.Console.WriteLine("\t\tSOLUTION [" + solution.Name + "], " + this.GetType().Name, TraceLevel.Info);

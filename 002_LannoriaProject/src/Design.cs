@@ -18,6 +18,16 @@ namespace Lannoria.Project {
 		private SolutionList solutionList;
 		private Summary_ summary;
 		
+		public Design(string name, Project project)
+		{
+			this.name = name;
+			this.project = project;
+			preferencesParameters = new PreferencesParameters();
+			constraints = new ConstraintMap();
+			solutionList = new SolutionList(this);
+			summary = new Summary_(this);
+		}
+		
 		#region Properties
 		public string Name
 		{

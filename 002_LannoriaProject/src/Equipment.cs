@@ -2,7 +2,6 @@ using System;
 using Lannoria.Network;
 using Lannoria.Network.Node;
 using Lannoria.Network.Node.NetworkTopology;
-using Lannoria.UserInterface;
 
 namespace Lannoria.Project {
     [Serializable]

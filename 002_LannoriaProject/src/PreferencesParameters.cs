@@ -19,7 +19,7 @@ public class PreferencesParameters
   /// </summary>
   public PreferencesParameters() 
   {
-    TapeTechnologies.Add(EnumTapeTechnology.DLT7000);
+    TapeTechnologies.Add(EnumTapeTechnology.DLT);
     TapeTechnologies.Add(EnumTapeTechnology.LTO);
     maxCartridgesPerDrive = 2;
     DataProtectionSoftware.Add("ISV_Undecided");

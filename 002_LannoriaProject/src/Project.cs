@@ -8,14 +8,10 @@ namespace Lannoria.Project {
   using Lannoria.Network.Collection;
   using Lannoria.Project.Interviewer;
   using Lannoria.Network.Node.Device.Storage;
-  using Lannoria.Network.Node.Controller;
   using Lannoria.Network.Node.Device;
   using Lannoria.Network.Node;
-  using Lannoria.Network.Node.Media;
-  using Lannoria.Network.Node.Software;
   using Lannoria.Network.Node.NetworkTopology;
   using Lannoria.Network.Node.Application.ISV;
-  using Lannoria.Network.Node.Computer;
   
 [Serializable]
 public class RelevancyComparer : IComparer 
@@ -349,6 +345,14 @@ public class Solution : Network
   {
     get { return (TopologyNode)base.Node; }
     set { base.Node=(CompoundConnectedNode)value; }
+  }
+  
+  /// <summary>
+  /// The network of this solution: the solution itself.
+  /// </summary>
+  public Network Network
+  {
+    get { return this; }
   }
   
   /// <summary>

@@ -9,7 +9,6 @@ namespace Lannoria.Project {
   using Lannoria.Network.Node.Application.ISV;
   using Lannoria.Network.Node.Device;
   using Lannoria.Network.Node.Device.Storage;
-  using Lannoria.Network.Node.Media;
   using Lannoria.Network.Node.NetworkTopology;
 
 	/// <summary>

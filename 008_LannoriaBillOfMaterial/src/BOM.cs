@@ -6,10 +6,8 @@ using System.Collections.Specialized;
 using System.Diagnostics;
 using Lannoria.Collection;
 using Lannoria.Diagnostics;
-using Lannoria.Media;
 using Lannoria.Product;
 using Lannoria.Product.Collection;
-using Lannoria.Product.Common;
 using Lannoria.Product.Manager;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Definition.Accessories;
@@ -220,9 +218,9 @@ namespace Lannoria.BillOfMaterial
                     !(node.Parent is Lannoria.Network.Node.Device.Storage.SubSystemNode)   &&
                     !(node.Parent is Lannoria.Network.Node.Device.Storage.AutoLoaderNode)  &&
                     deviceNode.DeviceDefinition != null                                 &&
-                     !deviceNode.DeviceDefinition.ProductType.ProductLifeCycle.Equals(Lannoria.Product.Definition.ProductType.EnumProductLifeCycle.UnOrderable.ToString()) &&
-                     !deviceNode.DeviceDefinition.ProductType.ProductLifeCycle.Equals(Lannoria.Product.Definition.ProductType.EnumProductLifeCycle.Supported.ToString()) &&
-                     !deviceNode.DeviceDefinition.ProductType.ProductLifeCycle.Equals(Lannoria.Product.Definition.ProductType.EnumProductLifeCycle.Phaseout.ToString())
+                     !deviceNode.DeviceDefinition.ProductType.ProductLifeCycle.Equals(Lannoria.Product.Definition.ProductType.EnumProductLifeCycle.obsolete.ToString()) &&
+                     !deviceNode.DeviceDefinition.ProductType.ProductLifeCycle.Equals(Lannoria.Product.Definition.ProductType.EnumProductLifeCycle.notsupported.ToString()) &&
+                     !deviceNode.DeviceDefinition.ProductType.ProductLifeCycle.Equals(Lannoria.Product.Definition.ProductType.EnumProductLifeCycle.endoflife.ToString())
                   )
           {                    
             if (node is AutoLoaderNode)
@@ -371,7 +369,7 @@ namespace Lannoria.BillOfMaterial
       int clusterKits = automationNode.DriveClusterKitCount;
       if (clusterKits > 0)
       {
-        AddPartNumber(automationNode.DriveClusterKitDefinition.PartNumber, (uint)clusterKits);
+        AddBOMInfo(automationNode.DriveClusterKitDefinition.arrPartNumber, (uint)clusterKits);
       }
       return true;
     }
@@ -517,7 +515,7 @@ namespace Lannoria.BillOfMaterial
           usedDrives -= ((DriveType)tempPartNumberList[specificDriveIndex]).driveCnt;
           if (usedDrives > 0)
           {                          
-            AddDrivesBOMInfo((IDeviceNode)deviceNode.DeviceDefinition, usedDrives);
+            AddDrivesBOMInfo(deviceNode, usedDrives);
           }                      
         }
       }

@@ -12,10 +12,8 @@ using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Network.Node.Device.HostBusAdapter;
 using Lannoria.Network.Node.Application;
 using Lannoria.Network.Node.Application.ISV;
-using Lannoria.Network.Node.Application.Oracle;
 using Lannoria.Network.Node.NetworkTopology;
 using Lannoria.Network.Node.OS;
-using Lannoria.Network.Node.Computer;
 using Lannoria.Network.Parser;
 using Lannoria.Network.DataPath;
 using Lannoria.Network.Collection;
@@ -236,9 +234,9 @@ namespace Lannoria.Engine.Analyzer
         {
             Lannoria.Network.EnumEnvironmentType topology = base.Network.TopologyEnvironment;
 
-            Lannoria.Qualification.Qualification qual = Qualification.ManagerQualification.Instance().GetQualification(EnumQualificationType.OptionalGrouping);
+            Lannoria.Qualification.Qualification qual = Qualification.ManagerQualification.Instance().GetQualification(EnumQualificationType.NSD);
 
-            if (topology == Lannoria.Network.EnumEnvironmentType.DirectAttach)
+            if (topology == Lannoria.Network.EnumEnvironmentType.DAS)
             {
                 q.QualSource = Definitions.DAS_QUAL_NAME;
                 bool das = qual.IsValid(q);
@@ -257,7 +255,7 @@ namespace Lannoria.Engine.Analyzer
                     return true;
                 }
             }
-            else if (topology == Lannoria.Network.EnumEnvironmentType.EnterpriseBackup)
+            else if (topology == Lannoria.Network.EnumEnvironmentType.SAN)
             {
                 q.QualSource = Definitions.EBS_QUAL_NAME;
                 bool ebs = qual.IsValid(q);

@@ -5,7 +5,6 @@ using Lannoria.Product.Definition.Storage;
 using Lannoria.Network;
 using Lannoria.Network.DataPath;
 using Lannoria.Network.Node;
-using Lannoria.Network.Node.Computer;
 using Lannoria.Network.Node.Application;
 using Lannoria.Network.Node.Application.ISV;
 using Lannoria.Network.Node.Device;
@@ -72,7 +71,7 @@ namespace Lannoria.Engine.Analyzer
             Lannoria.Network.DataPath.Enumerator enumerator = datapath.GetDataPathEnumerator();
             while (enumerator.MoveNext())
             {
-                Lannoria.Network.Node.Node current = enumerator.CurrentElement;
+                Lannoria.Network.DataPath.ElementDataPath current = enumerator.CurrentElement;
                 Lannoria.Network.Node.Node next = enumerator.NextNode;
 
                 systemAFR += GetAFR(next);

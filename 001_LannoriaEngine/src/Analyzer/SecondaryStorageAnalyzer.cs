@@ -1,4 +1,3 @@
-using Lannoria.Analyzer;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Definition.Storage;
 using Lannoria.Network.Node;

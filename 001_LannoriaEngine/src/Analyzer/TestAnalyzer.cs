@@ -1,7 +1,5 @@
-using Lannoria.Exceptions;
 using Lannoria.Diagnostics;
 using Lannoria.Collection;
-using Lannoria.Analyzer;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Definition.Computer;
 using Lannoria.Product.Collection;
@@ -13,7 +11,6 @@ using Lannoria.Network;
 using Lannoria.Network.Collection;
 using Lannoria.Network.Node;
 using Lannoria.Network.DataPath;
-using Lannoria.Network.Node.Computer;
 using Lannoria.Network.Parser;
 
 namespace Lannoria.Engine.Analyzer

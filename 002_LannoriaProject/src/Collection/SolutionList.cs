@@ -18,7 +18,7 @@ namespace Lannoria.Project.Collection
 		// note: Design
 		private Design design;
 
-		public SolutionList(Design design) : base(new RelevancyComparer(design), true, EnumSortMode.Ascending)
+		public SolutionList(Design design) : base(new RelevancyComparer(design), true, EnumSortMode.Auto)
 		{
 			this.design = design;
 		}

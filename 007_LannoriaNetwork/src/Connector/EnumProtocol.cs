@@ -36,7 +36,14 @@ namespace Lannoria.Network.Connector
 		FTP, HTTP,
 
 		//Indirect - Router
-		IP, TCP, UDP
+		IP, TCP, UDP,
+
+		// LAN link types offered on the network page
+		FE, GigE, FDDI, TR4, TR16, ATM_25Mb, ATM_OC3, ATM_OC12, DS1_T1, DS3_T3,
+		OC_3_SONET, OC_12_SONET, OC_24_SONET,
+
+		// No type chosen yet
+		NONE
 
 	}
 }

@@ -8,7 +8,6 @@ using Lannoria.Network.Node;
 using Lannoria.Network.Node.Device;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.HostBusAdapter;
-using Lannoria.Network.Node.Connector;
 using Lannoria.Network.Node.NetworkTopology;
 using Lannoria.Network.Collection;
 using Lannoria.Network.Query.NodeQuery;
@@ -20,9 +19,9 @@ using Lannoria.Diagnostics;
 
 using Lannoria.Project;
 
-using Lannoria.Product.Service;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Definition.Computer;
+using NAS = Lannoria.Product.Definition.Computer.NAS;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Definition.HostBusAdapter;
 using Lannoria.Product.Manager;
@@ -56,11 +55,11 @@ namespace Lannoria.Engine.Optimizer.ExpansionCard
         #endregion Constructors
         public void Execute(Solution solution)
         {
-            Trace.Separator( SeparatorType.Module );
-            Trace.WriteLine("\t\t" + this.GetType().Name + "\t\t" + solution.Name, TraceLevel.Information);
-            Trace.Separator(SeparatorType.Module);
+            Trace.Separator( SeparatorType.Dashed );
+            Trace.WriteLine("\t\t" + this.GetType().Name + "\t\t" + solution.Name, TraceLevel.Info);
+            Trace.Separator(SeparatorType.Dashed);
 
-            Trace.WriteLine("Optimizing " + solution.Node, TraceLevel.Information);
+            Trace.WriteLine("Optimizing " + solution.Node, TraceLevel.Info);
             // The two flags are passed as they stand to the card query.
             // GenerateStorageControllerDescription calls the same query with them swapped.
             StorageControllerCardMap map = solution.Query.StorageControllerCardQuery.Find( false, true );
@@ -79,11 +78,11 @@ namespace Lannoria.Engine.Optimizer.ExpansionCard
                 // A placeholder with no resolved peripheral connection has nothing to size a card
                 // for. It is disconnected and taken off its computer rather than left in the
                 // solution.
-                if (storageController.PeripheralConnectors[EnumState.Resolved].Length <= 0)
+                if (storageController.PeripheralConnectors[EnumState.Connected].Length <= 0)
                 {
                     ((ConnectedNode)storageController).DisConnect();
                     parentComputerNode.StorageControllerCards.Remove(storageController);
-                    Trace.WriteLine("Only process place holder HBAs that are actually connected. \nIgnoring and Removing this placeholder HBA", TraceLevel.Information);
+                    Trace.WriteLine("Only process place holder HBAs that are actually connected. \nIgnoring and Removing this placeholder HBA", TraceLevel.Info);
                     continue;
                 }
                 // Only the first peripheral connector picks the replacement. The other ports of a
@@ -130,22 +129,22 @@ namespace Lannoria.Engine.Optimizer.ExpansionCard
                 }
 
             }
-            Trace.Separator(SeparatorType.Module);
+            Trace.Separator(SeparatorType.Dashed);
         }
         /// <summary>
         /// Runs the card replacement on every solution of the design, one at a time.
         /// </summary>
         public override void Execute(Project.Project project, Design design)
         {
-            Trace.Separator(SeparatorType.Module);
-            Trace.WriteLine("\t\t" + GetType().Name + "\t\t\t\t\t", TraceLevel.Information);
-            Trace.Separator(SeparatorType.Module);
+            Trace.Separator(SeparatorType.Dashed);
+            Trace.WriteLine("\t\t" + GetType().Name + "\t\t\t\t\t", TraceLevel.Info);
+            Trace.Separator(SeparatorType.Dashed);
 
             foreach (Solution solution in design.Solutions)
             {
                 Execute(solution);
             } 
-            Trace.WriteLine("---------------------------------------------------", TraceLevel.Information);
+            Trace.WriteLine("---------------------------------------------------", TraceLevel.Info);
         }
 
         private HBAMap FindSuitableStorageController(Connector peripheralConnector, Connector systemBusConnector, ComputerNode computer, Lannoria.Network.EnumEnvironmentType topology)
@@ -191,13 +190,13 @@ namespace Lannoria.Engine.Optimizer.ExpansionCard
                 // Enum.Parse throws on a life-cycle string that is not an enum member. Nothing
                 // here catches it, so one bad product record stops the whole search.
                 Lannoria.Product.Definition.ProductType.EnumProductLifeCycle lifeCycle = (Lannoria.Product.Definition.ProductType.EnumProductLifeCycle)Enum.Parse(typeof(Lannoria.Product.Definition.ProductType.EnumProductLifeCycle), hba.ProductType.ProductLifeCycle);
-                if (lifeCycle == Product.Definition.ProductType.EnumProductLifeCycle.Shipping)
+                if (lifeCycle == Product.Definition.ProductType.EnumProductLifeCycle.shipping)
                 {
                     availableHBAs.Add(hba.ProductType.Name, hba);
                 }
                 else
                 {
-                    Trace.WriteLine("Card " + hba.ProductType.Name + " - Unable to handle for Product Life Cycle ["+lifeCycle.ToString()+"]. Ignoring this Device", TraceLevel.Information);
+                    Trace.WriteLine("Card " + hba.ProductType.Name + " - Unable to handle for Product Life Cycle ["+lifeCycle.ToString()+"]. Ignoring this Device", TraceLevel.Info);
                 }
             }
             return availableHBAs;
@@ -239,7 +238,7 @@ namespace Lannoria.Engine.Optimizer.ExpansionCard
         private HBAMap FilterQualifiedHBAs(HBAMap allHBAs, ComputerNode computer, EnumEnvironmentType topology)
         {
             ComputerDevice computerDefinition = computer.DeviceDefinition;
-            Qualification.Qualification qualification = ManagerQualification.Instance().GetQualification( EnumQualificationType.Hardware );
+            Qualification.Qualification qualification = ManagerQualification.Instance().GetQualification( EnumQualificationType.ISS );
             Qualification.Query qualificationQuery = new Qualification.Query();
 
             foreach (HBA hba in allHBAs) 
@@ -258,30 +257,31 @@ namespace Lannoria.Engine.Optimizer.ExpansionCard
             else
                 Trace.WriteLine("Only designed to qualify HBAs on Servers. Please report this problem to vendor.", TraceLevel.Error);
 
-            // Each supported topology takes the cards listed in its own qualification source that
-            // are also in the combined direct attach and backup source. LAN and unknown topologies
+            // Each supported topology takes the connectable cards listed in its own qualification
+            // source that are also in the combined direct attach and backup source (the sources also
+            // list cards qualified with the computer that do not connect). LAN and unknown topologies
             // throw, which ends FindSuitableStorageController too.
             switch (topology)
             {
-                case EnumEnvironmentType.DirectAttach:
+                case EnumEnvironmentType.DAS:
                     {
                         qualificationQuery.QualSource = Definitions.DAS_QUAL_NAME;
                         HBAMap directAttachHBAs = qualification.GetHBA(qualificationQuery);
                         qualificationQuery.QualSource = Definitions.DAS_EBS_QUAL_NAME;
                         HBAMap directAttachAndEBSHBAs = qualification.GetHBA(qualificationQuery);
 
-                        return Intersection(directAttachHBAs, directAttachAndEBSHBAs);
+                        return Intersection(Intersection(directAttachHBAs, directAttachAndEBSHBAs), allHBAs);
                     }
-                case EnumEnvironmentType.EnterpriseBackup:
+                case EnumEnvironmentType.SAN:
                     {
                         qualificationQuery.QualSource = Definitions.EBS_QUAL_NAME;
                         HBAMap ebsHBAs = qualification.GetHBA(qualificationQuery);
                         qualificationQuery.QualSource = Definitions.DAS_EBS_QUAL_NAME;
                         HBAMap directAttachAndEBSHBAs = qualification.GetHBA(qualificationQuery);
 
-                        return Intersection(ebsHBAs, directAttachAndEBSHBAs);
+                        return Intersection(Intersection(ebsHBAs, directAttachAndEBSHBAs), allHBAs);
                     }
-                case EnumEnvironmentType.LocalAreaNetwork:
+                case EnumEnvironmentType.LAN:
                     throw new Exception("Not capable of handling qualification for LAN environment");
                 default:
                     throw new Exception("Unknown topology to qualify");
@@ -359,7 +359,7 @@ namespace Lannoria.Engine.Optimizer
     internal class StorageControllerSortedList : Lannoria.Common.Collection.SortedCollectionEventBase
     {
         internal StorageControllerSortedList()
-            : base(new StorageControllerComparer(), true, Lannoria.Common.Collection.EnumSortMode.ByKeyValue)
+            : base(new StorageControllerComparer(), true, Lannoria.Common.Collection.EnumSortMode.Auto)
         {
         }
 

@@ -6,7 +6,6 @@ using Lannoria.Project.Collection;
 using Lannoria.Diagnostics;
 using Lannoria.Engine.Optimizer.Storage.Automation;
 using Lannoria.Network.Collection;
-using Lannoria.Network.Link;
 
 namespace Lannoria.Engine.Optimizer.Storage
 {

@@ -89,7 +89,7 @@ namespace Lannoria.Engine.Optimizer.Storage
                 deviceDefinitions = FilterShippingStorageDevices(deviceDefinitions);
                 foreach (StorageDevice newTapeDeviceDefinition in deviceDefinitions)
                 {
-                    Trace.Separator(SeparatorType.SubModle);
+                    Trace.Separator(SeparatorType.Dotted);
                     try
                     {
                         ArrayResult arrayResult = Execute(project.Equipment, design, nearlinePlaceholderNode.GUID, newTapeDeviceDefinition);
@@ -107,7 +107,7 @@ namespace Lannoria.Engine.Optimizer.Storage
                         Trace.WriteLine(e.Message);
                         Trace.WriteLine(e.StackTrace);
                     }
-                    Trace.Separator(SeparatorType.SubModle);
+                    Trace.Separator(SeparatorType.Dotted);
                 }
             }
             OnPostExecute(resultsArray);
@@ -185,7 +185,7 @@ namespace Lannoria.Engine.Optimizer.Storage
 
             optimizer.Execute(solution);
 
-            Trace.WriteLine("SUCCESS : Replaced placeholder node to " + NewNearlineDeviceDefinition.ProductType.DisplayName, TraceLevel.Information);
+            Trace.WriteLine("SUCCESS : Replaced placeholder node to " + NewNearlineDeviceDefinition.ProductType.DisplayName, TraceLevel.Info);
             return new Result(solution, newNearlineDeviceNode);
         }
 
@@ -242,7 +242,7 @@ namespace Lannoria.Engine.Optimizer.Storage
                 // Enum.Parse throws on an unknown life-cycle string, and no catch here stops it
                 // from aborting Execute.
                 Product.Definition.ProductType.EnumProductLifeCycle lifeCycle = (Lannoria.Product.Definition.ProductType.EnumProductLifeCycle)Enum.Parse(typeof(Lannoria.Product.Definition.ProductType.EnumProductLifeCycle), storage.ProductType.ProductLifeCycle);
-                if (lifeCycle == Product.Definition.ProductType.EnumProductLifeCycle.Shipping)
+                if (lifeCycle == Product.Definition.ProductType.EnumProductLifeCycle.shipping)
                 {
                     availableStorageDevices.Add(storage);
                 }
@@ -303,7 +303,7 @@ namespace Lannoria.Engine.Optimizer.Storage
 
             {
                 string tape = string.Empty;
-                foreach (Count count in countList)
+                foreach (Lannoria.Common.Statistics.Count count in countList)
                 {
                     tape += (string)count.Object + " drive(s) ";
                 }

@@ -1,8 +1,5 @@
 using System;
-using Word = Microsoft.Office.Interop.Word;
 using System.Reflection;
-using Utility = Lannoria.Common.Utility;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.IO;
 using System.Collections.Specialized;
 using Lannoria.Common.Profile;
@@ -493,15 +490,15 @@ namespace Lannoria.Report.UnderConstruction
                             string loaderProduct = this.GetAutoloaderMedia(((Lannoria.Network.Node.Device.Storage.AutoLoaderNode)(storageNode)).DeviceDefinition.ProductType.Name);
                             capacity = this.GetTapeDriveNativeCapacity(loaderProduct, ref unitName);
                             AutoLoader autoLoader = (AutoLoader)storageNode.DeviceDefinition;
-                            int maxCatridges = autoLoader.MaxCatridges;
+                            uint maxCatridges = autoLoader.MaxCatridges;
                         }
                         else if (storageNode is AutomationNode)
                         {
                             string automationProduct = this.GetAutoMationMedia(((Lannoria.Network.Node.Device.Storage.AutomationNode)(storageNode)).DeviceDefinition.ProductType.Name);
                             capacity = this.GetTapeDriveNativeCapacity(automationProduct, ref unitName);
                             Automation automation = (Automation)storageNode.DeviceDefinition;
-                            int maxBins = automation.Bins.Max;
-                            int bins = automation.RoboticsType.MailShotSupport;
+                            uint maxBins = automation.Bins.Max;
+                            uint bins = automation.RoboticsType.MailShotSupport;
                         }
                         else
                         {

@@ -245,7 +245,7 @@ namespace Lannoria.SolutionFeeder.Definition
                 serverStatemap.Add (key , val);
 
             }
-            catch (Exception)
+            catch (System.Exception)
             {
                 return false;
             }

@@ -13,18 +13,13 @@ using Lannoria.Network.Node;
 using Lannoria.Network.Node.Device;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.Networking;
-using Lannoria.Network.Node.Device.Networking.NetworkingNodeFamily;
 using Lannoria.Network.Node.Device.Storage;
-using Lannoria.Network.Node.Device.Storage.OpticalFamily;
-using Lannoria.Network.Node.Device.Storage.TapeDriveFamily;
 using Lannoria.Network.Node.Application.ISV;
 using Lannoria.Product.Query;
 using Lannoria.Product.Manager.Storage;
 using Lannoria.Project;
 using Lannoria.Network.Connector;
 using Lannoria.Network.Connection;
-using Lannoria.Product.Query.Manager;
-using Lannoria.Product.Query.Specification;
 using Lannoria.Network.Edge;
 
 namespace Lannoria.Engine.Optimizer.Storage.Autoloader

@@ -15,28 +15,17 @@ using Lannoria.Network.Node.Device;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.Networking;
 using Lannoria.Network.Node.Device.Storage;
-using Lannoria.Network.Node.Device.Storage.TapeDriveFamily;
-using Lannoria.Network.Node.Device.Storage.TapeDriveFamily.SCSITapeDrive;
-using Lannoria.Network.Node.Device.Storage.TapeDriveFamily.SCSITapeDrive.LTOTapeDrive;
-using Lannoria.Network.Node.Device.Infrastructure.NIC;
-using Lannoria.Network.Node.Device.Infrastructure.Port;
 using Lannoria.Network.Node.Application.ISV;
 using Lannoria.Network.Connection;
-using Lannoria.Network.Topology;
 using Lannoria.Engine.Optimizer;
 using Lannoria.Engine.Optimizer.Storage;
 using Lannoria.Engine.Optimizer.Storage.TapeDrive;
 using Lannoria.Engine.Optimizer.ExpansionCard;
-using Lannoria.Network.Node.ChildContainer;
-using Lannoria.Collection.OrderedBase;
-using Lannoria.Product.Collection.Base;
 using Lannoria.Product.Definition;
 using Lannoria.Common.Policy;
 using Lannoria.Project;
 using Lannoria.Product.Query;
 using Lannoria.Network.Edge;
-using Lannoria.Product.Query.Manager;
-using Lannoria.Product.Query.Specification;
 namespace Lannoria.Engine.Optimizer.Storage.Automation
 {
     /// <summary>
@@ -80,8 +69,8 @@ namespace Lannoria.Engine.Optimizer.Storage.Automation
             }
             catch (Exception e)
             {
-                Trace.WriteLine(e.Message, TraceLevel.Normal);
-                Trace.WriteLine(e.StackTrace, TraceLevel.Normal);
+                Trace.WriteLine(e.Message, TraceLevel.Info);
+                Trace.WriteLine(e.StackTrace, TraceLevel.Info);
             }
 
             return results;
@@ -333,9 +322,9 @@ namespace Lannoria.Engine.Optimizer.Storage.Automation
             {
                 AutomationNode automation = result.NearlineNewDeviceNode as AutomationNode;
                 ConnectorList list = new ConnectorList(automation.Connectors);
-                // Any disabled or unavailable connector on the new automation rejects the whole
-                // candidate.
-                if (list[EnumState.DISABLED].Length > 0 || list[EnumState.UNAVAILABLE].Length>0)
+                // Any connector of the new automation left in an indeterminate state rejects the
+                // whole candidate.
+                if (list[EnumState.Indeterminate].Length > 0)
                 {
                     removalArray.Append(result);
                 }

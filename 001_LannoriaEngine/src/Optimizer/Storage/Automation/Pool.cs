@@ -1,18 +1,12 @@
 using System;
 
-using Lannoria.Collection.Base;
-using Lannoria.Collection.OrderedBase;
-using Lannoria.Collection.UnOrderedBase;
 using Lannoria.Collection;
 using Lannoria.Network.Collection;
 using Lannoria.Network.Connector;
 using Lannoria.Network.Connector.Family;
-using Lannoria.Network.Node.Device.Networking.NetworkingNodeFamily;
 using Lannoria.Network.Node.Device.Storage;
-using Lannoria.Product.Collection.Base;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Definition.Storage;
-using Lannoria.Product.Definition.Storage.Common;
 using Lannoria.Product.Definition;
 using Lannoria.Common.Quantity;
 using Lannoria.Product.Manager;

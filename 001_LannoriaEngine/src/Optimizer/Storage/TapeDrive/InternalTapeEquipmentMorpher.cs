@@ -4,10 +4,9 @@ using Lannoria.Network;
 using Lannoria.Network.Node;
 using Lannoria.Network.Query.TapeDriveQuery;
 using Lannoria.Network.Query;
+using Exception = System.Exception;
 using Lannoria.Project;
-using Lannoria.Network.Node.Device.Switch;
 using Lannoria.Network.Node.Device.Computer;
-using Lannoria.Network.Topology;
 using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Network.Node.Device.HostBusAdapter;
 using Lannoria.Network.Node.Device;
@@ -15,7 +14,6 @@ using Lannoria.Network.Collection;
 using Lannoria.Network.Node.Volume;
 using Lannoria.Engine.Analyzer;
 using Lannoria.Product.Definition;
-using Lannoria.Network.Link;
 using Lannoria.Common.Quantity;
 using Lannoria.Network.Connection;
 using Lannoria.Diagnostics;
@@ -35,7 +33,7 @@ namespace Lannoria.Engine.Optimizer.Storage.TapeDrive
 
             // Only equipment with no topology environment can be morphed; any other case rejects
             // the solution.
-            if (clone.TopologyEnvironment == EnumEnvironmentType.None)
+            if (clone.TopologyEnvironment == EnumEnvironmentType.DAS)
             {
                 FilterTapeDrive tapeDriveNodeFilter = new FilterTapeDrive();
                 tapeDriveNodeFilter.External = true;

@@ -10,6 +10,7 @@ using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Network.Node.Volume;
 using Lannoria.Network.Query;
+using Exception = System.Exception;
 using Lannoria.Network.Query.TapeDriveQuery;
 using Lannoria.Network.Simulator;
 using Lannoria.Product.Collection;
@@ -62,7 +63,7 @@ namespace Lannoria.Engine.Optimizer.Storage.TapeDrive
                     StorageDefinitionList candidates = new StorageDefinitionList();
                     candidates = this.FindDevice(
                         tapeTechnologies,
-                        EnumConnectorSubFamily.FCArbitratedLoop,
+                        EnumConnectorSubFamily.FC_Traditional,
                         minCapacity,
                         maxCapacity);
                     // This doubles maxCapacity after the search, so it has no effect on the

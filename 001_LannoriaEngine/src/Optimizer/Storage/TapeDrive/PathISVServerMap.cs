@@ -1,5 +1,4 @@
 using System;
-using Lannoria.Collection.UnOrderedBase;
 using Lannoria.Network.Collection.Base;
 using Lannoria.Network.Node;
 using Lannoria.Network.Node.Application.ISV;

@@ -10,19 +10,13 @@ using Lannoria.Network.Node.Application.ISV;
 using Lannoria.Network.Node.Device;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.Networking;
-using Lannoria.Network.Node.Device.Networking.NetworkingNodeFamily;
 using Lannoria.Network.Node.Device.Storage;
-using Lannoria.Network.Node.Device.Storage.TapeDriveFamily;
-using Lannoria.Network.Usage;
 using Lannoria.Product.Definition.Storage;
-using Lannoria.Network.Node.Device.Storage.TapeDriveFamily.SCSITapeDrive;
 using Lannoria.Product.Manager.Storage;
 using Lannoria.Product.Manager;
 using Lannoria.Product.Definition;
 using Lannoria.Network.Connector.Family;
 using Lannoria.Common.Policy;
-using Lannoria.Network.Node.Device.Storage.TapeDriveFamily.SCSITapeDrive.LTOTapeDrive;
-using Lannoria.Product.Collection.Base;
 using Lannoria.Project;
 
 namespace Lannoria.Engine.Optimizer.Storage.TapeDrive

@@ -64,6 +64,7 @@ namespace Lannoria.Report.UnderConstruction.UTest
 			tmp3.Quantity = 2;
 			bom.AccessoriesList.Add(tmp3.PartNumber,tmp3);
 			ExportData ed = new ExportData();
+			ed.testProgram();
 			ed.ExportWord(bom);
 
 		}
@@ -106,6 +107,7 @@ namespace Lannoria.Report.UnderConstruction.UTest
 			tmp3.Quantity = 2;
 			bom.AccessoriesList.Add(tmp3.PartNumber,tmp3);
 			ExportData ed = new ExportData();
+			ed.testProgram();
 			ed.ExportExcel(bom);
 
 		}
@@ -130,13 +132,13 @@ namespace Lannoria.Report.UnderConstruction.UTest
 
             // The server gets a male connector and the tape drive a female one, giving the edge
             // two matching ends.
-            Connector connector = FactoryConnector.Instance().Create(server, EnumPhysicalConnector.USB, EnumGender.MALE);
+            Connector connector = FactoryConnector.Instance().Create(server, EnumPhysicalConnector.USB_1, EnumGender.Male);
 
             Connector fconnector = null;
             TapeDriveNode tape = new TapeDriveNode("Test Internal tape", tp);
             tape.DeviceDefinition = null;
             tp.Devices.Add(tape);
-            fconnector = FactoryConnector.Instance().Create(tape, EnumPhysicalConnector.USB, EnumGender.FEMALE);
+            fconnector = FactoryConnector.Instance().Create(tape, EnumPhysicalConnector.USB_1, EnumGender.Female);
 
             Edge edge = new Edge(connector, fconnector, tp);
            // The edge GUID is used as its name, so each connection gets a unique name.

@@ -8,11 +8,9 @@ using Lannoria.SolutionXMLGenerator.Definition;
 using Lannoria.SolutionXMLGenerator.Build.Xml.Nodes;
 using Lannoria.SolutionXMLGenerator.Build.Xml.Schedules;
 using Lannoria.SolutionXMLGenerator.Build.Xml.Links;
-using Lannoria.Configuration;
 using Lannoria.Network.Collection;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Collection;
-using Lannoria.Product.Definition.Computer.Software.ISV;
 
 namespace Lannoria.SolutionXMLGenerator.Build.Xml
 {

@@ -9,7 +9,6 @@ using Lannoria.Network.Node;
 using Lannoria.Network.Node.Application.ISV;
 using Lannoria.Network.Node.Device;
 using Lannoria.Network.Node.Device.Computer;
-using Lannoria.Network.Node.Device.DiskArray;
 using Lannoria.Network.Node.Device.HostBusAdapter;
 using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Network.Node.NetworkTopology;

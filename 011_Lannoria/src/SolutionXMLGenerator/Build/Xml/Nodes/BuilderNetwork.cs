@@ -75,32 +75,23 @@ namespace Lannoria.SolutionXMLGenerator.Build.Xml.Nodes
                         // still count toward open and used connections.
                         foreach (Connector connector in networkNode.Connectors)
                         {
-                            if ((connector.Type.Equals(EnumPhysicalConnector.LC))
-                             || (connector.Type.Equals(EnumPhysicalConnector.SC))
-                             || (connector.Type.Equals(EnumPhysicalConnector.ST))
-                             || (connector.Type.Equals(EnumPhysicalConnector.MTRJ))
-                             || (connector.Type.Equals(EnumPhysicalConnector.Copper))
-                             || (connector.Type.Equals(EnumPhysicalConnector.Fiber100BASESFX))
-                             || (connector.Type.Equals(EnumPhysicalConnector.Fiber100BASESFXSC))
-                             || (connector.Type.Equals(EnumPhysicalConnector.Fiber100BASESFXST))
-                             || (connector.Type.Equals(EnumPhysicalConnector.Fiber100BASESFXMTRJ))
-                             || (connector.Type.Equals(EnumPhysicalConnector.Fiber100BASEFX))
-                             || (connector.Type.Equals(EnumPhysicalConnector.RJ45))
-                             || (connector.Type.Equals(EnumPhysicalConnector.EL1000BASET)))
+                            if ((connector.Type.Equals(EnumPhysicalConnector.Ethernet_10Mbps))
+                             || (connector.Type.Equals(EnumPhysicalConnector.Ethernet_100Mbps))
+                             || (connector.Type.Equals(EnumPhysicalConnector.Ethernet_1Gbps)))
                             {
                                 iLan++;
                             }
                             else
-                                if ((connector.Type.Equals(EnumPhysicalConnector.FibreSC))
-                                 || (connector.Type.Equals(EnumPhysicalConnector.FibreST))
-                                 || (connector.Type.Equals(EnumPhysicalConnector.FibreLC)))
+                                if ((connector.Type.Equals(EnumPhysicalConnector.FC_1GB))
+                                 || (connector.Type.Equals(EnumPhysicalConnector.FC_2GB))
+                                 || (connector.Type.Equals(EnumPhysicalConnector.FC_10GB)))
                                 {
                                     iFibre++;
                                 }
                                 else
-                                    if ((connector.Type.Equals(EnumPhysicalConnector.SCSI))
-                                     || (connector.Type.Equals(EnumPhysicalConnector.Ultra2Wide))
-                                     || (connector.Type.Equals(EnumPhysicalConnector.U160SCSI)))
+                                    if ((connector.Type.Equals(EnumPhysicalConnector.SCSI_Centronics))
+                                     || (connector.Type.Equals(EnumPhysicalConnector.SCSI_VHDCI))
+                                     || (connector.Type.Equals(EnumPhysicalConnector.SCSI_Micro_D)))
                                      {
                                         iNumberOfSCSIConnectors++;
                                      }

@@ -10,8 +10,6 @@ using Lannoria.SolutionXMLGenerator.Build.Xml.CommonType;
 using Lannoria.Network.Edge;
 using Lannoria.Network.Node.Application;
 using Lannoria.Network.Node.Device.Computer;
-using Lannoria.Network.Node.Device.DiskArray;
-using Lannoria.Network.Node.Device.Network;
 using Lannoria.Product.Definition;
 
 namespace Lannoria.SolutionXMLGenerator.Build.Xml.Nodes

@@ -6,7 +6,6 @@ using Lannoria.SolutionXMLGenerator.Build.Xml.CommonType;
 using Lannoria.SolutionXMLGenerator.Definition;
 using Lannoria.Network.Node.Application.ISV;
 using Lannoria.Network.Collection;
-using Lannoria.Configuration;
 
 namespace Lannoria.SolutionXMLGenerator.Build.Xml.Schedules
 {

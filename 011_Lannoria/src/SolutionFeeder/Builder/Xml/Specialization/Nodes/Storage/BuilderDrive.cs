@@ -4,7 +4,7 @@ using Lannoria.SolutionFeeder.Builder.Xml.Composite.Nodes;
 using Lannoria.SolutionFeeder.Builder.Xml.Specialization.Nodes;
 using Lannoria.SolutionFeeder.Builder.Xml.Specialization.Nodes.CommonType;
 using Lannoria.SolutionFeeder.Definition.Nodes.Storage;
-using Lannoria.SolutionFeeder.Definition.Nodes.Storage.NAS;
+using static Lannoria.SolutionFeeder.Definition.Nodes.Storage.NAS;
 
 namespace Lannoria.SolutionFeeder.Builder.Xml.Specialization.Nodes.Storage
 {
