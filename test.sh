@@ -16,11 +16,13 @@ PARTS="stubs/Stubs.csproj
 008_LannoriaBillOfMaterial/LannoriaBillOfMaterial.csproj
 002_LannoriaProject/LannoriaProject.csproj
 001_LannoriaEngine/LannoriaEngine.csproj
-011_Lannoria/LannoriaExport.csproj"
+011_Lannoria/LannoriaExport.csproj
+013_LannoriaUILogic/LannoriaUILogic.csproj
+014_WinForm/WinForm.csproj"
 DLLS=""
 for p in $PARTS; do
   dotnet build "$p" -nologo -v q -clp:ErrorsOnly
-  case "$p" in stubs/*) ;; *) DLLS="$DLLS $(basename "$p" .csproj).dll" ;; esac
+  case "$p" in stubs/*|014_WinForm/*) ;; *) DLLS="$DLLS $(basename "$p" .csproj).dll" ;; esac
 done
 cd bin
 export MONO_IOMAP=all

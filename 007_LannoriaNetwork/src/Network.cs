@@ -27,7 +27,9 @@ namespace Lannoria.Network
 	{
 		DAS,
 		SAN,
-		LAN
+		LAN,
+		LANnSAN,
+		InvalidEnum
 	}
 			
 	[Serializable]

@@ -10,6 +10,7 @@ namespace Lannoria.UILogic
 		/// </summary>
 		Project,
 		Interviewer,
-		Advanced
+		Advanced,
+		CHANGE_REVISION
 	}
 }

@@ -23,7 +23,7 @@ namespace Lannoria.UILogic
 			usesrname=usesrname.Substring(usesrname.LastIndexOf('\\')+1);
 			// Projects live in a fixed per-user folder, created on first use so GetFiles never
 			// sees a missing directory.
-			string url = @"C:\Documents and Settings\"+usesrname+@"\My Documents\SWBST Project Files\";
+			string url = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SWBST Project Files") + Path.DirectorySeparatorChar;
 			DirectoryInfo dirInfo=new DirectoryInfo(url);
 			if(!dirInfo.Exists)
 			{

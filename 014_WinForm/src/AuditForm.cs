@@ -361,7 +361,7 @@ namespace WinForm
 
                 // The growth box is filled only for INT data. Otherwise it keeps its earlier text,
                 // or the designer default "0".
-                if (auditScreenObject.ctrltxtAnnualGrowth.UiData.format == Lannoria.UILogic.EnumDataFormat.INT)
+                if (auditScreenObject.ctrltxtAnnualGrowth.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_INT)
                 {
                     txtAnnualGrowth.Text = auditScreenObject.ctrltxtAnnualGrowth.UiData.intData.ToString();
                 }
@@ -369,14 +369,14 @@ namespace WinForm
                 // For INT data the text is AUDIT_MSG1, then the number, then AUDIT_MSG2. With
                 // intData 4 that gives AUDIT_MSG1 + "4" + AUDIT_MSG2. Otherwise the designer text
                 // stays.
-                if (auditScreenObject.ctrltxtEstimatedValue.UiData.format == Lannoria.UILogic.EnumDataFormat.INT)
+                if (auditScreenObject.ctrltxtEstimatedValue.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_INT)
 				{
 					String strEstValue = GlobalDefinition.AUDIT_MSG1;
 					strEstValue = strEstValue + auditScreenObject.ctrltxtEstimatedValue.UiData.intData.ToString() + GlobalDefinition.AUDIT_MSG2;
 					lblData.Text = strEstValue;
 				}
 
-                if (auditScreenObject.ctrllstAuditInfo.UiData.format == Lannoria.UILogic.EnumDataFormat.AUDITINFOLISTITEMS)
+                if (auditScreenObject.ctrllstAuditInfo.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_AUDITINFO)
 				{
 					// Rows are cleared first so that reloading the screen does not duplicate
 					// components.
@@ -426,7 +426,7 @@ namespace WinForm
 						return;
 					}
 
-                if (auditScreenObject.ctrltxtAnnualGrowth.UiData.format == Lannoria.UILogic.EnumDataFormat.INT)
+                if (auditScreenObject.ctrltxtAnnualGrowth.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_INT)
                 {
                     // Convert.ToInt32 throws on non-numeric or out-of-range text, such as "12.5"
                     // or "99999999999". The catch below reports the error without rethrowing, so
@@ -462,8 +462,8 @@ namespace WinForm
 				LannoriaForm f = (LannoriaForm)this.MdiParent;
 				// Params are set before the screen check. On a null screen they stay changed, but
 				// no UI logic call is made.
-				f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AUDIT;
-				f.Params.Operation = Lannoria.UILogic.EnumOperations.PROCESSBACK;
+				f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AuditScreen;
+				f.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_BACK;
 				
 				Lannoria.UILogic.Screens.AuditScreen auditScreenObject = (Lannoria.UILogic.Screens.AuditScreen) Helper.uiScreen ;
 				if (auditScreenObject == null) 
@@ -504,8 +504,8 @@ namespace WinForm
 				UpdateProject();
 
 				LannoriaForm f = (LannoriaForm)this.MdiParent;
-				f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AUDIT;
-				f.Params.Operation = Lannoria.UILogic.EnumOperations.PROCESSNEXT;
+				f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AuditScreen;
+				f.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_NEXT;
 				Lannoria.UILogic.Screens.AuditScreen auditScreenObject = (Lannoria.UILogic.Screens.AuditScreen) Helper.uiScreen ;
 				if (auditScreenObject == null) 
 					{
@@ -545,8 +545,8 @@ namespace WinForm
 				UpdateProject();
 
 				LannoriaForm f = (LannoriaForm)this.MdiParent;
-				f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AUDIT;
-				f.Params.Operation = Lannoria.UILogic.EnumOperations.PROCESSESTIMATES;
+				f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AuditScreen;
+				f.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_CLICKED;
 				Lannoria.UILogic.Screens.AuditScreen auditScreenObject = (Lannoria.UILogic.Screens.AuditScreen) Helper.uiScreen ;
 				if (auditScreenObject == null) 
 					{

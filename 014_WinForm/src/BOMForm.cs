@@ -383,7 +383,7 @@ namespace WinForm
 
 				// set the screen data
 
-				if (screen.ctrltxtRegion.UiData.format == EnumDataFormat.String)
+				if (screen.ctrltxtRegion.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					// When the region data is not a string, the label keeps its previous text,
 					// which starts as the designer's "Region US".
@@ -397,7 +397,7 @@ namespace WinForm
 
 				// fill the ListView Object with BOM devices info
 				string[] BOMTempListView;
-				if (screen.ctrllstBOMInfo.UiData.format == EnumDataFormat.BOMInfo)
+				if (screen.ctrllstBOMInfo.UiData.format == EnumDataFormat.DF_BOM)
 				{
 					
 					// Clearing first keeps a reload from appending duplicate rows. If the format
@@ -431,7 +431,7 @@ namespace WinForm
 				}
 
 				// fill the ListView Object with BOM Accessories info
-				if (screen.ctrllstAccessoryInfo.UiData.format == EnumDataFormat.BOMInfo)
+				if (screen.ctrllstAccessoryInfo.UiData.format == EnumDataFormat.DF_BOM)
 				{
 					this.lstBOMAccessoriesListView.Items.Clear();
 					foreach (Lannoria.UILogic.Screens.Control.UIData.ComplexData.BOMInfo BOMActual in screen.ctrllstAccessoryInfo.UiData.bomInfoList)
@@ -515,8 +515,8 @@ namespace WinForm
 				LannoriaForm Main=(LannoriaForm)this.MdiParent;
 				// Params are set before the screen check. If the screen is missing, they keep
 				// these values but CallUILogic is not reached.
-				Main.Params.CurrentScreen=EnumScreens.BOMScreen;
-				Main.Params.Operation=EnumOperations.Next;
+				Main.Params.CurrentScreen=EnumScreens.BomScreen;
+				Main.Params.Operation=EnumOperations.OPR_NEXT;
 
 				// create the screen
 				BOMScreen screen = (BOMScreen)Helper.uiScreen;
@@ -551,8 +551,8 @@ namespace WinForm
 				LannoriaForm Main=(LannoriaForm)this.MdiParent;
 				// Params are set before the screen check. If the screen is missing, they keep
 				// these values but CallUILogic is not reached.
-				Main.Params.CurrentScreen=EnumScreens.BOMScreen;
-				Main.Params.Operation=EnumOperations.Back;
+				Main.Params.CurrentScreen=EnumScreens.BomScreen;
+				Main.Params.Operation=EnumOperations.OPR_BACK;
 
 				// create the screen
 				BOMScreen screen = (BOMScreen)Helper.uiScreen;
@@ -607,8 +607,8 @@ namespace WinForm
 
 				// set pararmeters
 				LannoriaForm Main=(LannoriaForm)this.MdiParent;
-				Main.Params.CurrentScreen=EnumScreens.BOMScreen;
-				Main.Params.Operation = EnumOperations.AddAccessoriesToBOM;
+				Main.Params.CurrentScreen=EnumScreens.BomScreen;
+				Main.Params.Operation = EnumOperations.OPR_COPY;
 
 				// call the uilogic
 				Main.CallUILogic();
@@ -670,8 +670,8 @@ namespace WinForm
 
 				// set pararmeters
 				LannoriaForm Main=(LannoriaForm)this.MdiParent;
-				Main.Params.CurrentScreen=EnumScreens.BOMScreen;
-				Main.Params.Operation = EnumOperations.RemoveDevicesFromBOM;
+				Main.Params.CurrentScreen=EnumScreens.BomScreen;
+				Main.Params.Operation = EnumOperations.OPR_DELETE;
 
 				// call the uilogic
 				Main.CallUILogic();

@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using UILogic; 
 using Lannoria.UILogic.Screens;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
-using Lannoria.UILogic.Screens.Control.UIData.CollectionData;
 
 namespace WinForm
 {
@@ -321,8 +319,8 @@ namespace WinForm
 				// them when CallUILogic runs below.
 				UpdateProject();
 				LannoriaForm lannoriaForm = (LannoriaForm) this.MdiParent;
-				lannoriaForm.Params.CurrentScreen  = Lannoria.UILogic.EnumScreens.ASSIGNBACKUPSCHEDULE_SCREEN;
-				lannoriaForm.Params.Operation      = Lannoria.UILogic.EnumOperations.OPERATION_BACK;
+				lannoriaForm.Params.CurrentScreen  = Lannoria.UILogic.EnumScreens.AssignScheduleScreen;
+				lannoriaForm.Params.Operation      = Lannoria.UILogic.EnumOperations.OPR_BACK;
 			
 				// Screen data is read from Helper.uiScreen. Without it there is nothing for the UI
 				// logic to act on, so navigation stops with a message.
@@ -355,8 +353,8 @@ namespace WinForm
 			{ 
 				UpdateProject();
 				LannoriaForm lannoriaForm = (LannoriaForm) this.MdiParent;
-				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ASSIGNBACKUPSCHEDULE_SCREEN;
-				lannoriaForm.Params.Operation	= Lannoria.UILogic.EnumOperations.OPERATION_NEXT;
+				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AssignScheduleScreen;
+				lannoriaForm.Params.Operation	= Lannoria.UILogic.EnumOperations.OPR_NEXT;
 				
 				AssignScheduleScreen assignScheduleScreen = (AssignScheduleScreen)Helper.uiScreen;
 
@@ -388,8 +386,8 @@ namespace WinForm
 			{ 
 				UpdateProject();
 				LannoriaForm lannoriaForm = (LannoriaForm) this.MdiParent;
-				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ASSIGNBACKUPSCHEDULE_SCREEN;
-				lannoriaForm.Params.Operation	= Lannoria.UILogic.EnumOperations.OPERATION_SUBMIT;
+				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AssignScheduleScreen;
+				lannoriaForm.Params.Operation	= Lannoria.UILogic.EnumOperations.OPR_SUBMIT;
 				
 				AssignScheduleScreen assignScheduleScreen = (AssignScheduleScreen)Helper.uiScreen;
 
@@ -440,10 +438,10 @@ namespace WinForm
 			}
 
 			LannoriaForm lannoriaForm = (LannoriaForm) this.MdiParent;
-			lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ASSIGNBACKUPSCHEDULE_SCREEN;
+			lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AssignScheduleScreen;
 			// The assignment row is added by the UI logic, not here. The list view is refilled
 			// later through LoadControlData.
-			lannoriaForm.Params.Operation	= Lannoria.UILogic.EnumOperations.OPERATION_ADD_VOLUME_SELECTED;
+			lannoriaForm.Params.Operation	= Lannoria.UILogic.EnumOperations.OPR_SELECT;
 
 			string objectSelectedLstiSCSITargetsound ;
 			string parentNodeid;
@@ -492,8 +490,8 @@ namespace WinForm
 				}			
  
 				LannoriaForm lannoriaForm = (LannoriaForm) this.MdiParent;
-				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ASSIGNBACKUPSCHEDULE_SCREEN;
-				lannoriaForm.Params.Operation	= Lannoria.UILogic.EnumOperations.OPERATION_DELETE;
+				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AssignScheduleScreen;
+				lannoriaForm.Params.Operation	= Lannoria.UILogic.EnumOperations.OPR_DELETE;
 				string strParentNodeid;		
 				string strNodeID ;
 				strParentNodeid = string.Empty;		
@@ -543,19 +541,19 @@ namespace WinForm
 				// control as it is.
 				switch (assignScheduleScreen.ctrlddlBackupJobs.uiState.state)
 				{
-					case Lannoria.UILogic.Screens.Control.EnumState.STATE_EDITABLE :
+					case Lannoria.UILogic.Screens.Control.EnumState.ENABLED :
 					{
 						cmbBackup.Enabled = true;
 						break;
 					}
 
-					case Lannoria.UILogic.Screens.Control.EnumState.STATE_READONLY :
+					case Lannoria.UILogic.Screens.Control.EnumState.DISABLED :
 					{
 						cmbBackup.Enabled = false;
 						break;
 					}
 
-					case Lannoria.UILogic.Screens.Control.EnumState.STATE_INVISIBLE :
+					case Lannoria.UILogic.Screens.Control.EnumState.HIDDEN :
 					{
 						cmbBackup.Visible = false;
 						break;
@@ -567,19 +565,19 @@ namespace WinForm
 
 				switch (assignScheduleScreen.ctrlddlVolumes.uiState.state)
 				{
-					case Lannoria.UILogic.Screens.Control.EnumState.STATE_EDITABLE :
+					case Lannoria.UILogic.Screens.Control.EnumState.ENABLED :
 					{
 						cmbVolumes.Enabled = true;
 						break;
 					}
 
-					case Lannoria.UILogic.Screens.Control.EnumState.STATE_READONLY :
+					case Lannoria.UILogic.Screens.Control.EnumState.DISABLED :
 					{
 						cmbVolumes.Enabled = false;
 						break;
 					}
 
-					case Lannoria.UILogic.Screens.Control.EnumState.STATE_INVISIBLE :
+					case Lannoria.UILogic.Screens.Control.EnumState.HIDDEN :
 					{
 						cmbVolumes.Visible = false;
 						break;
@@ -591,19 +589,19 @@ namespace WinForm
 
 				switch (assignScheduleScreen.ctrllstJobAssignInfoList.uiState.state)
 				{
-					case Lannoria.UILogic.Screens.Control.EnumState.STATE_EDITABLE :
+					case Lannoria.UILogic.Screens.Control.EnumState.ENABLED :
 					{
 						lstViewBackupSchedule.Enabled = true;
 						break;
 					}
 
-					case Lannoria.UILogic.Screens.Control.EnumState.STATE_READONLY :
+					case Lannoria.UILogic.Screens.Control.EnumState.DISABLED :
 					{
 						lstViewBackupSchedule.Enabled = false;
 						break;
 					}
 
-					case Lannoria.UILogic.Screens.Control.EnumState.STATE_INVISIBLE :
+					case Lannoria.UILogic.Screens.Control.EnumState.HIDDEN :
 					{
 						lstViewBackupSchedule.Visible = false;
 						break;
@@ -631,7 +629,7 @@ namespace WinForm
 				}
 				Title.Text = assignScheduleScreen.ctrltxtScreenTitle.UiData.stringData;
 
-				if(assignScheduleScreen.ctrlddlBackupJobs.UiData.format == Lannoria.UILogic.EnumDataFormat.DATA_TYPE_9)
+				if(assignScheduleScreen.ctrlddlBackupJobs.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					// Items are cleared before refilling so repeated loads do not duplicate
 					// entries.
@@ -656,7 +654,7 @@ namespace WinForm
 						cmbBackup.SelectedIndex = GlobalDefinition.DEFAULT_INDEX;
 				}
 
-				if(assignScheduleScreen.ctrlddlVolumes.UiData.format == Lannoria.UILogic.EnumDataFormat.DATA_TYPE_9)
+				if(assignScheduleScreen.ctrlddlVolumes.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{					
 					cmbVolumes.Items.Clear();
 					int nItems =  assignScheduleScreen.ctrlddlVolumes.UiData.drpdwnLstData.Items.Count;
@@ -677,7 +675,7 @@ namespace WinForm
 						cmbVolumes.SelectedIndex = GlobalDefinition.DEFAULT_INDEX;
 				}
 
-				if(assignScheduleScreen.ctrllstJobAssignInfoList.UiData.format == Lannoria.UILogic.EnumDataFormat.DATA_TYPE_21)
+				if(assignScheduleScreen.ctrllstJobAssignInfoList.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_SCHEDULEINFO)
 				{
 					lstViewBackupSchedule.Items.Clear();
 					foreach (JobAssignInfo info in assignScheduleScreen.ctrllstJobAssignInfoList.UiData.jobAssignInfoList)
@@ -722,7 +720,7 @@ namespace WinForm
 					return;
 				}
 
-				if(assignScheduleScreen.ctrlddlBackupJobs.UiData.format == Lannoria.UILogic.EnumDataFormat.DATA_TYPE_9)
+				if(assignScheduleScreen.ctrlddlBackupJobs.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					// An empty combo gives index -1 and an empty item string, so the screen data
 					// never keeps a stale choice.
@@ -738,7 +736,7 @@ namespace WinForm
 
 				}
 
-				if(assignScheduleScreen.ctrlddlVolumes.UiData.format == Lannoria.UILogic.EnumDataFormat.DATA_TYPE_9)
+				if(assignScheduleScreen.ctrlddlVolumes.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					assignScheduleScreen.ctrlddlVolumes.UiData.drpdwnLstData.SelectedIndex =  cmbVolumes.SelectedIndex;
 					if (cmbVolumes.SelectedItem != null)
@@ -751,7 +749,7 @@ namespace WinForm
 					}
 				}
 				
-				if(assignScheduleScreen.ctrllstJobAssignInfoList.UiData.format == Lannoria.UILogic.EnumDataFormat.DATA_TYPE_21)
+				if(assignScheduleScreen.ctrllstJobAssignInfoList.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_SCHEDULEINFO)
 				{
 					// The screen list is rebuilt from the visible rows, so it always ends up
 					// matching the list view row for row. Only the five text columns are copied

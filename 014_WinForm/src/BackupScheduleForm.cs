@@ -846,8 +846,8 @@ namespace WinForm
 
 				// call WAS UI After UI data lodad.. for Section One
 				LannoriaForm form = (LannoriaForm) MdiParent;
-				form.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.SCHEDULE;
-				form.Params.Operation     = Lannoria.UILogic.EnumOperations.BACKUP;
+				form.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ScheduleScreen;
+				form.Params.Operation     = Lannoria.UILogic.EnumOperations.OPR_BACK;
                 Lannoria.UILogic.Screens.ScheduleScreen uiScrn = (Lannoria.UILogic.Screens.ScheduleScreen) Helper.uiScreen;
 
                 // The cast above throws if the current screen is of another type, and the catch
@@ -985,8 +985,8 @@ namespace WinForm
 
 				// call WAS UI After UI data lodad.. for Section One
 				LannoriaForm form                = (LannoriaForm) MdiParent;
-				form.Params.CurrentScreen     = Lannoria.UILogic.EnumScreens.SCHEDULE;
-				form.Params.Operation         = Lannoria.UILogic.EnumOperations.NEXT;
+				form.Params.CurrentScreen     = Lannoria.UILogic.EnumScreens.ScheduleScreen;
+				form.Params.Operation         = Lannoria.UILogic.EnumOperations.OPR_NEXT;
                 Lannoria.UILogic.Screens.ScheduleScreen uiScrn = (Lannoria.UILogic.Screens.ScheduleScreen) Helper.uiScreen;
 
                 if (uiScrn == null)
@@ -1099,13 +1099,13 @@ namespace WinForm
 			//############################
 
 			//For Job Name
-			if(uiScrn.ctrltxtJobName.UiData.format == Lannoria.UILogic.EnumDataFormat.STRING)
+			if(uiScrn.ctrltxtJobName.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_STRING)
 			{
 				txtCreateJob.Text= uiScrn.ctrltxtJobName.UiData.stringData.ToString();
 			}
 				        
 			// For Server Type
-			if(uiScrn.ctrlddlServerType.UiData.format == Lannoria.UILogic.EnumDataFormat.DROP_DOWN_LIST)
+			if(uiScrn.ctrlddlServerType.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 			{
                 cmbType.Items.Clear();
 
@@ -1127,7 +1127,7 @@ namespace WinForm
 			}
 
 			//For Backup Server
-			if(uiScrn.ctrlddlServers.UiData.format == Lannoria.UILogic.EnumDataFormat.DROP_DOWN_LIST)
+			if(uiScrn.ctrlddlServers.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 			{
                 cmbServer.Items.Clear();
 
@@ -1162,7 +1162,7 @@ namespace WinForm
 			}
 
 			// For BackupStrategy List
-			if(uiScrn.ctrlddlBackupStrategy.UiData.format == Lannoria.UILogic.EnumDataFormat.DROP_DOWN_LIST)
+			if(uiScrn.ctrlddlBackupStrategy.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 			{
                 cmbBackupStrategy.Items.Clear();
 
@@ -1364,13 +1364,13 @@ namespace WinForm
             }
 
 			// For Job name
-			if(uiScrn.ctrltxtJobName.UiData.format == Lannoria.UILogic.EnumDataFormat.STRING)
+			if(uiScrn.ctrltxtJobName.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_STRING)
 			{
 				uiScrn.ctrltxtJobName.UiData.stringData = txtCreateJob.Text;
 			}
 
 			// For Backup Server
-			if(uiScrn.ctrlddlServers.UiData.format == Lannoria.UILogic.EnumDataFormat.DROP_DOWN_LIST)
+			if(uiScrn.ctrlddlServers.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 			{
 				uiScrn.ctrlddlServers.UiData.drpdwnLstData.SelectedIndex= cmbServer.SelectedIndex;
 				// this if is very important to support secnarios in which user changes the selection
@@ -1386,7 +1386,7 @@ namespace WinForm
 			}	
 
 			// For Server Type
-			if(uiScrn.ctrlddlServerType.UiData.format == Lannoria.UILogic.EnumDataFormat.DROP_DOWN_LIST)
+			if(uiScrn.ctrlddlServerType.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 			{	
 				uiScrn.ctrlddlServerType.UiData.drpdwnLstData.SelectedIndex= cmbType.SelectedIndex;
 				// this if is very important to support secnarios in which user changes the selection
@@ -1402,7 +1402,7 @@ namespace WinForm
 			}
 			
 			// For BackupStrategy List
-			if(uiScrn.ctrlddlBackupStrategy.UiData.format == Lannoria.UILogic.EnumDataFormat.DROP_DOWN_LIST)
+			if(uiScrn.ctrlddlBackupStrategy.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 			{	
 				uiScrn.ctrlddlBackupStrategy.UiData.drpdwnLstData.SelectedIndex= cmbBackupStrategy.SelectedIndex;
 				// this if is very important to support secnarios in which user changes the selection

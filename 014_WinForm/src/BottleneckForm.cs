@@ -266,7 +266,7 @@ namespace WinForm
 
 				// Rows are rebuilt only when the data has the bottleneck list format; with any
 				// other format the list keeps whatever rows it already had.
-				if (bottleneckScreen.ctrllstBottleneckInfo.UiData.format == Lannoria.UILogic.EnumDataFormat.LIST_BOTTLENECK_INFO)
+				if (bottleneckScreen.ctrllstBottleneckInfo.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_BOTTLENECKINFO)
 				{					
 					//Reseting the list		
 					lstBottleneckListView.Items.Clear();
@@ -300,8 +300,8 @@ namespace WinForm
 
 				// The screen and direction are written to Params before the screen check, so an
 				// early return still leaves them set.
-				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.BOTTLENECK_SCREEN;
-				lannoriaForm.Params.Operation = Lannoria.UILogic.EnumOperations.PREVIOUS;
+				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.BottleneckScreen;
+				lannoriaForm.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_BACK;
 				
 				Lannoria.UILogic.Screens.BottleneckScreen bottleneckScreen = (Lannoria.UILogic.Screens.BottleneckScreen) Helper.uiScreen;
 
@@ -325,8 +325,8 @@ namespace WinForm
 			{
 				LannoriaForm lannoriaForm = (LannoriaForm) MdiParent;
 
-				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.BOTTLENECK_SCREEN;
-				lannoriaForm.Params.Operation = Lannoria.UILogic.EnumOperations.NEXT;
+				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.BottleneckScreen;
+				lannoriaForm.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_NEXT;
 				
 				Lannoria.UILogic.Screens.BottleneckScreen bottleneckScreen = (Lannoria.UILogic.Screens.BottleneckScreen) Helper.uiScreen;
 

@@ -7,7 +7,6 @@ using Lannoria.UILogic;
 using Lannoria.UILogic.Screens;
 using Lannoria.UILogic.Screens.Control;
 using Lannoria.UILogic.Screens.Control.UIData;
-using Lannoria.UILogic.Screens.Control.UIData.SimpleData;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 
 
@@ -415,8 +414,8 @@ namespace WinForm
 				LannoriaForm parent = (LannoriaForm)this.MdiParent;
 				// CurrentScreen and Operation tell CallUILogic which screen is acting and what to
 				// do.
-				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CONNECTIONSCREEN;
-				parent.Params.Operation = Lannoria.UILogic.EnumOperations.BACK;
+				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ConnectionScreen;
+				parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_BACK;
 				ConnectionScreen uiScreen = (ConnectionScreen)Helper.uiScreen;
 				// Without a ConnectionScreen in Helper.uiScreen, the request is dropped after
 				// ERR_MESSAGE17 is shown.
@@ -448,8 +447,8 @@ namespace WinForm
 			try
 			{
 				LannoriaForm parent = (LannoriaForm)this.MdiParent;
-				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CONNECTIONSCREEN;
-				parent.Params.Operation = Lannoria.UILogic.EnumOperations.NEXT;
+				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ConnectionScreen;
+				parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_NEXT;
 				ConnectionScreen uiScreen = (ConnectionScreen)Helper.uiScreen;
 				if (null == uiScreen)
 				{
@@ -737,8 +736,8 @@ namespace WinForm
 				destinationSelectedIndex = lbDeviceList2.SelectedIndex;
 
 				LannoriaForm parent = (LannoriaForm)this.MdiParent;
-				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CONNECTIONSCREEN;
-				parent.Params.Operation = Lannoria.UILogic.EnumOperations.CHECK_CONNECTION;
+				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ConnectionScreen;
+				parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_NEW;
 				string selectedItem = string.Empty;
 
 				parent.Params.ParentNodeid = string.Empty;
@@ -775,8 +774,8 @@ namespace WinForm
 			uiScreen.ctrllstDevice.UiData.NodeInfoMap[lbDeviceList2.SelectedIndex].IsSelected = true;
 
 			LannoriaForm parent = (LannoriaForm)this.MdiParent;
-			parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CONNECTIONSCREEN;
-			parent.Params.Operation = Lannoria.UILogic.EnumOperations.UPDATE_PROJECT;
+			parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ConnectionScreen;
+			parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_REFRESH;
 			string selectedItem = string.Empty;
 
 			parent.Params.ParentNodeid = string.Empty;
@@ -820,8 +819,8 @@ namespace WinForm
 			}
 
 			LannoriaForm parent = (LannoriaForm)this.MdiParent;
-			parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CONNECTIONSCREEN;
-			parent.Params.Operation = Lannoria.UILogic.EnumOperations.DELETE_RECORD;
+			parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.ConnectionScreen;
+			parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_DELETE;
 			string strErrorMessage = string.Empty;
 			string selectedItem = string.Empty;
 

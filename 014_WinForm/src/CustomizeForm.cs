@@ -512,7 +512,7 @@ namespace WinForm
                 Title = formatTitle(Title);
                
 				if(screen.ctrlddlMediaType.UiData.format==
-					Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+					Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{
                     cmbMediaType.Items.Clear();
 					foreach(string item in screen.ctrlddlMediaType.UiData.drpdwnLstData.Items)
@@ -527,7 +527,7 @@ namespace WinForm
 								ctrlddlMediaType.UiData.drpdwnLstData.SelectedIndex;
                 }
 				if(screen.ctrllstTapeDevice.UiData.format ==
-					Lannoria.UILogic.EnumDataFormat.TAPEDEVICELIST)
+					Lannoria.UILogic.EnumDataFormat.DF_TAPEDEVICEINFOLIST)
 				{
 					lstCustomizeListView.Items.Clear();
 					foreach(Lannoria.UILogic.Screens.Control.UIData.ComplexData.TapeDeviceInfo Info in 
@@ -552,7 +552,7 @@ namespace WinForm
 					}
 				}
 				if(screen.ctrlddlTapeAutomation.UiData.format==
-					Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+					Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cmbTapeLibraries . Items . Clear();
 					foreach(string item in screen.ctrlddlTapeAutomation.UiData.drpdwnLstData.Items)
@@ -574,7 +574,7 @@ namespace WinForm
 					}
 				}
 				if(screen.ctrlddlTapeDrives.UiData.format==
-					Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+					Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{
                     cmbTapeDrive.Items.Clear();
 					foreach(string item in screen.ctrlddlTapeDrives.UiData.drpdwnLstData.Items)
@@ -593,7 +593,7 @@ namespace WinForm
 					}
                 }
 				if(screen.ctrlddlTapeArray.UiData.format==
-					Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+					Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{
                     cmbTapeEnclosures.Items.Clear();
 					foreach(string item in screen.ctrlddlTapeArray.UiData.drpdwnLstData.Items)
@@ -612,7 +612,7 @@ namespace WinForm
 					}
                 }
 				if(screen.ctrlddlTapeAutoloader.UiData.format ==
-						Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+						Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{
                     cmbTapeAutoloader.Items.Clear();
 					foreach(string item in screen.ctrlddlTapeAutoloader.UiData.drpdwnLstData.Items)
@@ -732,7 +732,7 @@ namespace WinForm
 				}
 
                 if (screen.ctrlddlMediaType.UiData.format==
-                    Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+                    Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 				{
                     screen.ctrlddlMediaType.UiData.drpdwnLstData.SelectedIndex = cmbMediaType.SelectedIndex;
                     if (cmbMediaType.SelectedItem != null)
@@ -745,7 +745,7 @@ namespace WinForm
                     }
 				}
 				if(screen.ctrllstTapeDevice.UiData.format ==
-					Lannoria.UILogic.EnumDataFormat.TAPEDEVICELIST)
+					Lannoria.UILogic.EnumDataFormat.DF_TAPEDEVICEINFOLIST)
 				{
 					// The screen list is cleared before rebuilding. If a Drives or Tapes cell is
 					// not a whole number, Convert.ToInt32 throws and the list keeps only the rows
@@ -769,7 +769,7 @@ namespace WinForm
 				if(rdBtnTapeLibrary.Checked == true)
 				{
 					if(screen.ctrlddlTapeAutomation.UiData.format==
-						Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+						Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 					{
 						screen.ctrlddlTapeAutomation.UiData.drpdwnLstData.SelectedIndex = 
 											cmbTapeLibraries.SelectedIndex;
@@ -796,7 +796,7 @@ namespace WinForm
 				if(rdBtnTapeDrive.Checked == true)
 				{
 					if(screen.ctrlddlTapeDrives.UiData.format==
-						Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+						Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 					{
 						screen.ctrlddlTapeDrives.UiData.drpdwnLstData.SelectedIndex = 
 							cmbTapeDrive.SelectedIndex;
@@ -820,7 +820,7 @@ namespace WinForm
 				if(rdBtnTapeEnclosure.Checked==true)
 				{
 					if(screen.ctrlddlTapeArray.UiData.format==
-						Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+						Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 					{
 						screen.ctrlddlTapeArray.UiData.drpdwnLstData.SelectedIndex = 
 							cmbTapeEnclosures.SelectedIndex;
@@ -844,7 +844,7 @@ namespace WinForm
 				if(rdBtnAutoloader.Checked == true)
 				{
 					if(screen.ctrlddlTapeAutoloader.UiData.format ==
-						Lannoria.UILogic.EnumDataFormat.DROPDOWNLISTDATA)
+						Lannoria.UILogic.EnumDataFormat.DF_DROPDOWNLIST)
 					{
 						screen.ctrlddlTapeAutoloader.UiData.drpdwnLstData.SelectedIndex = 
 							cmbTapeAutoloader.SelectedIndex;
@@ -879,8 +879,8 @@ namespace WinForm
 				LannoriaForm parent = (LannoriaForm) this.MdiParent;
 				// CallUILogic acts on CurrentScreen and Operation, so both are set before it is
 				// called.
-				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CUSTOMIZE_SCREEN;
-				parent.Params.Operation = Lannoria.UILogic.EnumOperations.NEXT;
+				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CustomizeScreen;
+				parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_NEXT;
 
 				Lannoria.UILogic.Screens.CustomizeScreen screen = 
 					(Lannoria.UILogic.Screens.CustomizeScreen) Helper.uiScreen;
@@ -902,8 +902,8 @@ namespace WinForm
 			try
 			{
 				LannoriaForm parent = (LannoriaForm) this.MdiParent;
-				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CUSTOMIZE_SCREEN;
-				parent.Params.Operation = Lannoria.UILogic.EnumOperations.BACK;
+				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CustomizeScreen;
+				parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_BACK;
 
 				Lannoria.UILogic.Screens.CustomizeScreen screen = 
 					(Lannoria.UILogic.Screens.CustomizeScreen) Helper.uiScreen;
@@ -950,8 +950,8 @@ namespace WinForm
 				// UpdateProject runs here, so the flag goes onto the list as last loaded.
 				screen.ctrllstTapeDevice.UiData.tapedevInfoList[Index].IsSelected = true;
 				LannoriaForm parent = (LannoriaForm) this.MdiParent;
-				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CUSTOMIZE_SCREEN;
-				parent.Params.Operation = Lannoria.UILogic.EnumOperations.TAPE_DEVICE_CALCULATE_COPY;
+				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CustomizeScreen;
+				parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_COPY;
 				parent.CallUILogic();
 			}
 			catch(System.Exception ex)
@@ -984,8 +984,8 @@ namespace WinForm
 					screen.ctrllstTapeDevice.UiData.tapedevInfoList[Index].IsSelected = true;	
 				}
 				LannoriaForm parent = (LannoriaForm) this.MdiParent;
-				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CUSTOMIZE_SCREEN;
-				parent.Params.Operation = Lannoria.UILogic.EnumOperations.TAPE_DEVICE_CALCULATE_DELETE;
+				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CustomizeScreen;
+				parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_DELETE;
 				parent.CallUILogic();
 			}
 			catch(System.Exception ex)
@@ -1004,8 +1004,8 @@ namespace WinForm
 				Lannoria.UILogic.Screens.CustomizeScreen screen = 
 					(Lannoria.UILogic.Screens.CustomizeScreen) Helper.uiScreen;
 				LannoriaForm parent = (LannoriaForm) this.MdiParent;
-				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CUSTOMIZE_SCREEN;
-				parent.Params.Operation = Lannoria.UILogic.EnumOperations.TAPE_DEVICE_CALCULATE_ADD;
+				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CustomizeScreen;
+				parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_NEW;
 				if(screen == null)
 				{
 					System.Windows.Forms.MessageBox.Show(WinForm.GlobalDefinition.ERR_MESSAGE31);
@@ -1028,8 +1028,8 @@ namespace WinForm
 				// recalculation is requested.
 				UpdateProject();
 				LannoriaForm parent = (LannoriaForm) this.MdiParent;
-				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CUSTOMIZE_SCREEN;
-				parent.Params.Operation = Lannoria.UILogic.EnumOperations.TAPE_DEVICE_CALCULATE_RECOMMENDED;
+				parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CustomizeScreen;
+				parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_REFRESH;
 
 				Lannoria.UILogic.Screens.CustomizeScreen screen = 
 					(Lannoria.UILogic.Screens.CustomizeScreen) Helper.uiScreen;
@@ -1138,10 +1138,10 @@ namespace WinForm
                 UpdateProject();
                 // set the screen params
                 LannoriaForm parent = (LannoriaForm)this.MdiParent;
-                parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CUSTOMIZE_SCREEN;
+                parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.CustomizeScreen;
                 // A media type change triggers a recommended recalculation, just as the
                 // Recalculate button does.
-                parent.Params.Operation = Lannoria.UILogic.EnumOperations.TAPE_DEVICE_CALCULATE_RECOMMENDED;
+                parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_REFRESH;
                 // invoke screen
                 parent.CallUILogic();
 

@@ -453,7 +453,7 @@ namespace WinForm
 				// Both Params values are set before the null check, so they stay changed even when
 				// the check returns without calling CallUILogic.
 				lannoriaForm.Params.CurrentScreen = EnumScreens.DesignScreen;
-				lannoriaForm.Params.Operation = EnumOperations.Forward;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_NEXT;
 				// A null result means no screen object is loaded; a screen of another type makes
 				// the cast throw, and the catch below reports it.
 				DesignScreen uiObj = (DesignScreen)Helper.uiScreen;
@@ -477,7 +477,7 @@ namespace WinForm
 				LannoriaForm lannoriaForm = (LannoriaForm)MdiParent;
 				// Same order as Next_Click, with Backward in place of Forward.
 				lannoriaForm.Params.CurrentScreen = EnumScreens.DesignScreen;
-				lannoriaForm.Params.Operation = EnumOperations.Backward;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_BACK;
 				DesignScreen uiObj = (DesignScreen)Helper.uiScreen;
 				if (uiObj == null)
 				{
@@ -553,49 +553,49 @@ namespace WinForm
 				this.Title = formatTitle(this.Title);
 				//--------End block--------
 
-				if (uiObj.ctrllblCost.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblCost.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					// A null stringData throws here, and the catch stops filling every label after
 					// this one.
 					this.lblCostData.Text = uiObj.ctrllblCost.UiData.stringData.ToString();
 				}
 
-				if (uiObj.ctrllblPerformance.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblPerformance.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					this.lblPrefData.Text = uiObj.ctrllblPerformance.UiData.stringData.ToString();
 				}
 
-				if (uiObj.ctrllblCapacity.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblCapacity.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					this.lblCapData.Text = uiObj.ctrllblCapacity.UiData.stringData.ToString();
 				}
 
-				if (uiObj.ctrllblManageability.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblManageability.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					this.lblMngData.Text = uiObj.ctrllblManageability.UiData.stringData.ToString();
 				}
 
-				if (uiObj.ctrllblReliability.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblReliability.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					this.lblRelData.Text = uiObj.ctrllblReliability.UiData.stringData.ToString();
 				}
 
-				if (uiObj.ctrllblScalability.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblScalability.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					this.lblScalData.Text = uiObj.ctrllblScalability.UiData.stringData.ToString();
 				}
 
-				if (uiObj.ctrllblAvaialibilty.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblAvaialibilty.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					this.lblAvalData.Text = uiObj.ctrllblAvaialibilty.UiData.stringData.ToString();
 				}
 
-				if (uiObj.ctrllblMediaRetention.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblMediaRetention.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					this.lblMediaData.Text = uiObj.ctrllblMediaRetention.UiData.stringData.ToString();
 				}
 
-				if (uiObj.ctrllstDesignInfoList.UiData.format == EnumDataFormat.ComplexDesignInfoList)
+				if (uiObj.ctrllstDesignInfoList.UiData.format == EnumDataFormat.DF_DESIGNINFO)
 				{
 					// Cleared first so that loading the data again does not duplicate rows.
 					this.lstSolutionsListView.Items.Clear();
@@ -633,47 +633,47 @@ namespace WinForm
 					return;
 				}
 
-				if (uiObj.ctrllblAvaialibilty.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblAvaialibilty.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					uiObj.ctrllblAvaialibilty.UiData.stringData = this.lblAvalData.Text;
 				}
 
-				if (uiObj.ctrllblCapacity.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblCapacity.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					uiObj.ctrllblCapacity.UiData.stringData = this.lblCapData.Text;
 				}
 
-				if (uiObj.ctrllblCost.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblCost.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					uiObj.ctrllblCost.UiData.stringData = this.lblCostData.Text;
 				}
 
-				if (uiObj.ctrllblManageability.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblManageability.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					uiObj.ctrllblManageability.UiData.stringData = this.lblMngData.Text;
 				}
 
-				if (uiObj.ctrllblMediaRetention.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblMediaRetention.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					uiObj.ctrllblMediaRetention.UiData.stringData = this.lblMediaData.Text;
 				}
 
-				if (uiObj.ctrllblPerformance.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblPerformance.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					uiObj.ctrllblPerformance.UiData.stringData = this.lblPrefData.Text;
 				}
 
-				if (uiObj.ctrllblReliability.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblReliability.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					uiObj.ctrllblReliability.UiData.stringData = this.lblRelData.Text;
 				}
 
-				if (uiObj.ctrllblScalability.UiData.format == EnumDataFormat.String)
+				if (uiObj.ctrllblScalability.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					uiObj.ctrllblScalability.UiData.stringData = this.lblScalData.Text;
 				}
 
-				if (uiObj.ctrllstDesignInfoList.UiData.format == EnumDataFormat.ComplexDesignInfoList)
+				if (uiObj.ctrllstDesignInfoList.UiData.format == EnumDataFormat.DF_DESIGNINFO)
 				{
 					uiObj.ctrllstDesignInfoList.UiData.designInfoList.Clear();
 					for (int index = 0; index < this.lstSolutionsListView.Items.Count; index++)

@@ -278,8 +278,8 @@ namespace WinForm
 				UpdateProject();
 
 				LannoriaForm lannoriaForm = (LannoriaForm) MdiParent;
-				lannoriaForm.Params.CurrentScreen = EnumScreens.EXTERNAL_ARRAY_SUMMARY;
-				lannoriaForm.Params.Operation = EnumOperations.NEXT;
+				lannoriaForm.Params.CurrentScreen = EnumScreens.ExternalArraySummaryScreen;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_NEXT;
 
 				// A null screen passes the cast and is reported with ERR_MESSAGE10. A screen of
 				// another type makes the cast throw, and the catch reports that instead.
@@ -310,8 +310,8 @@ namespace WinForm
 				UpdateProject();
 
 				LannoriaForm lannoriaForm = (LannoriaForm) MdiParent;
-				lannoriaForm.Params.CurrentScreen = EnumScreens.EXTERNAL_ARRAY_SUMMARY;
-				lannoriaForm.Params.Operation = EnumOperations.BACK;
+				lannoriaForm.Params.CurrentScreen = EnumScreens.ExternalArraySummaryScreen;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_BACK;
 
 				ExternalArraySummaryScreen screen = (ExternalArraySummaryScreen) Helper.uiScreen;
 				if (screen == null)
@@ -338,8 +338,8 @@ namespace WinForm
 				UpdateProject();
 
 				LannoriaForm lannoriaForm = (LannoriaForm) MdiParent;
-				lannoriaForm.Params.CurrentScreen = EnumScreens.EXTERNAL_ARRAY_SUMMARY;
-				lannoriaForm.Params.Operation = EnumOperations.NEW;
+				lannoriaForm.Params.CurrentScreen = EnumScreens.ExternalArraySummaryScreen;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_NEW;
 
 				ExternalArraySummaryScreen screen = (ExternalArraySummaryScreen) Helper.uiScreen;
 				if (screen == null)
@@ -394,8 +394,8 @@ namespace WinForm
 				}
 				
 				LannoriaForm lannoriaForm = (LannoriaForm) MdiParent;
-				lannoriaForm.Params.CurrentScreen = EnumScreens.EXTERNAL_ARRAY_SUMMARY;
-				lannoriaForm.Params.Operation = EnumOperations.COPY;
+				lannoriaForm.Params.CurrentScreen = EnumScreens.ExternalArraySummaryScreen;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_COPY;
 
 				string sNodeID = String.Empty.Trim();
 				lannoriaForm.Params.ParentNodeid = String.Empty;
@@ -435,8 +435,8 @@ namespace WinForm
 					baseInfo.IsSelected = true;
 				}
 				LannoriaForm lannoriaForm = (LannoriaForm) MdiParent;
-				lannoriaForm.Params.CurrentScreen = EnumScreens.EXTERNAL_ARRAY_SUMMARY;
-				lannoriaForm.Params.Operation = EnumOperations.DELETE;
+				lannoriaForm.Params.CurrentScreen = EnumScreens.ExternalArraySummaryScreen;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_DELETE;
 
 				string sNodeID = String.Empty.Trim();
 				lannoriaForm.Params.ParentNodeid = String.Empty;
@@ -523,7 +523,7 @@ namespace WinForm
 
 				// The rows are rebuilt only when the data format is EXTERNAL_ARRAY. With any other
 				// format, the rows already in the view stay as they are.
-				if (screen.ctrllstExternalArrayInfoList.UiData.format == EnumDataFormat.EXTERNAL_ARRAY)
+				if (screen.ctrllstExternalArrayInfoList.UiData.format == EnumDataFormat.DF_EXTERNALARRAYINFO)
 				{
 					lstViewExternalArrays.Items.Clear();
 
@@ -566,7 +566,7 @@ namespace WinForm
 					return;
 				}
 				
-				if (screen.ctrllstExternalArrayInfoList.UiData.format == EnumDataFormat.EXTERNAL_ARRAY)
+				if (screen.ctrllstExternalArrayInfoList.UiData.format == EnumDataFormat.DF_EXTERNALARRAYINFO)
 				{
 					// The screen's list is rebuilt from the list view rows, so the rows are the
 					// source of truth here. Row i becomes list entry i, which keeps the row order

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using System.Resources;
 using Lannoria;
 using Lannoria.UILogic;
-using Lannoria.UILogic.DataType;
 using Lannoria.UILogic.Screens;
 
-using Common.Persist;
 using System.Windows.Forms.Design;
 
 namespace WinForm
@@ -400,8 +398,8 @@ namespace WinForm
 				LannoriaForm parent = (LannoriaForm )this.MdiParent ;
 				// CallUILogic reads these Params, so screen and operation must be set before it is
 				// called.
-				parent.Params.CurrentScreen = EnumScreens.BTEX_ARRAY_FORM;
-				parent.Params.Operation = EnumOperations.BACK;
+				parent.Params.CurrentScreen = EnumScreens.ExternalArrayScreen;
+				parent.Params.Operation = EnumOperations.OPR_BACK;
 
 
 				// Get and set the Node Parameters
@@ -445,8 +443,8 @@ namespace WinForm
 				this.UpdateProject();
 				//Set the Params to call the UILogic
 				LannoriaForm parent = (LannoriaForm )this.MdiParent ;
-				parent.Params.CurrentScreen = EnumScreens.BTEX_ARRAY_FORM;
-				parent.Params.Operation = EnumOperations.FORWARD;
+				parent.Params.CurrentScreen = EnumScreens.ExternalArrayScreen;
+				parent.Params.Operation = EnumOperations.OPR_NEXT;
 
 
 				// Get and set the Node Parameters
@@ -566,8 +564,8 @@ namespace WinForm
 
 				// set paramters to call UILogic
 				LannoriaForm parent = (LannoriaForm )this.MdiParent ;
-				parent.Params.CurrentScreen = EnumScreens.BTEX_ARRAY_FORM;
-				parent.Params.Operation = EnumOperations.ON_VALUE_CHANGE;
+				parent.Params.CurrentScreen = EnumScreens.ExternalArrayScreen;
+				parent.Params.Operation = EnumOperations.OPR_REFRESH;
 
 				// get parent node id - send " " because this screen does not add any node
 				// as it just write in some fields of parent node
@@ -606,8 +604,8 @@ namespace WinForm
 
 				// set paramters to call UILogic
 				LannoriaForm parent = (LannoriaForm )this.MdiParent ;
-				parent.Params.CurrentScreen = EnumScreens.BTEX_ARRAY_FORM;
-				parent.Params.Operation = EnumOperations.ON_VALUE_CHANGE;
+				parent.Params.CurrentScreen = EnumScreens.ExternalArrayScreen;
+				parent.Params.Operation = EnumOperations.OPR_REFRESH;
 
 				// get parent node id - send " " because this screen does not add any node
 				// as it just write in some fields of parent node
@@ -645,8 +643,8 @@ namespace WinForm
 
 				// set paramters to call UILogic
 				LannoriaForm parent = (LannoriaForm )this.MdiParent ;
-				parent.Params.CurrentScreen = EnumScreens.BTEX_ARRAY_FORM;
-				parent.Params.Operation = EnumOperations.ON_VALUE_CHANGE;
+				parent.Params.CurrentScreen = EnumScreens.ExternalArrayScreen;
+				parent.Params.Operation = EnumOperations.OPR_REFRESH;
 				
 
 				// get parent node id
@@ -740,16 +738,16 @@ namespace WinForm
 				this.Title.Text = objScreen.ctrltxtScreenTitle.UiData.stringData ;
 				Title = formatTitle(Title);
 
-				if(objScreen.ctrltxtArrayName.UiData.format == EnumDataFormat.StringData)
+				if(objScreen.ctrltxtArrayName.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					txtVolumeName.Text = objScreen.ctrltxtArrayName.UiData.stringData.ToString();
 				}
-				if(objScreen.ctrltxtArrayCapacity.UiData.format == EnumDataFormat.FloatData)
+				if(objScreen.ctrltxtArrayCapacity.UiData.format == EnumDataFormat.DF_FLOAT)
 				{
 					txtCapacity.Text = objScreen.ctrltxtArrayCapacity.UiData.floatData.ToString();
 				}
 
-				if(objScreen.ctrlddlDiskConfig.UiData.format== EnumDataFormat.DropDownListBox)
+				if(objScreen.ctrlddlDiskConfig.UiData.format== EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cmbDiskConfiguration.Items.Clear();
 					// The list is rebuilt in the same order as the UILogic list, so its
@@ -764,7 +762,7 @@ namespace WinForm
 					cmbDiskConfiguration.SelectedIndex=objScreen.ctrlddlDiskConfig.UiData.drpdwnLstData.SelectedIndex;
 				}
 
-				if(objScreen.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.FloatData)
+				if(objScreen.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.DF_FLOAT)
 				{
 					// The float goes through its string form to become a decimal, for example 12.5
 					// becomes "12.5" and then 12.5m; a value outside the spin box's Minimum and
@@ -772,7 +770,7 @@ namespace WinForm
 					// field after this one.
 					spinGlobalAnnualGrowth.Value = Convert.ToDecimal(objScreen.ctrltxtGblAnnGrowth.UiData.floatData.ToString());
 				}		
-				if(objScreen.ctrlddlWorkload.UiData.format== EnumDataFormat.DropDownListBox)
+				if(objScreen.ctrlddlWorkload.UiData.format== EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cmbWorkLoad.Items.Clear();
 					int size= objScreen.ctrlddlWorkload.UiData.drpdwnLstData.Items.Count;
@@ -783,7 +781,7 @@ namespace WinForm
 					cmbWorkLoad.SelectedIndex=objScreen.ctrlddlWorkload.UiData.drpdwnLstData.SelectedIndex;
 				}				
 				
-				if(objScreen.ctrlddlInterface.UiData.format== EnumDataFormat.DropDownListBox)
+				if(objScreen.ctrlddlInterface.UiData.format== EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cmbInterface.Items.Clear();
 					int size= objScreen.ctrlddlInterface.UiData.drpdwnLstData.Items.Count;
@@ -794,20 +792,20 @@ namespace WinForm
 					cmbInterface.SelectedIndex=objScreen.ctrlddlInterface.UiData.drpdwnLstData.SelectedIndex;
 				}
 
-				if(objScreen.ctrlchkDiskSharing.UiData.format == EnumDataFormat.BoolData)
+				if(objScreen.ctrlchkDiskSharing.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 				
 					chkDiskShared.Checked = objScreen.ctrlchkDiskSharing.UiData.boolData;
 				}
 
-				if(objScreen.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.FloatData)
+				if(objScreen.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.DF_FLOAT)
 				{
 					spinAveragePercentage.Value = Convert.ToDecimal(objScreen.ctrltxtRmtUsrPrcntDiskBw.UiData.floatData.ToString());
 				}
 				spinAveragePercentage.Value = 0;
 				this.spinAveragePercentage.Enabled = false;
 
-                if (objScreen.ctrlddlConfiguration.UiData.format == EnumDataFormat.DropDownListBox)
+                if (objScreen.ctrlddlConfiguration.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     cmbConfiguration.Items.Clear();
                     int size = objScreen.ctrlddlConfiguration.UiData.drpdwnLstData.Items.Count;
@@ -842,11 +840,11 @@ namespace WinForm
                     return;
                 }
 
-                if (objScreen.ctrltxtArrayName.UiData.format == EnumDataFormat.StringData)
+                if (objScreen.ctrltxtArrayName.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     objScreen.ctrltxtArrayName.UiData.stringData = this.txtVolumeName.Text;
                 }
-                if (objScreen.ctrltxtArrayCapacity.UiData.format == EnumDataFormat.FloatData)
+                if (objScreen.ctrltxtArrayCapacity.UiData.format == EnumDataFormat.DF_FLOAT)
                 {
                     // An empty Data Size is stored as 0, so Back can save a partly filled screen;
                     // text that is not a number makes Convert throw, and the catch below leaves
@@ -857,7 +855,7 @@ namespace WinForm
                         objScreen.ctrltxtArrayCapacity.UiData.floatData = (float)Convert.ToDouble(txtCapacity.Text);
                 }
 
-                if (objScreen.ctrlddlDiskConfig.UiData.format == EnumDataFormat.DropDownListBox)
+                if (objScreen.ctrlddlDiskConfig.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     // The index and the item text are both stored; with nothing selected the index
                     // is -1 and the text is saved as an empty string rather than null.
@@ -867,13 +865,13 @@ namespace WinForm
                     else
                         objScreen.ctrlddlDiskConfig.UiData.drpdwnLstData.SelectedItem = string.Empty;
                 }
-                if (objScreen.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.FloatData)
+                if (objScreen.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.DF_FLOAT)
                 {
                     // The spin box holds a decimal, which is narrowed to float through double for
                     // the UILogic field.
                     objScreen.ctrltxtGblAnnGrowth.UiData.floatData = (float)Convert.ToDouble(spinGlobalAnnualGrowth.Value);
                 }
-                if (objScreen.ctrlddlWorkload.UiData.format == EnumDataFormat.DropDownListBox)
+                if (objScreen.ctrlddlWorkload.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     objScreen.ctrlddlWorkload.UiData.drpdwnLstData.SelectedIndex = cmbWorkLoad.SelectedIndex;
                     if (cmbWorkLoad.SelectedItem != null)
@@ -882,7 +880,7 @@ namespace WinForm
                         objScreen.ctrlddlWorkload.UiData.drpdwnLstData.SelectedItem = string.Empty;
                 }
 
-                if (objScreen.ctrlddlInterface.UiData.format == EnumDataFormat.DropDownListBox)
+                if (objScreen.ctrlddlInterface.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     objScreen.ctrlddlInterface.UiData.drpdwnLstData.SelectedIndex = cmbInterface.SelectedIndex;
                     if (cmbInterface.SelectedItem != null)
@@ -891,17 +889,17 @@ namespace WinForm
                         objScreen.ctrlddlInterface.UiData.drpdwnLstData.SelectedItem = string.Empty;
                 }
 
-                if (objScreen.ctrlchkDiskSharing.UiData.format == EnumDataFormat.BoolData)
+                if (objScreen.ctrlchkDiskSharing.UiData.format == EnumDataFormat.DF_BOOL)
                 {
                     objScreen.ctrlchkDiskSharing.UiData.boolData = chkDiskShared.Checked;
                 }
 
-                if (objScreen.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.FloatData)
+                if (objScreen.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.DF_FLOAT)
                 {
                     objScreen.ctrltxtRmtUsrPrcntDiskBw.UiData.floatData = (float)Convert.ToDouble(spinAveragePercentage.Value);
                 }
 
-                if (objScreen.ctrlddlConfiguration.UiData.format == EnumDataFormat.DropDownListBox)
+                if (objScreen.ctrlddlConfiguration.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     objScreen.ctrlddlConfiguration.UiData.drpdwnLstData.SelectedIndex = cmbConfiguration.SelectedIndex;
                     if (cmbConfiguration.SelectedItem != null)

@@ -4,8 +4,6 @@ using System.ComponentModel ;
 using System.Windows.Forms ;
 using Lannoria.UILogic ;
 using Lannoria.UILogic.Screens ;
-using Lannoria.UILogic.Screens.Control.UIState.Screens ;
-using Lannoria.UILogic.Screens.Control.UIData.Screens ;
 using Lannoria.UILogic.Screens.Control.UIData ;
 
 namespace WinForm
@@ -313,8 +311,8 @@ namespace WinForm
 				LannoriaForm parentForm = (LannoriaForm)MdiParent;		
 
 
-				parentForm.Params.CurrentScreen = EnumScreens.EXT_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.PROCEED;
+				parentForm.Params.CurrentScreen = EnumScreens.ExternalTapeSummaryScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_NEXT;
 				
 				// A null screen shows an error and stops before CallUILogic. A screen of another
 				// type fails the cast and ends up in the catch below.
@@ -350,8 +348,8 @@ namespace WinForm
 				LannoriaForm parentForm = (LannoriaForm)MdiParent;		
 
 
-				parentForm.Params.CurrentScreen = EnumScreens.EXT_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.BACK;
+				parentForm.Params.CurrentScreen = EnumScreens.ExternalTapeSummaryScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_BACK;
 				
 				ExternalTapeSummaryScreen extTapesummaryScreen = (ExternalTapeSummaryScreen)Helper.uiScreen;
 				if(extTapesummaryScreen == null)
@@ -380,8 +378,8 @@ namespace WinForm
 				LannoriaForm parentForm = (LannoriaForm)MdiParent;		
 
 
-				parentForm.Params.CurrentScreen = EnumScreens.EXT_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.NEW;
+				parentForm.Params.CurrentScreen = EnumScreens.ExternalTapeSummaryScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_NEW;
 				
 				ExternalTapeSummaryScreen repSummaryScreen = (ExternalTapeSummaryScreen)Helper.uiScreen;
 				if(repSummaryScreen == null)
@@ -438,8 +436,8 @@ namespace WinForm
 				LannoriaForm parentForm = (LannoriaForm)MdiParent;		
 
 
-				parentForm.Params.CurrentScreen = EnumScreens.EXT_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.COPY;
+				parentForm.Params.CurrentScreen = EnumScreens.ExternalTapeSummaryScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_COPY;
 
 				parentForm.Params.ParentNodeid = String.Empty;
 				string param1 = String.Empty;
@@ -479,8 +477,8 @@ namespace WinForm
 
 				LannoriaForm parentForm = (LannoriaForm)MdiParent;
 
-				parentForm.Params.CurrentScreen = EnumScreens.EXT_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.DELETE;
+				parentForm.Params.CurrentScreen = EnumScreens.ExternalTapeSummaryScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_DELETE;
 				
 				parentForm.Params.ParentNodeid = String.Empty;
                 string param1 = String.Empty;
@@ -586,7 +584,7 @@ namespace WinForm
 					return;
 				}
 
-				if ( extTapesummaryScreen.ctrllstExternalTapeInfoList.UiData.format == EnumDataFormat.EXTERNALTAPE )
+				if ( extTapesummaryScreen.ctrllstExternalTapeInfoList.UiData.format == EnumDataFormat.DF_EXTERNALTAPEINFO )
 				{
 					// Rows are only rebuilt when the data is in the external-tape format;
 					// otherwise the existing rows are kept.
@@ -627,7 +625,7 @@ namespace WinForm
 					MessageBox.Show(GlobalDefinition.ERR_MESSAGE12);
 					return;
 				}
-				if ( extTapesummaryScreen.ctrllstExternalTapeInfoList.UiData.format == EnumDataFormat.EXTERNALTAPE )
+				if ( extTapesummaryScreen.ctrllstExternalTapeInfoList.UiData.format == EnumDataFormat.DF_EXTERNALTAPEINFO )
 				{
 					// The list is cleared and rebuilt from the ListView rows in display order, so
 					// after this call entry i always matches row i. Sub-item 0 is the blank

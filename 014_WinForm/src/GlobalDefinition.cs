@@ -103,6 +103,8 @@ namespace  WinForm
 		public static readonly string ERR_MESSAGE30 =  "BOM screen not available";
 		public static readonly string ERR_MESSAGE31 =  "Customize screen not available";
 		public static readonly string ERR_MESSAGE32 =  "Excell screen not available";
+		public static readonly string ERR_MESSAGE33 =  "Visio screen not available";
+		public static readonly string ERR_MESSAGE34 =  "Manage Projects screen not available";
         public static readonly string ERR_OCC_PCI_SLOTS_COUNT = "Occupied PCI slots value cannot be more than Maximum PCI slots value";
         public static readonly string ERR_PROJ_MNG_SCREEN_COPY = "Only one project at a time can be copied";
         public static readonly string ERR_PROJ_MNG_SCREEN_EDIT = "Only one project at a time can be edited";

@@ -411,8 +411,8 @@ namespace WinForm
 				UpdateProject();
 				//Call to UILogic component
 				LannoriaForm parentform = (LannoriaForm)MdiParent;
-				parentform.Params.CurrentScreen = EnumScreens.ParallelInterface;
-				parentform.Params.Operation = EnumOperations.Previous;
+				parentform.Params.CurrentScreen = EnumScreens.HBAScreen;
+				parentform.Params.Operation = EnumOperations.OPR_BACK;
 				HBAScreen currentScreen = (HBAScreen)Helper.uiScreen;
 				if (currentScreen == null)
 				{
@@ -444,8 +444,8 @@ namespace WinForm
 				UpdateProject();
 			
 				LannoriaForm parentform = (LannoriaForm)MdiParent;
-				parentform.Params.CurrentScreen = EnumScreens.ParallelInterface;
-				parentform.Params.Operation = EnumOperations.Next;
+				parentform.Params.CurrentScreen = EnumScreens.HBAScreen;
+				parentform.Params.Operation = EnumOperations.OPR_NEXT;
 				HBAScreen currentScreen = (HBAScreen)Helper.uiScreen;
 				if (currentScreen == null)
 				{
@@ -475,8 +475,8 @@ namespace WinForm
 				UpdateProject();
 			
 				LannoriaForm parentform = (LannoriaForm)MdiParent;
-				parentform.Params.CurrentScreen = EnumScreens.ParallelInterface;
-				parentform.Params.Operation = EnumOperations.Add;
+				parentform.Params.CurrentScreen = EnumScreens.HBAScreen;
+				parentform.Params.Operation = EnumOperations.OPR_NEW;
 				HBAScreen currentScreen = (HBAScreen)Helper.uiScreen;
 				if (currentScreen == null)
 				{
@@ -531,8 +531,8 @@ namespace WinForm
 
 				//Call to UILogic component			
 				LannoriaForm parentform = (LannoriaForm)MdiParent;
-				parentform.Params.CurrentScreen = EnumScreens.ParallelInterface;
-				parentform.Params.Operation = EnumOperations.Copy;
+				parentform.Params.CurrentScreen = EnumScreens.HBAScreen;
+				parentform.Params.Operation = EnumOperations.OPR_COPY;
 				string parentnodeid = currentScreen.ctrlhidParentNodeID.UiData.stringData;
 				string nodeid = currentScreen.ctrlhidNodeID.UiData.stringData;
 				parentform.Params.ParentNodeid = parentnodeid;
@@ -576,8 +576,8 @@ namespace WinForm
 
 				//Call to UILogic component			
 				LannoriaForm parentform = (LannoriaForm)MdiParent;
-				parentform.Params.CurrentScreen = EnumScreens.ParallelInterface;
-				parentform.Params.Operation = EnumOperations.Delete;
+				parentform.Params.CurrentScreen = EnumScreens.HBAScreen;
+				parentform.Params.Operation = EnumOperations.OPR_DELETE;
 				string parentnodeid = currentScreen.ctrlhidParentNodeID.UiData.stringData;
 				string nodeid = currentScreen.ctrlhidNodeID.UiData.stringData;
 				parentform.Params.ParentNodeid = parentnodeid;
@@ -713,12 +713,12 @@ namespace WinForm
 				}
 				Title.Width = nLastWidth;
 
-				if(currentScreen.ctrltxtHBAName.UiData.format == EnumDataFormat.String)
+				if(currentScreen.ctrltxtHBAName.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					txtName.Text = currentScreen.ctrltxtHBAName.UiData.stringData.ToString();
 				}		
 		
-				if(currentScreen.ctrlddlHBA.UiData.format == EnumDataFormat.DropDown)
+				if(currentScreen.ctrlddlHBA.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cmbHBA.Items.Clear();
 					int nCount = currentScreen.ctrlddlHBA.UiData.drpdwnLstData.Items.Count, i;
@@ -730,7 +730,7 @@ namespace WinForm
 					// -1..Count-1 throws, and the catch below reports it.
 					cmbHBA.SelectedIndex = currentScreen.ctrlddlHBA.UiData.drpdwnLstData.SelectedIndex;				
 				}		
-				if(currentScreen.ctrlddlHBAModel.UiData.format == EnumDataFormat.DropDown)
+				if(currentScreen.ctrlddlHBAModel.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cmbModel.Items.Clear();
 					int nCount = currentScreen.ctrlddlHBAModel.UiData.drpdwnLstData.Items.Count, i;
@@ -741,7 +741,7 @@ namespace WinForm
 					cmbModel.SelectedIndex = currentScreen.ctrlddlHBAModel.UiData.drpdwnLstData.SelectedIndex;				
 				}		
 
-				if(currentScreen.ctrllstHBAInfoList.UiData.format == EnumDataFormat.List)
+				if(currentScreen.ctrllstHBAInfoList.UiData.format == EnumDataFormat.DF_HBAINFO)
 				{
 					lstViewHBA.Items.Clear();
 					string[] items;
@@ -788,12 +788,12 @@ namespace WinForm
 					return;
 				}
 
-				if(currentScreen.ctrltxtHBAName.UiData.format == EnumDataFormat.String)
+				if(currentScreen.ctrltxtHBAName.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					currentScreen.ctrltxtHBAName.UiData.stringData = txtName.Text;
 				}
 		
-				if(currentScreen.ctrlddlHBA.UiData.format == EnumDataFormat.DropDown)
+				if(currentScreen.ctrlddlHBA.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					// With nothing selected, SelectedIndex is -1 and SelectedItem is stored as an
 					// empty string, not null.
@@ -804,7 +804,7 @@ namespace WinForm
 						currentScreen.ctrlddlHBA.UiData.drpdwnLstData.SelectedItem = String.Empty;
 				}	
 		
-				if(currentScreen.ctrlddlHBAModel.UiData.format == EnumDataFormat.DropDown)
+				if(currentScreen.ctrlddlHBAModel.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					currentScreen.ctrlddlHBAModel.UiData.drpdwnLstData.SelectedIndex = cmbModel.SelectedIndex;
 					if(cmbModel.SelectedItem != null) //to take care of empty combos
@@ -813,7 +813,7 @@ namespace WinForm
 						currentScreen.ctrlddlHBAModel.UiData.drpdwnLstData.SelectedItem = String.Empty;
 				}	
 
-				if(currentScreen.ctrllstHBAInfoList.UiData.format == EnumDataFormat.List)
+				if(currentScreen.ctrllstHBAInfoList.UiData.format == EnumDataFormat.DF_HBAINFO)
 				{			
 					// The list is rebuilt from the rows, and each new HBAInfo gets only Name, Type
 					// and Description, so any IsSelected flag on the old entries is not carried
@@ -855,8 +855,8 @@ namespace WinForm
 				UpdateProject();
 
 				LannoriaForm parentform = (LannoriaForm)MdiParent;
-				parentform.Params.CurrentScreen = EnumScreens.ParallelInterface;
-				parentform.Params.Operation = EnumOperations.UpdateControlState;
+				parentform.Params.CurrentScreen = EnumScreens.HBAScreen;
+				parentform.Params.Operation = EnumOperations.OPR_REFRESH;
 				HBAScreen currentScreen = (HBAScreen)Helper.uiScreen;
 				if (currentScreen == null)
 				{

@@ -372,8 +372,8 @@ namespace WinForm
 
 				// Params are written before the screen check, so an early return leaves
 				// CurrentScreen and Operation changed without calling CallUILogic.
-				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ScrProjectSummary;
-				parentLannoriaForm.Params.Operation = EnumOperations.OPNBSInterviewerMode;
+				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ProjectSummaryScreen;
+				parentLannoriaForm.Params.Operation = EnumOperations.OPR_INTERVIEWER;
 				
 
 				ProjectSummaryScreen projectSummaryScreen = (ProjectSummaryScreen) Helper.uiScreen;
@@ -406,8 +406,8 @@ namespace WinForm
 
 				// This differs from the interviewer handler only in the operation, OPNBSMenu
 				// instead of OPNBSInterviewerMode.
-				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ScrProjectSummary;
-				parentLannoriaForm.Params.Operation = EnumOperations.OPNBSMenu;
+				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ProjectSummaryScreen;
+				parentLannoriaForm.Params.Operation = EnumOperations.OPR_ADVANCED;
 				
 
 				ProjectSummaryScreen projectSummaryScreen = (ProjectSummaryScreen) Helper.uiScreen;
@@ -485,15 +485,15 @@ namespace WinForm
 				}
 				// A count label is set only when its data is INT. Otherwise it keeps its previous
 				// text, which is empty on first load because the designer sets none.
-				if (projectSummaryScreen.ctrllblTotalProjects.UiData.format == EnumDataFormat.INT)
+				if (projectSummaryScreen.ctrllblTotalProjects.UiData.format == EnumDataFormat.DF_INT)
 				{
 					lblProjectCount.Text = projectSummaryScreen.ctrllblTotalProjects.UiData.intData.ToString();
 				}
-				if (projectSummaryScreen.ctrllblTotalDesigns.UiData.format == EnumDataFormat.INT)
+				if (projectSummaryScreen.ctrllblTotalDesigns.UiData.format == EnumDataFormat.DF_INT)
 				{
 					lblDesignCount.Text = projectSummaryScreen.ctrllblTotalDesigns.UiData.intData.ToString();
 				}
-				if (projectSummaryScreen.ctrllblTotlaSolutions.UiData.format == EnumDataFormat.INT)
+				if (projectSummaryScreen.ctrllblTotlaSolutions.UiData.format == EnumDataFormat.DF_INT)
 				{
 					lblSolutionCount.Text = projectSummaryScreen.ctrllblTotlaSolutions.UiData.intData.ToString();
 				}
@@ -511,8 +511,8 @@ namespace WinForm
 
 				// The example links open an existing project on the define screen rather than the
 				// summary screen.
-				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ScrProjectDefine;
-				parentLannoriaForm.Params.Operation = EnumOperations.OPOpenPrj;
+				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ProjectScreen;
+				parentLannoriaForm.Params.Operation = EnumOperations.OPR_CLICKED;
 				
 				ProjectSummaryScreen projectSummaryScreen = (ProjectSummaryScreen) Helper.uiScreen;
 				if (projectSummaryScreen == null) 
@@ -539,8 +539,8 @@ namespace WinForm
 			{
 				LannoriaForm parentLannoriaForm = (LannoriaForm) this.MdiParent;
 
-				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ScrProjectDefine;
-				parentLannoriaForm.Params.Operation = EnumOperations.OPOpenPrj;
+				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ProjectScreen;
+				parentLannoriaForm.Params.Operation = EnumOperations.OPR_CLICKED;
 				
 				ProjectSummaryScreen projectSummaryScreen = (ProjectSummaryScreen) Helper.uiScreen;
 				if (projectSummaryScreen == null) 
@@ -567,8 +567,8 @@ namespace WinForm
 			{
 				LannoriaForm parentLannoriaForm = (LannoriaForm) this.MdiParent;
 
-				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ScrProjectDefine;
-				parentLannoriaForm.Params.Operation = EnumOperations.OPOpenPrj;
+				parentLannoriaForm.Params.CurrentScreen = EnumScreens.ProjectScreen;
+				parentLannoriaForm.Params.Operation = EnumOperations.OPR_CLICKED;
 				
 				ProjectSummaryScreen projectSummaryScreen = (ProjectSummaryScreen) Helper.uiScreen;
 				if (projectSummaryScreen == null) 

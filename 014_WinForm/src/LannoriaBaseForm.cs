@@ -46,7 +46,7 @@ namespace WinForm
 
 			switch( state )
 			{
-				case EnumState.NONE:
+				case EnumState.ENABLED:
 				{
 					control.Enabled = true;
 				}

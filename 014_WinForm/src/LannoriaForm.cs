@@ -9,8 +9,6 @@ using Lannoria.UILogic;
 using Lannoria.UILogic.Screens;
 using Lannoria.Project;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
-using Lannoria.Report.PostTest;
-using Lannoria.Support;
 using System.Drawing.Drawing2D;
 
 using System.Diagnostics;
@@ -246,8 +244,8 @@ namespace WinForm
 			statusBarPanel1.Text = currDate.ToString("dddd, MMMM dd yyyy");
 
 			// Setting default values before creating data for home page
-			this.Params.CurrentScreen = EnumScreens.StartupScreen;
-			this.Params.Operation = EnumOperations.Projects;
+			this.Params.CurrentScreen = EnumScreens.SplashScreen;
+			this.Params.Operation = EnumOperations.OPR_STARTSIZING;
 			Helper.uiScreen = new Handler().ProcessRequest(this.Params);
 
 			try
@@ -328,37 +326,37 @@ namespace WinForm
 			// opening a project look screens up here.
 			ScreenMap.Add(EnumCommData.NodeType.Project.ToString(), EnumScreens.ProjectScreen);
 			ScreenMap.Add(EnumCommData.NodeType.System.ToString(), EnumScreens.SystemScreen);
-			ScreenMap.Add(EnumCommData.NodeType.ServerInformation.ToString(), EnumScreens.ServerScreen);
-			ScreenMap.Add(EnumCommData.NodeType.ComputerDesign.ToString(), EnumScreens.ServerSummaryScreen);
-			ScreenMap.Add(EnumCommData.NodeType.InternalDisk.ToString(), EnumScreens.InternalDiskSummaryScreen);
-			ScreenMap.Add(EnumCommData.NodeType.Volume.ToString(), EnumScreens.InternalDiskDetailsScreen);
+			ScreenMap.Add(EnumCommData.NodeType.Server.ToString(), EnumScreens.ServerScreen);
+			ScreenMap.Add(EnumCommData.NodeType.Servers.ToString(), EnumScreens.ServerSummaryScreen);
+			ScreenMap.Add(EnumCommData.NodeType.InternalDisks.ToString(), EnumScreens.InternalDiskSummaryScreen);
+			ScreenMap.Add(EnumCommData.NodeType.InternalDisk.ToString(), EnumScreens.InternalDiskDetailScreen);
 			ScreenMap.Add(EnumCommData.NodeType.HBA.ToString(), EnumScreens.HBAScreen);
 			ScreenMap.Add(EnumCommData.NodeType.InternalTape.ToString(), EnumScreens.InternalTapeScreen);
-			ScreenMap.Add(EnumCommData.NodeType.ExternalStorage.ToString(), EnumScreens.ExternalArraySummaryScreen);
+			ScreenMap.Add(EnumCommData.NodeType.ExternalArrays.ToString(), EnumScreens.ExternalArraySummaryScreen);
 			ScreenMap.Add(EnumCommData.NodeType.ExternalArray.ToString(), EnumScreens.ExternalArrayScreen);
-			ScreenMap.Add(EnumCommData.NodeType.ExternalTapeSummary.ToString(), EnumScreens.ExternalTapeSummaryScreen);
+			ScreenMap.Add(EnumCommData.NodeType.ExternalTapes.ToString(), EnumScreens.ExternalTapeSummaryScreen);
 			ScreenMap.Add(EnumCommData.NodeType.ExternalTape.ToString(), EnumScreens.ExternalTapeScreen);
 			ScreenMap.Add(EnumCommData.NodeType.Network.ToString(), EnumScreens.NetworkScreen);
 			ScreenMap.Add(EnumCommData.NodeType.Connection.ToString(), EnumScreens.ConnectionScreen);
-			ScreenMap.Add(EnumCommData.NodeType.Scenario.ToString(), EnumScreens.ScheduleSummaryScreen);
-			ScreenMap.Add(EnumCommData.NodeType.BackUpSchedule.ToString(), EnumScreens.ScheduleScreen);
-			ScreenMap.Add(EnumCommData.NodeType.ScheduleAssignment.ToString(), EnumScreens.AssignScheduleScreen);
-			ScreenMap.Add(EnumCommData.NodeType.RequirementDesign.ToString(), EnumScreens.DesignScreen);
-			ScreenMap.Add(EnumCommData.NodeType.Requirement1.ToString(), EnumScreens.ParameterScreen);
-			ScreenMap.Add(EnumCommData.NodeType.Requirement2.ToString(), EnumScreens.PreferenceScreen);
-			ScreenMap.Add(EnumCommData.NodeType.Solution.ToString(), EnumScreens.SolutionSummaryScreen);
-			ScreenMap.Add(EnumCommData.NodeType.SolutionSetSummary.ToString(), EnumScreens.SolutionScreen);
-			ScreenMap.Add(EnumCommData.NodeType.Output_Summary.ToString(), EnumScreens.SummaryScreen);
-			ScreenMap.Add(EnumCommData.NodeType.BOM.ToString(), EnumScreens.BOMScreen);
+			ScreenMap.Add(EnumCommData.NodeType.ScheduleSummary.ToString(), EnumScreens.ScheduleSummaryScreen);
+			ScreenMap.Add(EnumCommData.NodeType.CreateSchedule.ToString(), EnumScreens.ScheduleScreen);
+			ScreenMap.Add(EnumCommData.NodeType.AssignSchedule.ToString(), EnumScreens.AssignScheduleScreen);
+			ScreenMap.Add(EnumCommData.NodeType.Design.ToString(), EnumScreens.DesignScreen);
+			ScreenMap.Add(EnumCommData.NodeType.Parameters.ToString(), EnumScreens.ParameterScreen);
+			ScreenMap.Add(EnumCommData.NodeType.Preferences.ToString(), EnumScreens.PreferenceScreen);
+			ScreenMap.Add(EnumCommData.NodeType.SolutionSets.ToString(), EnumScreens.SolutionSummaryScreen);
+			ScreenMap.Add(EnumCommData.NodeType.Solution.ToString(), EnumScreens.SolutionScreen);
+			ScreenMap.Add(EnumCommData.NodeType.Summary.ToString(), EnumScreens.SummaryScreen);
+			ScreenMap.Add(EnumCommData.NodeType.BOM.ToString(), EnumScreens.BomScreen);
 			ScreenMap.Add(EnumCommData.NodeType.Visio.ToString(), EnumScreens.VisioScreen);
 			ScreenMap.Add(EnumCommData.NodeType.Excel.ToString(), EnumScreens.ExcelScreen);
-			ScreenMap.Add(EnumCommData.NodeType.Schedule.ToString(), EnumScreens.ScheduleViewScreen);
+			ScreenMap.Add(EnumCommData.NodeType.ScheduleView.ToString(), EnumScreens.ScheduleViewScreen);
 			ScreenMap.Add(EnumCommData.NodeType.Audit.ToString(), EnumScreens.AuditScreen);
 			ScreenMap.Add(EnumCommData.NodeType.Bottleneck.ToString(), EnumScreens.BottleneckScreen);
-			ScreenMap.Add(EnumCommData.NodeType.CustomizeReport.ToString(), EnumScreens.CustomizeScreen);
+			ScreenMap.Add(EnumCommData.NodeType.Customize.ToString(), EnumScreens.CustomizeScreen);
 			ScreenMap.Add(EnumCommData.NodeType.Proposal.ToString(), EnumScreens.ProposalScreen);
 			ScreenMap.Add(EnumCommData.NodeType.ProjectSummary.ToString(), EnumScreens.ProjectSummaryScreen);
-			ScreenMap.Add(EnumCommData.NodeType.ManageProjects.ToString(), EnumScreens.ManageProjectScreen);
+			ScreenMap.Add(EnumCommData.NodeType.ManageProject.ToString(), EnumScreens.ManageProjectScreen);
 		}
 		#endregion
 
@@ -1143,7 +1141,7 @@ namespace WinForm
 				return;
 			}
 
-			// Calculate needs both a RequirementDesign node on the active node's path and a
+			// Calculate needs both a Design node on the active node's path and a
 			// visited preference screen.
 			ParameterScreen parameterScreen = ParameterScreen.getInstance(Params);
 			if(parameterScreen.IsPreferenceScreenVisited)
@@ -1165,9 +1163,9 @@ namespace WinForm
 					case WinFormTabPages.ProjectsPage:
 					{
 						this.LannoriaTabControl.SelectedTab = this.LannoriaTabProjectsPage;
-						this.Params.Operation = EnumOperations.ShowProjects;
+						this.Params.Operation = EnumOperations.OPR_CLICKED;
 						this.Params.CurrentScreen = EnumScreens.ManageProjectScreen;
-						this.Params.Mode = EnumAppMode.PROJECTS;
+						this.Params.Mode = EnumAppMode.Project;
 						this.ProjectsListView.Focus();
 						this.CallUILogic();
 						return true;
@@ -1178,7 +1176,7 @@ namespace WinForm
 						// ActiveTreeView must be set before RefreshTree, which reads its selected
 						// node.
 						this.ActiveTreeView = this.InterviewerTreeView;
-						this.Params.Mode = EnumAppMode.INTERVIEWER;
+						this.Params.Mode = EnumAppMode.Interviewer;
 						this.RefreshTree();
 						this.RefreshLeftPane();
 						return true;
@@ -1187,7 +1185,7 @@ namespace WinForm
 					{
 						this.LannoriaTabControl.SelectedTab = this.LannoriaTabAdvancedPage;
 						this.ActiveTreeView = this.AdvancedTreeView;
-						this.Params.Mode = EnumAppMode.ADVANCED;
+						this.Params.Mode = EnumAppMode.Advanced;
 						this.RefreshTree();
 						this.RefreshLeftPane();
 						return true;
@@ -1241,7 +1239,7 @@ namespace WinForm
 
 		private void RefreshTree()
 		{
-			this.Params.Operation = EnumOperations.ShowProjects;
+			this.Params.Operation = EnumOperations.OPR_CLICKED;
 
 			// Used when the tree has no selection or the selected node has no TreeData.
 			this.Params.CurrentScreen = EnumScreens.SystemScreen;
@@ -1380,7 +1378,7 @@ namespace WinForm
 		}
 
 		/// <summary>
-		/// Depth-first search for a SolutionSetSummary node. When the match lies below a child,
+		/// Depth-first search for a Solution node. When the match lies below a child,
 		/// that child is returned rather than the match itself. IsSolutionGenerated only tests for
 		/// null.
 		/// </summary>
@@ -1388,7 +1386,7 @@ namespace WinForm
 		{
 			if (treeData != null)
 			{
-				if (treeData.NodeType.Equals(EnumCommData.NodeType.SolutionSetSummary.ToString()))
+				if (treeData.NodeType.Equals(EnumCommData.NodeType.Solution.ToString()))
 				{
 					return treeData;
 				}
@@ -1405,7 +1403,7 @@ namespace WinForm
 		}
 
 		/// <summary>
-		/// Walks from the given node up through its parents and returns the first RequirementDesign
+		/// Walks from the given node up through its parents and returns the first Design
 		/// node, or null once past the root. Every node walked must carry a TreeData Tag.
 		/// </summary>
 		private TreeNode GetActiveDeisgnNode(TreeNode currNode)
@@ -1413,7 +1411,7 @@ namespace WinForm
 			if (null != currNode)
 			{
 				TreeData tag = (TreeData)currNode.Tag;
-				if (tag.NodeType.Equals(EnumCommData.NodeType.RequirementDesign.ToString()))
+				if (tag.NodeType.Equals(EnumCommData.NodeType.Design.ToString()))
 				{
 					return currNode;
 				}
@@ -1486,7 +1484,7 @@ namespace WinForm
 					imageIndex = GlobalDefinition.SYSTEM_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.ServerInformation.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.Server.ToString()))
 			{
 				if (treeData.Enabled)
 				{
@@ -1497,7 +1495,7 @@ namespace WinForm
 					imageIndex = GlobalDefinition.SERVER_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.ComputerDesign.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.Servers.ToString()))
 			{
 				if (treeData.Enabled)
 				{
@@ -1508,7 +1506,7 @@ namespace WinForm
 					imageIndex = GlobalDefinition.SERVER_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.InternalDisk.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.InternalDisks.ToString()))
 			{
 				if (treeData.Enabled)
 				{
@@ -1519,7 +1517,7 @@ namespace WinForm
 					imageIndex = GlobalDefinition.INTERNALDISK_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.Volume.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.InternalDisk.ToString()))
 			{
 				if (treeData.Enabled)
 				{
@@ -1552,7 +1550,7 @@ namespace WinForm
 					imageIndex = GlobalDefinition.INTERNALTAPE_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.ExternalStorage.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.ExternalArrays.ToString()))
 			{
 				if (treeData.Enabled)
 				{
@@ -1574,7 +1572,7 @@ namespace WinForm
 					imageIndex = GlobalDefinition.EXTERNAL_ARRAYS_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.ExternalTapeSummary.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.ExternalTapes.ToString()))
 			{
 				if (treeData.Enabled)
 				{
@@ -1618,19 +1616,19 @@ namespace WinForm
 					imageIndex = GlobalDefinition.CONNECTIONS_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.BackUpSchedule.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.CreateSchedule.ToString()))
 			{
 				imageIndex = GlobalDefinition.BACKUP_SCHEDULE_INDEX;
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.Scenario.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.ScheduleSummary.ToString()))
 			{
 				imageIndex = GlobalDefinition.BACKUP_SCHEDULE_INDEX;
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.ScheduleAssignment.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.AssignSchedule.ToString()))
 			{
 				imageIndex = GlobalDefinition.BACKUP_SCHEDULE_INDEX;
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.RequirementDesign.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.Design.ToString()))
 			{
 				if (treeData.Enabled)
 				{
@@ -1641,7 +1639,7 @@ namespace WinForm
 					imageIndex = GlobalDefinition.DESIGN_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.Requirement1.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.Parameters.ToString()))
 			{
 				if (treeData.Enabled)
 				{
@@ -1652,7 +1650,7 @@ namespace WinForm
 					imageIndex = GlobalDefinition.PARAMETERS_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.Requirement2.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.Preferences.ToString()))
 			{
 				if (treeData.Enabled)
 				{
@@ -1661,6 +1659,17 @@ namespace WinForm
 				else
 				{
 					imageIndex = GlobalDefinition.PARAMETERS_INDEX_DISABLED;
+				}
+			}
+			else if (nodeType.Equals(EnumCommData.NodeType.SolutionSets.ToString()))
+			{
+				if (treeData.Enabled)
+				{
+					imageIndex = GlobalDefinition.SOLUTION_INDEX;
+				}
+				else
+				{
+					imageIndex = GlobalDefinition.SOLUTION_INDEX_DISABLED;
 				}
 			}
 			else if (nodeType.Equals(EnumCommData.NodeType.Solution.ToString()))
@@ -1674,18 +1683,7 @@ namespace WinForm
 					imageIndex = GlobalDefinition.SOLUTION_INDEX_DISABLED;
 				}
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.SolutionSetSummary.ToString()))
-			{
-				if (treeData.Enabled)
-				{
-					imageIndex = GlobalDefinition.SOLUTION_INDEX;
-				}
-				else
-				{
-					imageIndex = GlobalDefinition.SOLUTION_INDEX_DISABLED;
-				}
-			}
-			else if (nodeType.Equals(EnumCommData.NodeType.Output_Summary.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.Summary.ToString()))
 			{
 				imageIndex = GlobalDefinition.SUMMARY_INDEX;
 			}
@@ -1701,7 +1699,7 @@ namespace WinForm
 			{
 				imageIndex = GlobalDefinition.MS_EXCEL_INDEX;
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.Schedule.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.ScheduleView.ToString()))
 			{
 				imageIndex = GlobalDefinition.SCHEDULE_INDEX;
 			}
@@ -1713,7 +1711,7 @@ namespace WinForm
 			{
 				imageIndex = GlobalDefinition.BOTTLENECK_INDEX;
 			}
-			else if (nodeType.Equals(EnumCommData.NodeType.CustomizeReport.ToString()))
+			else if (nodeType.Equals(EnumCommData.NodeType.Customize.ToString()))
 			{
 				imageIndex = GlobalDefinition.CUSTOMIZE_INDEX;
 			}
@@ -1769,7 +1767,7 @@ namespace WinForm
 		{
 			// Always returns to the Projects tab with no node selected.
 			this.Params.CurrentScreen = enumScreen;
-			this.Params.Operation = EnumOperations.ShowProjects;
+			this.Params.Operation = EnumOperations.OPR_CLICKED;
 			this.Params.ParentNodeid = string.Empty;
 			this.Params.NodeID = string.Empty;
 
@@ -1838,12 +1836,12 @@ namespace WinForm
 
 				else if(sender == this.ViewHome)
 				{
-					this.SelectedForm(EnumScreens.ManageProjectScreen, EnumOperations.ShowProjects);
+					this.SelectedForm(EnumScreens.ManageProjectScreen, EnumOperations.OPR_CLICKED);
 				}
 
 				else if(sender == this.ViewProject)
 				{
-					this.SelectedForm(EnumScreens.ProjectScreen, EnumOperations.ShowProjects);
+					this.SelectedForm(EnumScreens.ProjectScreen, EnumOperations.OPR_CLICKED);
 				}
 
 				else if(sender == this.HelpSWBST)
@@ -1952,7 +1950,7 @@ namespace WinForm
 				}
 				else if(e.Button == this.tbHome)
 				{
-					this.SelectedForm(EnumScreens.ManageProjectScreen, EnumOperations.ShowProjects);
+					this.SelectedForm(EnumScreens.ManageProjectScreen, EnumOperations.OPR_CLICKED);
 				}
 				else if (e.Button == this.tbCalculate)
 				{
@@ -2001,7 +1999,7 @@ namespace WinForm
 			try
 			{
 				this.Params.CurrentScreen = EnumScreens.ParameterScreen;
-				this.Params.Operation = EnumOperations.Calculate;
+				this.Params.Operation = EnumOperations.OPR_CALCULATE;
 				// Set before the request so the calculation can report progress to this form.
 				UIScreen.ProgressObserver = new SimulationProgress(this);
 				this.CallUILogic();
@@ -2076,8 +2074,8 @@ namespace WinForm
 			try
 			{
 				this.Params.CurrentScreen = EnumScreens.ManageProjectScreen;
-				// Opening the manage-projects screen is sent as PR_OP_CREATE with no node ids.
-				this.Params.Operation = EnumOperations.PR_OP_CREATE;
+				// Opening the manage-projects screen is sent as OPR_MANAGEPROJECT with no node ids.
+				this.Params.Operation = EnumOperations.OPR_MANAGEPROJECT;
 				this.Params.ParentNodeid = string.Empty;
 				this.Params.NodeID = string.Empty;
 				this.CallUILogic();
@@ -2123,7 +2121,7 @@ namespace WinForm
 			if(this.ActiveTab == WinFormTabPages.ProjectsPage)
 			{
 				this.LannoriaTabControl.SelectedTab = this.LannoriaTabProjectsPage;
-				this.Params.Operation = EnumOperations.ShowProjects;
+				this.Params.Operation = EnumOperations.OPR_CLICKED;
 				this.Params.CurrentScreen = EnumScreens.ProjectScreen;
 				// SelectedIndexChanged also fires when the selection is cleared. The first item is
 				// then used, so the list must hold at least one item.
@@ -2148,20 +2146,20 @@ namespace WinForm
 
 		public UIScreen Router(Parameters Params)
 		{
-			if(Params.Mode == EnumAppMode.PROJECTS)
+			if(Params.Mode == EnumAppMode.Project)
 			{
-				if (EnumOperations.Interviewer == Params.Operation)
+				if (EnumOperations.OPR_INTERVIEWER == Params.Operation)
 				{
 					this.ActiveTab = WinFormTabPages.InterviewerPage;
 					this.LannoriaTabControl.SelectedTab = this.LannoriaTabInterviewerPage;
-					Params.Mode = EnumAppMode.INTERVIEWER;
+					Params.Mode = EnumAppMode.Interviewer;
 					this.ActiveTreeView = this.InterviewerTreeView;
 				}
-				else if (EnumOperations.Advanced == Params.Operation)
+				else if (EnumOperations.OPR_ADVANCED == Params.Operation)
 				{
 					this.ActiveTab = WinFormTabPages.AdvancedPage;
 					this.LannoriaTabControl.SelectedTab = this.LannoriaTabAdvancedPage;
-					Params.Mode = EnumAppMode.ADVANCED;
+					Params.Mode = EnumAppMode.Advanced;
 					this.ActiveTreeView = this.AdvancedTreeView;
 				}
 			}
@@ -2191,21 +2189,21 @@ namespace WinForm
 			string test = this.LannoriaTabControl.SelectedTab.Text;
 			if(test.Equals("Projects"))
 			{
-				// Operation Projects on the Projects tab means leaving the project list for a tree
+				// Operation OPR_STARTSIZING on the Projects tab means leaving the project list for a tree
 				// tab. If the previous tab was Interviewer it goes back there, otherwise to
 				// Advanced.
-				if(this.Params.Operation == EnumOperations.Projects)
+				if(this.Params.Operation == EnumOperations.OPR_STARTSIZING)
 				{
 					if(this.prevActiveTab == WinFormTabPages.InterviewerPage)
 					{
-						this.Params.Mode = EnumAppMode.INTERVIEWER;
+						this.Params.Mode = EnumAppMode.Interviewer;
 						this.ActiveTab = WinFormTabPages.InterviewerPage;
 						this.LannoriaTabControl.SelectedTab = this.LannoriaTabInterviewerPage;
 						this.ActiveTreeView = this.InterviewerTreeView;
 					}
 					else
 					{
-						this.Params.Mode = EnumAppMode.ADVANCED;
+						this.Params.Mode = EnumAppMode.Advanced;
 						this.ActiveTab = WinFormTabPages.AdvancedPage;
 						this.LannoriaTabControl.SelectedTab = this.LannoriaTabAdvancedPage;
 						this.ActiveTreeView = this.AdvancedTreeView;
@@ -2213,16 +2211,16 @@ namespace WinForm
 				}
 				else
 				{
-					this.Params.Mode = EnumAppMode.PROJECTS;
+					this.Params.Mode = EnumAppMode.Project;
 				}
 			}
-			else if(test.Equals(EnumAppMode.INTERVIEWER.ToString()))
+			else if(test.Equals(EnumAppMode.Interviewer.ToString()))
 			{
-				this.Params.Mode = EnumAppMode.INTERVIEWER;
+				this.Params.Mode = EnumAppMode.Interviewer;
 			}
-			else if(test.Equals(EnumAppMode.ADVANCED.ToString()))
+			else if(test.Equals(EnumAppMode.Advanced.ToString()))
 			{
-				this.Params.Mode = EnumAppMode.ADVANCED;
+				this.Params.Mode = EnumAppMode.Advanced;
 			}
 			// Runs on the screen from the previous request, before Router replaces Helper.uiScreen
 			// with the new one.
@@ -2273,7 +2271,7 @@ namespace WinForm
 					// throws, and the catch reports the file as unopenable.
 					string[] splitstrings = activeUIpage.Split(new Char[] {'$'}, 2);
 					this.Params.NodeID = splitstrings[1];
-					this.Params.Operation = EnumOperations.ShowProjects;
+					this.Params.Operation = EnumOperations.OPR_CLICKED;
 					this.Params.CurrentScreen = ScreenMap[splitstrings[0]];
 
 					this.CallUILogic();
@@ -2395,8 +2393,8 @@ namespace WinForm
 					this.Params.currentProject = Helper.currentProject;
 					this.Params.CurrentScreen = EnumScreens.ProjectSummaryScreen;
 					// The new project is shown on the project summary screen through a
-					// PR_OP_UPDATE request with no node ids.
-					this.Params.Operation = EnumOperations.PR_OP_UPDATE;
+					// OPR_REFRESH request with no node ids.
+					this.Params.Operation = EnumOperations.OPR_REFRESH;
 					this.Params.ParentNodeid = string.Empty;
 					this.Params.NodeID = string.Empty;
 					this.CallUILogic();
@@ -2480,7 +2478,7 @@ namespace WinForm
 				TreeData treeData = (TreeData)e.Node.Tag;
 				this.Params.NodeID = treeData.NodeID;
 				this.Params.ParentNodeid = treeData.NodeParentID;
-				this.Params.Operation = EnumOperations.ShowProjects;
+				this.Params.Operation = EnumOperations.OPR_CLICKED;
 				this.Params.CurrentScreen = ScreenMap[treeData.NodeType];
 				this.CallUILogic();
 			}

@@ -497,8 +497,8 @@ namespace WinForm
                 // name or a non-numeric port count. The input is still written to the screen.
                 UpdateProject();
                 LannoriaForm parentForm = (LannoriaForm)this.MdiParent;
-                parentForm.Params.CurrentScreen = EnumScreens.NETWORKSCREEN;
-                parentForm.Params.Operation = EnumOperations.BACK;
+                parentForm.Params.CurrentScreen = EnumScreens.NetworkScreen;
+                parentForm.Params.Operation = EnumOperations.OPR_BACK;
                 // The null check only covers a missing screen. If Helper.uiScreen holds another
                 // screen type, the cast throws and the catch below reports it.
                 NetworkScreen networkScreen = (NetworkScreen)Helper.uiScreen;
@@ -538,8 +538,8 @@ namespace WinForm
                     return;
                 UpdateProject();
                 LannoriaForm parentForm = (LannoriaForm)this.MdiParent;
-                parentForm.Params.CurrentScreen = EnumScreens.NETWORKSCREEN;
-                parentForm.Params.Operation = EnumOperations.CREATE;
+                parentForm.Params.CurrentScreen = EnumScreens.NetworkScreen;
+                parentForm.Params.Operation = EnumOperations.OPR_NEW;
                 NetworkScreen networkScreen = (NetworkScreen)Helper.uiScreen;
                 if (networkScreen == null)
                 {
@@ -600,8 +600,8 @@ namespace WinForm
                     ((BaseInfo)networkScreen.ctrllstNetworkInfoList.UiData.networkInfoList[index]).IsSelected = true;
                 }
                 LannoriaForm parentForm = (LannoriaForm)this.MdiParent;
-                parentForm.Params.CurrentScreen = EnumScreens.NETWORKSCREEN;
-                parentForm.Params.Operation = EnumOperations.COPY;
+                parentForm.Params.CurrentScreen = EnumScreens.NetworkScreen;
+                parentForm.Params.Operation = EnumOperations.OPR_COPY;
                 String NodeId = String.Empty;
                 NodeId = networkScreen.ctrlhidNodeID.UiData.stringData;
                 parentForm.Params.ParentNodeid = String.Empty;
@@ -648,8 +648,8 @@ namespace WinForm
                     ((BaseInfo)networkScreen.ctrllstNetworkInfoList.UiData.networkInfoList[index]).IsSelected = true;
                 }
                 LannoriaForm parentForm = (LannoriaForm)this.MdiParent;
-                parentForm.Params.CurrentScreen = EnumScreens.NETWORKSCREEN;
-                parentForm.Params.Operation = EnumOperations.DELETE;
+                parentForm.Params.CurrentScreen = EnumScreens.NetworkScreen;
+                parentForm.Params.Operation = EnumOperations.OPR_DELETE;
                 String NodeId = String.Empty;
                 NodeId = networkScreen.ctrlhidNodeID.UiData.stringData;
                 parentForm.Params.ParentNodeid = String.Empty;
@@ -675,8 +675,8 @@ namespace WinForm
                     return;
                 UpdateProject();
                 LannoriaForm parentForm = (LannoriaForm)this.MdiParent;
-                parentForm.Params.CurrentScreen = EnumScreens.NETWORKSCREEN;
-                parentForm.Params.Operation = EnumOperations.FWD;
+                parentForm.Params.CurrentScreen = EnumScreens.NetworkScreen;
+                parentForm.Params.Operation = EnumOperations.OPR_NEXT;
                 NetworkScreen networkScreen = (NetworkScreen)Helper.uiScreen;
                 if (networkScreen == null)
                 {
@@ -817,9 +817,9 @@ namespace WinForm
 
                 // Each field is copied only when the screen data has the expected format.
                 // Otherwise the control keeps whatever it showed before.
-                if (networkScreen.ctrltxtNetworkName.UiData.format == EnumDataFormat.STRING)
+                if (networkScreen.ctrltxtNetworkName.UiData.format == EnumDataFormat.DF_STRING)
                     txtName.Text = networkScreen.ctrltxtNetworkName.UiData.stringData.ToString();
-                if (networkScreen.ctrlddlDeviceType.UiData.format == EnumDataFormat.DROPDOWNLIST)
+                if (networkScreen.ctrlddlDeviceType.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     this.cmbDeviceType.Items.Clear();
                     int count = networkScreen.ctrlddlDeviceType.UiData.drpdwnLstData.Items.Count;
@@ -837,7 +837,7 @@ namespace WinForm
                         this.cmbDeviceType.SelectedIndex = GlobalDefinition.DEFAULT_INDEX;
                 }
 
-                if (networkScreen.ctrlddlNetworkType.UiData.format == EnumDataFormat.DROPDOWNLIST)
+                if (networkScreen.ctrlddlNetworkType.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     this.cmbType.Items.Clear();
                     int count = networkScreen.ctrlddlNetworkType.UiData.drpdwnLstData.Items.Count;
@@ -852,7 +852,7 @@ namespace WinForm
                         this.cmbType.SelectedIndex = GlobalDefinition.DEFAULT_INDEX;
 
                 }
-                if (networkScreen.ctrlddlNetworkModel.UiData.format == EnumDataFormat.DROPDOWNLIST)
+                if (networkScreen.ctrlddlNetworkModel.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     this.cmbModel.Items.Clear();
                     int count = networkScreen.ctrlddlNetworkModel.UiData.drpdwnLstData.Items.Count;
@@ -867,11 +867,11 @@ namespace WinForm
                         this.cmbModel.SelectedIndex = GlobalDefinition.DEFAULT_INDEX;
 
                 }
-                if (networkScreen.ctrltxtPorts.UiData.format == EnumDataFormat.INT)
+                if (networkScreen.ctrltxtPorts.UiData.format == EnumDataFormat.DF_INT)
                     this.txtPorts.Text = networkScreen.ctrltxtPorts.UiData.intData.ToString();
-                if (networkScreen.ctrltxtPortSpeed.UiData.format == EnumDataFormat.STRING)
+                if (networkScreen.ctrltxtPortSpeed.UiData.format == EnumDataFormat.DF_STRING)
                     this.txtPortSpeed.Text = networkScreen.ctrltxtPortSpeed.UiData.stringData;
-                if (networkScreen.ctrllstNetworkInfoList.UiData.format == EnumDataFormat.NETWORKLIST)
+                if (networkScreen.ctrllstNetworkInfoList.UiData.format == EnumDataFormat.DF_NETWORKINFO)
                 {
                     lstViewNetwork.Items.Clear();
 
@@ -913,9 +913,9 @@ namespace WinForm
                     MessageBox.Show("Network Screen not available");
                     return;
                 }
-                if (networkScreen.ctrltxtNetworkName.UiData.format == EnumDataFormat.STRING)
+                if (networkScreen.ctrltxtNetworkName.UiData.format == EnumDataFormat.DF_STRING)
                     networkScreen.ctrltxtNetworkName.UiData.stringData = txtName.Text;
-                if (networkScreen.ctrlddlDeviceType.UiData.format == EnumDataFormat.DROPDOWNLIST)
+                if (networkScreen.ctrlddlDeviceType.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     networkScreen.ctrlddlDeviceType.UiData.drpdwnLstData.SelectedIndex = this.cmbDeviceType.SelectedIndex;
                     if (cmbDeviceType.SelectedItem != null)
@@ -923,7 +923,7 @@ namespace WinForm
                     else
                         networkScreen.ctrlddlDeviceType.UiData.drpdwnLstData.SelectedItem = String.Empty;
                 }
-                if (networkScreen.ctrlddlNetworkType.UiData.format == EnumDataFormat.DROPDOWNLIST)
+                if (networkScreen.ctrlddlNetworkType.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     networkScreen.ctrlddlNetworkType.UiData.drpdwnLstData.SelectedIndex = this.cmbType.SelectedIndex;
                     if (cmbType.SelectedItem != null)
@@ -932,7 +932,7 @@ namespace WinForm
                         networkScreen.ctrlddlNetworkType.UiData.drpdwnLstData.SelectedItem = String.Empty;
 
                 }
-                if (networkScreen.ctrlddlNetworkModel.UiData.format == EnumDataFormat.DROPDOWNLIST)
+                if (networkScreen.ctrlddlNetworkModel.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {
                     networkScreen.ctrlddlNetworkModel.UiData.drpdwnLstData.SelectedIndex = this.cmbModel.SelectedIndex;
 
@@ -942,7 +942,7 @@ namespace WinForm
                         networkScreen.ctrlddlNetworkModel.UiData.drpdwnLstData.SelectedItem = String.Empty;
 
                 }
-                if (networkScreen.ctrllstNetworkInfoList.UiData.format == EnumDataFormat.NETWORKLIST)
+                if (networkScreen.ctrllstNetworkInfoList.UiData.format == EnumDataFormat.DF_NETWORKINFO)
                 {
 
                     // The screen list is cleared and rebuilt from the list view rows. A row added
@@ -1005,8 +1005,8 @@ namespace WinForm
                 // the operation is dispatched.
                 UpdateProject();
                 LannoriaForm parentForm = (LannoriaForm)this.MdiParent;
-                parentForm.Params.CurrentScreen = EnumScreens.NETWORKSCREEN;
-                parentForm.Params.Operation = EnumOperations.COMBOBOX_SELCHANGED;
+                parentForm.Params.CurrentScreen = EnumScreens.NetworkScreen;
+                parentForm.Params.Operation = EnumOperations.OPR_REFRESH;
                 NetworkScreen networkScreen = (NetworkScreen)Helper.uiScreen;
                 if (networkScreen == null)
                 {

@@ -480,8 +480,8 @@ namespace WinForm
 				// This form has to be an MDI child of LannoriaForm. Otherwise this cast or the next
 				// line throws.
 				LannoriaForm lannoriaForm = ((LannoriaForm)this.MdiParent);
-				lannoriaForm.Params.CurrentScreen = EnumScreens.PROJECT;
-				lannoriaForm.Params.Operation = EnumOperations.NEXT;
+				lannoriaForm.Params.CurrentScreen = EnumScreens.ProjectScreen;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_NEXT;
 
 				// Casting null stays null, so the check below catches a missing screen. A screen
 				// of another type throws and ends up in the catch.
@@ -566,56 +566,56 @@ namespace WinForm
 				
 				// Each label is written only when the screen supplies data in the expected format.
 				// Otherwise it keeps its designer text.
-				if(screen.ctrllblCreationDate.UiData.format == EnumDataFormat.SHORTDATE)
+				if(screen.ctrllblCreationDate.UiData.format == EnumDataFormat.DF_DATETIME)
 				{
 					string compDate=screen.ctrllblCreationDate.UiData.dtDateTimeData.ToString("d");
 					this.lblCreationDate.Text = GlobalDefinition.CREATION_DATE+ " "+  compDate;
 				}
 
-				if(screen.ctrllblModifiedDate.UiData.format == EnumDataFormat.SHORTDATE)
+				if(screen.ctrllblModifiedDate.UiData.format == EnumDataFormat.DF_DATETIME)
 				{
 					string compDate=screen.ctrllblModifiedDate.UiData.dtDateTimeData.ToString("d");
 					this.lblLastModified.Text = GlobalDefinition.LAST_MODIFIED_DATE+ " "+  compDate;
 				}
 
-				if(screen.ctrllblComputer.UiData.format == EnumDataFormat.INT)
+				if(screen.ctrllblComputer.UiData.format == EnumDataFormat.DF_INT)
 				{
 					// The count goes in brackets after the caption, e.g. intData 3 gives COMPUTER
 					// followed by " (3) ".
 					this.lblComputer.Text = GlobalDefinition.COMPUTER + " ("+ screen.ctrllblComputer.UiData.intData.ToString() +") ";
 				}
 
-				if(screen.ctrllblExtDisk.UiData.format == EnumDataFormat.INT)
+				if(screen.ctrllblExtDisk.UiData.format == EnumDataFormat.DF_INT)
 				{
 					this.lblExternalDisk.Text = GlobalDefinition.EXTERNAL_DISK + " ("+ screen.ctrllblExtDisk.UiData.intData.ToString() +") ";
 				}
 
-				if(screen.ctrllblExtAutomation.UiData.format == EnumDataFormat.INT)
+				if(screen.ctrllblExtAutomation.UiData.format == EnumDataFormat.DF_INT)
 				{
 					this.lblExternalAutomation.Text = GlobalDefinition.EXTERNAL_AUTOMATION + " ("+ screen.ctrllblExtAutomation.UiData.intData.ToString() +") ";
 				}
 
-				if(screen.ctrllblSANInfrastructure.UiData.format == EnumDataFormat.INT)
+				if(screen.ctrllblSANInfrastructure.UiData.format == EnumDataFormat.DF_INT)
 				{
 					this.lblInfrastructureSAN.Text = GlobalDefinition.INFRASTRUCTURE_SAN + " ("+ screen.ctrllblSANInfrastructure.UiData.intData.ToString() +") ";
 				}
 
-				if(screen.ctrllblSANHBA.UiData.format == EnumDataFormat.INT)
+				if(screen.ctrllblSANHBA.UiData.format == EnumDataFormat.DF_INT)
 				{
 					this.lblHBA.Text = GlobalDefinition.HBA_SAN +" ("+ screen.ctrllblSANHBA.UiData.intData.ToString() +") ";
 				}
 
-				if(screen.ctrllblExtTape.UiData.format == EnumDataFormat.INT)
+				if(screen.ctrllblExtTape.UiData.format == EnumDataFormat.DF_INT)
 				{
 					this.lblExternalTape.Text = GlobalDefinition.EXTERNAL_TAPE + " ("+ screen.ctrllblExtTape.UiData.intData.ToString() +") ";
 				}
 
-				if(screen.ctrllblLANInfrastructure.UiData.format == EnumDataFormat.INT)
+				if(screen.ctrllblLANInfrastructure.UiData.format == EnumDataFormat.DF_INT)
 				{
 					this.lblInfrastructureLAN.Text = GlobalDefinition.INFRASTRUCTURE_LAN + " ("+ screen.ctrllblLANInfrastructure.UiData.intData.ToString() +") ";
 				}
 
-				if(screen.ctrllstProjectInfoList.UiData.format == EnumDataFormat.PROJECTINFOLIST)
+				if(screen.ctrllstProjectInfoList.UiData.format == EnumDataFormat.DF_PROJECTINFO)
 				{
 					this.lstViewDesigns.Items.Clear();
 					foreach (ProjectInfo projInfo in screen.ctrllstProjectInfoList.UiData.projectInfoList)
@@ -660,7 +660,7 @@ namespace WinForm
 					MessageBox.Show("Project Screen not available");
 					return;
 				}
-				if(screen.ctrllstProjectInfoList.UiData.format == EnumDataFormat.PROJECTINFOLIST)
+				if(screen.ctrllstProjectInfoList.UiData.format == EnumDataFormat.DF_PROJECTINFO)
 				{
 					// The list is rebuilt from the rows, one new ProjectInfo per row in row order,
 					// so its indexes stay aligned with the view. Properties other than the five
@@ -696,8 +696,8 @@ namespace WinForm
 			{
 				UpdateProject();
 				LannoriaForm lannoriaForm = ((LannoriaForm)this.MdiParent);
-				lannoriaForm.Params.CurrentScreen = EnumScreens.PROJECT;
-				lannoriaForm.Params.Operation = EnumOperations.ADD;
+				lannoriaForm.Params.CurrentScreen = EnumScreens.ProjectScreen;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_NEW;
 
 				ProjectScreen screen=(ProjectScreen)Helper.uiScreen;
 
@@ -756,8 +756,8 @@ namespace WinForm
 				int index = this.lstViewDesigns.CheckedIndices[0];
 				projScreen.ctrllstProjectInfoList.UiData.projectInfoList[index].IsSelected = true;
 				LannoriaForm lannoriaForm = ((LannoriaForm)this.MdiParent);
-				lannoriaForm.Params.CurrentScreen = EnumScreens.PROJECT;
-				lannoriaForm.Params.Operation = EnumOperations.COPY;
+				lannoriaForm.Params.CurrentScreen = EnumScreens.ProjectScreen;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_COPY;
 
 				string targetid = string.Empty;
 				string nodeid = projScreen.ctrlhidNodeID.UiData.stringData;
@@ -807,8 +807,8 @@ namespace WinForm
 				}
 
 				LannoriaForm lannoriaForm = ((LannoriaForm)this.MdiParent);
-				lannoriaForm.Params.CurrentScreen = EnumScreens.PROJECT;
-				lannoriaForm.Params.Operation = EnumOperations.DELETE;
+				lannoriaForm.Params.CurrentScreen = EnumScreens.ProjectScreen;
+				lannoriaForm.Params.Operation = EnumOperations.OPR_DELETE;
 
 				string targetid = string.Empty;
 				string nodeid = projScreen.ctrlhidNodeID.UiData.stringData;

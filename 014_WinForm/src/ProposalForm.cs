@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Lannoria.UILogic;
-using Lannoria.UILogic.Ctrls;
 using Lannoria.UILogic.Screens;
 
 namespace WinForm
@@ -700,67 +699,67 @@ namespace WinForm
                 // code must use Title and not a reference taken before this line.
                 Title = formatTitle(Title);
 
-                if (uiProposal.ctrltxtRecipientName.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientName.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtRecipientName.Text = uiProposal.ctrltxtRecipientName.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtRecipientTitle.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientTitle.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtRecipientTitle.Text = uiProposal.ctrltxtRecipientTitle.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtRecipientCompanyName.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientCompanyName.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtRecipientCompanyName.Text = uiProposal.ctrltxtRecipientCompanyName.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtRecipientStreetAddress.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientStreetAddress.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtRecipientStreetAddress.Text = uiProposal.ctrltxtRecipientStreetAddress.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtRecipientCity.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientCity.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtRecipientCity.Text = uiProposal.ctrltxtRecipientCity.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtRecipientState.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientState.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtRecipientState.Text = uiProposal.ctrltxtRecipientState.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtRecipientZipCode.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientZipCode.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtRecipientZipCode.Text = uiProposal.ctrltxtRecipientZipCode.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtRecipientPhoneNum.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientPhoneNum.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtRecipientPhone.Text = uiProposal.ctrltxtRecipientPhoneNum.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtIssuerName.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerName.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtIssuerName.Text = uiProposal.ctrltxtIssuerName.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtIssuerTitle.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerTitle.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtIssuerTitle.Text = uiProposal.ctrltxtIssuerTitle.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtIssuerCompanyName.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerCompanyName.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtIssuerCompanyName.Text = uiProposal.ctrltxtIssuerCompanyName.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtIssuerStreetAddress.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerStreetAddress.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtIssuerStreetAddress.Text = uiProposal.ctrltxtIssuerStreetAddress.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtIssuerCity.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerCity.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtIssuerCity.Text = uiProposal.ctrltxtIssuerCity.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtIssuerState.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerState.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtIssuerState.Text = uiProposal.ctrltxtIssuerState.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtIssuerZipCode.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerZipCode.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtIssuerZipCode.Text = uiProposal.ctrltxtIssuerZipCode.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtIssuerZipCode.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerZipCode.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     txtIssuerZipCode.Text = uiProposal.ctrltxtIssuerZipCode.UiData.stringData.ToString();
                 }
@@ -785,67 +784,67 @@ namespace WinForm
                     MessageBox.Show(GlobalDefinition.ERR_MESSAGE29);
                     return;
                 }
-                if (uiProposal.ctrltxtRecipientName.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientName.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtRecipientName.UiData.stringData = txtRecipientName.Text;
                 }
-                if (uiProposal.ctrltxtRecipientTitle.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientTitle.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtRecipientTitle.UiData.stringData = txtRecipientTitle.Text;
                 }
-                if (uiProposal.ctrltxtRecipientCompanyName.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientCompanyName.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtRecipientCompanyName.UiData.stringData = txtRecipientCompanyName.Text;
                 }
-                if (uiProposal.ctrltxtRecipientStreetAddress.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientStreetAddress.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtRecipientStreetAddress.UiData.stringData = txtRecipientStreetAddress.Text;
                 }
-                if (uiProposal.ctrltxtRecipientCity.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientCity.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtRecipientCity.UiData.stringData = txtRecipientCity.Text;
                 }
-                if (uiProposal.ctrltxtRecipientState.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientState.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtRecipientState.UiData.stringData = txtRecipientState.Text;
                 }
-                if (uiProposal.ctrltxtRecipientZipCode.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientZipCode.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtRecipientZipCode.UiData.stringData = txtRecipientZipCode.Text;
                 }
-                if (uiProposal.ctrltxtRecipientPhoneNum.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtRecipientPhoneNum.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtRecipientPhoneNum.UiData.stringData = txtRecipientPhone.Text;
                 }
-                if (uiProposal.ctrltxtIssuerName.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerName.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtIssuerName.UiData.stringData = txtIssuerName.Text;
                 }
-                if (uiProposal.ctrltxtIssuerTitle.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerTitle.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtIssuerTitle.UiData.stringData = txtIssuerTitle.Text;
                 }
-                if (uiProposal.ctrltxtIssuerCompanyName.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerCompanyName.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtIssuerCompanyName.UiData.stringData = txtIssuerCompanyName.Text;
                 }
-                if (uiProposal.ctrltxtIssuerStreetAddress.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerStreetAddress.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtIssuerStreetAddress.UiData.stringData = txtIssuerStreetAddress.Text;
                 }
-                if (uiProposal.ctrltxtIssuerCity.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerCity.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtIssuerCity.UiData.stringData = txtIssuerCity.Text;
                 }
-                if (uiProposal.ctrltxtIssuerState.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerState.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtIssuerState.UiData.stringData = txtIssuerState.Text;
                 }
-                if (uiProposal.ctrltxtIssuerZipCode.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerZipCode.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtIssuerZipCode.UiData.stringData = txtIssuerZipCode.Text;
                 }
-                if (uiProposal.ctrltxtIssuerPhoneNum.UiData.format == EnumDataFormat.STRING)
+                if (uiProposal.ctrltxtIssuerPhoneNum.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     uiProposal.ctrltxtIssuerPhoneNum.UiData.stringData = txtIssuerPhone.Text;
                 }
@@ -874,7 +873,7 @@ namespace WinForm
                 // CurrentScreen and Operation must both be set before CallUILogic, which reads
                 // them from the parent's Params.
                 sForm.Params.CurrentScreen = EnumScreens.ProposalScreen;
-                sForm.Params.Operation = EnumOperations.Back;
+                sForm.Params.Operation = EnumOperations.OPR_BACK;
 
                 ProposalScreen uiProposal = (ProposalScreen)Helper.uiScreen;
                 if (uiProposal == null)
@@ -902,7 +901,7 @@ namespace WinForm
                 LannoriaForm sForm = (LannoriaForm) MdiParent;
 
                 sForm.Params.CurrentScreen = EnumScreens.ProposalScreen;
-                sForm.Params.Operation = EnumOperations.Next;
+                sForm.Params.Operation = EnumOperations.OPR_NEXT;
                 ProposalScreen uiProposal = (ProposalScreen)Helper.uiScreen;
                 if (uiProposal == null)
                 {
@@ -1038,7 +1037,7 @@ namespace WinForm
                 // Params is filled in before the screen is checked for null. If that check fails,
                 // Params already says Finish but CallUILogic is never called.
                 sForm.Params.CurrentScreen = EnumScreens.ProposalScreen;
-                sForm.Params.Operation = EnumOperations.Finish;
+                sForm.Params.Operation = EnumOperations.OPR_SUBMIT;
 
                 ProposalScreen uiProposal = (ProposalScreen)Helper.uiScreen;
                 if (uiProposal == null)

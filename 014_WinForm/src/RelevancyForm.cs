@@ -232,8 +232,8 @@ namespace WinForm
 				UpdateProject();
 
 				LannoriaForm mdiform = (LannoriaForm)this.MdiParent;
-				mdiform.Params.CurrentScreen = EnumScreens.Relevancy;
-				mdiform.Params.Operation = EnumOperations.Back;
+				mdiform.Params.CurrentScreen = EnumScreens.SolutionSummaryScreen;
+				mdiform.Params.Operation = EnumOperations.OPR_BACK;
 
                 // get current UI screen data
                 SolutionSummaryScreen screen = (SolutionSummaryScreen)Helper.uiScreen;
@@ -259,8 +259,8 @@ namespace WinForm
 				UpdateProject();
 				// call next in UILogic
 				LannoriaForm mdiform = (LannoriaForm)this.MdiParent;
-				mdiform.Params.CurrentScreen = EnumScreens.Relevancy;
-				mdiform.Params.Operation = EnumOperations.Next;
+				mdiform.Params.CurrentScreen = EnumScreens.SolutionSummaryScreen;
+				mdiform.Params.Operation = EnumOperations.OPR_NEXT;
 
                 // get current UI screen data
                 SolutionSummaryScreen screen = (SolutionSummaryScreen)Helper.uiScreen;
@@ -279,13 +279,13 @@ namespace WinForm
 					// adds one row per entry in list order after clearing, so sorting or inserting
 					// rows would pick the wrong NodeId.
 					mdiform.Params.NodeID = screen.ctrllstSolutionInfoList.UiData.solutionInfoList[selectedIndex].NodeId;
-					mdiform.Params.CurrentScreen = EnumScreens.SolutionDetail;
-					mdiform.Params.Operation = EnumOperations.Solution_Edit_Solution;			
+					mdiform.Params.CurrentScreen = EnumScreens.SolutionScreen;
+					mdiform.Params.Operation = EnumOperations.OPR_CLICKED;			
 				}
 				else
 				{
-					mdiform.Params.CurrentScreen = EnumScreens.Relevancy;
-					mdiform.Params.Operation = EnumOperations.Next;
+					mdiform.Params.CurrentScreen = EnumScreens.SolutionSummaryScreen;
+					mdiform.Params.Operation = EnumOperations.OPR_NEXT;
 				}
 				mdiform.CallUILogic();
 			}
@@ -322,7 +322,7 @@ namespace WinForm
 				}
 
 				LannoriaForm mdiform = (LannoriaForm)this.MdiParent;
-				mdiform.Params.CurrentScreen = EnumScreens.SolutionDetail;
+				mdiform.Params.CurrentScreen = EnumScreens.SolutionScreen;
 
 				if (count > 0)
 				{
@@ -330,7 +330,7 @@ namespace WinForm
 					mdiform.Params.NodeID = screen.ctrllstSolutionInfoList.UiData.solutionInfoList[selectedIndex].NodeId;			
 				}
 
-				mdiform.Params.Operation = EnumOperations.Solution_Edit_Solution;
+				mdiform.Params.Operation = EnumOperations.OPR_CLICKED;
 				mdiform.CallUILogic();
 			}
 			catch(Exception ex)
@@ -397,7 +397,7 @@ namespace WinForm
 
 				// The rows and the Next button are only rebuilt for the solution set format;
 				// otherwise the current rows and button state are kept.
-				if (screen.ctrllstSolutionInfoList.UiData.format == EnumDataFormat.ListSolutionSetInfo) 
+				if (screen.ctrllstSolutionInfoList.UiData.format == EnumDataFormat.DF_SOLUTIONINFO) 
 				{
 					RelavanceListView.Items.Clear();
 					

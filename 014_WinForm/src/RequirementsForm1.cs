@@ -4,11 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Lannoria.UILogic.Screens;
 using Lannoria.UILogic;
-using Network.Enums;
-using Lannoria.UILogic.SimulationService;
-using NetworkVisualizationService;
-using DocumentGeneratorService;
-using Reporting.UILogic.Report;
 namespace WinForm
 {
 	/// <summary>
@@ -540,13 +535,13 @@ namespace WinForm
 				UpdateProject();
 				LannoriaForm frameForm = (LannoriaForm)this.MdiParent;
 				// Specify next screen to display
-				frameForm.Params.CurrentScreen = EnumScreens.PARAMETER;
-				// All three buttons target the PARAMETER screen and differ only in Operation,
+				frameForm.Params.CurrentScreen = EnumScreens.ParameterScreen;
+				// All three buttons target the parameter screen and differ only in Operation,
 				// which tells CallUILogic what to do.
-				frameForm.Params.Operation = EnumOperations.NEXT;
+				frameForm.Params.Operation = EnumOperations.OPR_NEXT;
 				// Instantiate next screen UILogic and execute event
 				ParameterScreen sc = (ParameterScreen)Helper.uiScreen;
-				// Params has already been changed when this returns, so a later call sees NEXT as
+				// Params has already been changed when this returns, so a later call sees OPR_NEXT as
 				// the operation.
 				if(sc == null)
 				{
@@ -577,8 +572,8 @@ namespace WinForm
                 LannoriaForm frameForm = (LannoriaForm)this.MdiParent;
 
                 //Specify next screen to display
-                frameForm.Params.CurrentScreen = EnumScreens.PARAMETER;
-                frameForm.Params.Operation = EnumOperations.BACK;
+                frameForm.Params.CurrentScreen = EnumScreens.ParameterScreen;
+                frameForm.Params.Operation = EnumOperations.OPR_BACK;
 
                 // Instantiate next screen UILogic and execute event
                 ParameterScreen sc = (ParameterScreen)Helper.uiScreen;
@@ -623,10 +618,10 @@ namespace WinForm
                 LannoriaForm frameForm = (LannoriaForm)this.MdiParent;
                  
 				// Specify next screen to display
-				frameForm.Params.CurrentScreen = EnumScreens.PARAMETER;
-				// SIMULATE makes CallUILogic start the sizing calculation instead of moving to
+				frameForm.Params.CurrentScreen = EnumScreens.ParameterScreen;
+				// OPR_CALCULATE makes CallUILogic start the sizing calculation instead of moving to
 				// another page.
-				frameForm.Params.Operation = EnumOperations.SIMULATE;
+				frameForm.Params.Operation = EnumOperations.OPR_CALCULATE;
                 // Instantiate next screen UILogic and execute event
 				ParameterScreen sc = (ParameterScreen)Helper.uiScreen;
 				if(sc == null)
@@ -747,7 +742,7 @@ namespace WinForm
 				Title = formatTitle(Title);			
 
 				// Cost
-				if(sc.ctrlddlCost.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlCost.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					// The list is cleared first so reloading the page does not duplicate entries.
 					this.cmbCost.Items.Clear();
@@ -772,7 +767,7 @@ namespace WinForm
 				}
 
 				// Performance
-				if(sc.ctrlddlPerformance.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlPerformance.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					this.cmbPerformance.Items.Clear();
 					int cmbPerformanceItemsCount = sc.ctrlddlPerformance.UiData.drpdwnLstData.Items.Count;
@@ -792,7 +787,7 @@ namespace WinForm
 				}
 
 				// Capacity
-				if(sc.ctrlddlCapacity.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlCapacity.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					this.cmbCapacity.Items.Clear();
 					int	cmbCapacityItemsCount = sc.ctrlddlCapacity.UiData.drpdwnLstData.Items.Count;
@@ -812,7 +807,7 @@ namespace WinForm
 				}
 
 				// Manageability
-				if(sc.ctrlddlManageability.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlManageability.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					this.cmbManageability.Items.Clear();
 					int cmbManageabilityItemsCount = sc.ctrlddlManageability.UiData.drpdwnLstData.Items.Count;
@@ -832,7 +827,7 @@ namespace WinForm
 				}
 
 				// Reliability
-				if(sc.ctrlddlReliability.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlReliability.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					this.cmbReliability.Items.Clear();
 					int cmbReliablityItemCount = sc.ctrlddlReliability.UiData.drpdwnLstData.Items.Count;
@@ -852,7 +847,7 @@ namespace WinForm
 				}
 
 				// Scalability
-				if(sc.ctrlddlScalability.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlScalability.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					this.cmbScalability.Items.Clear();
 					int cmbscalabilityItemsCount = sc.ctrlddlScalability.UiData.drpdwnLstData.Items.Count;
@@ -872,7 +867,7 @@ namespace WinForm
 				}
 
 				// Availability
-				if(sc.ctrlddlAvaialibilty.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlAvaialibilty.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					this.cmbAvailability.Items.Clear();
 					int cmbAvailabilityItemsCount = sc.ctrlddlAvaialibilty.UiData.drpdwnLstData.Items.Count;
@@ -892,7 +887,7 @@ namespace WinForm
 				}
 
 				// Media Retention
-				if(sc.ctrlddlMediaRetention.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlMediaRetention.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					this.cmbMediaRetention.Items.Clear();
 					int cmbMediaRetentionItemsCount = sc.ctrlddlMediaRetention.UiData.drpdwnLstData.Items.Count;
@@ -912,7 +907,7 @@ namespace WinForm
 				}
 
 				// HBA
-				if(sc.ctrlchkHBA.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkHBA.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					// HBA is read only for BooleanType fields; otherwise the designer default
 					// stays.
@@ -920,31 +915,31 @@ namespace WinForm
 				}
 
 				// Switch
-				if(sc.ctrlchkSwitch.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkSwitch.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					this.ckbSwitch.Checked = sc.ctrlchkSwitch.UiData.boolData;
 				}
 
 				// Tape Automation
-				if(sc.ctrlchkTapeAutomation.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkTapeAutomation.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					this.ckbTapeAutomation.Checked = sc.ctrlchkTapeAutomation.UiData.boolData;
 				}
 
 				// Tape Device
-				if(sc.ctrlchkTapeDevice.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkTapeDevice.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					this.ckbTapeDevice.Checked = sc.ctrlchkTapeDevice.UiData.boolData;
 				}
 
 				// Bridge
-				if(sc.ctrlchkBridge.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkBridge.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					this.ckbBridge.Checked = sc.ctrlchkBridge.UiData.boolData;
 				}
 
 				// The button state from the screen is applied first.
-				if(sc.ctrltbCalculate.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrltbCalculate.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					this.Calculate.Enabled = sc.ctrltbCalculate.UiData.boolData;
 				}
@@ -996,14 +991,14 @@ namespace WinForm
 					return;
 				}
 				
-				if(sc.ctrlddlCost.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlCost.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					// Index and item are both stored so the screen holds the position and the text
 					// of the choice.
 					sc.ctrlddlCost.UiData.drpdwnLstData.SelectedIndex = this.cmbCost.SelectedIndex;
 					sc.ctrlddlCost.UiData.drpdwnLstData.SelectedItem = this.cmbCost.SelectedItem.ToString();
 				}
-				if(sc.ctrlddlPerformance.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlPerformance.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					sc.ctrlddlPerformance.UiData.drpdwnLstData.SelectedIndex = this.cmbPerformance.SelectedIndex;
 					// With no selection, the screen gets an empty item together with the index of
@@ -1017,7 +1012,7 @@ namespace WinForm
 						sc.ctrlddlPerformance.UiData.drpdwnLstData.SelectedItem = String.Empty;
 					}		
 				}
-				if(sc.ctrlddlCapacity.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlCapacity.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					sc.ctrlddlCapacity.UiData.drpdwnLstData.SelectedIndex = this.cmbCapacity.SelectedIndex;
 					if (this.cmbCapacity.SelectedItem != null)
@@ -1029,7 +1024,7 @@ namespace WinForm
 						sc.ctrlddlCapacity.UiData.drpdwnLstData.SelectedItem = String.Empty;
 					}
 				}
-				if(sc.ctrlddlManageability.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlManageability.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					sc.ctrlddlManageability.UiData.drpdwnLstData.SelectedIndex = this.cmbManageability.SelectedIndex;
 					if(this.cmbManageability.SelectedItem != null)
@@ -1041,7 +1036,7 @@ namespace WinForm
 						sc.ctrlddlManageability.UiData.drpdwnLstData.SelectedItem = String.Empty;
 					}
 				}
-				if(sc.ctrlddlReliability.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlReliability.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					sc.ctrlddlReliability.UiData.drpdwnLstData.SelectedIndex = this.cmbReliability.SelectedIndex;
 					if(this.cmbReliability.SelectedItem != null)
@@ -1053,7 +1048,7 @@ namespace WinForm
 						sc.ctrlddlReliability.UiData.drpdwnLstData.SelectedItem = String.Empty;
 					}
 				}
-				if(sc.ctrlddlScalability.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlScalability.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					sc.ctrlddlScalability.UiData.drpdwnLstData.SelectedIndex = this.cmbScalability.SelectedIndex;
 					if(this.cmbScalability.SelectedItem != null)
@@ -1065,7 +1060,7 @@ namespace WinForm
 						sc.ctrlddlScalability.UiData.drpdwnLstData.SelectedItem = String.Empty;
 					}
 				}
-				if(sc.ctrlddlAvaialibilty.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlAvaialibilty.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					sc.ctrlddlAvaialibilty.UiData.drpdwnLstData.SelectedIndex = this.cmbAvailability.SelectedIndex;
 					if(this.cmbAvailability.SelectedItem != null)
@@ -1077,7 +1072,7 @@ namespace WinForm
 						sc.ctrlddlAvaialibilty.UiData.drpdwnLstData.SelectedItem = String.Empty;
 					}
 				}
-				if(sc.ctrlddlMediaRetention.UiData.format == EnumDataFormat.COMBOBOXLIST)
+				if(sc.ctrlddlMediaRetention.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					sc.ctrlddlMediaRetention.UiData.drpdwnLstData.SelectedIndex = this.cmbMediaRetention.SelectedIndex;
 					if(this.cmbMediaRetention.SelectedItem != null)
@@ -1091,24 +1086,24 @@ namespace WinForm
 				}
 				// A check box value is written only when the screen marks the field BooleanType;
 				// otherwise the screen keeps its own value.
-				if(sc.ctrlchkHBA.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkHBA.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					sc.ctrlchkHBA.UiData.boolData = this.ckbHBA.Checked;
 				}
-				if(sc.ctrlchkSwitch.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkSwitch.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					// Switch is stored like the others even while its box is disabled.
 					sc.ctrlchkSwitch.UiData.boolData = this.ckbSwitch.Checked;
 				}
-				if(sc.ctrlchkTapeAutomation.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkTapeAutomation.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					sc.ctrlchkTapeAutomation.UiData.boolData = this.ckbTapeAutomation.Checked;
 				}
-				if(sc.ctrlchkTapeDevice.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkTapeDevice.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					sc.ctrlchkTapeDevice.UiData.boolData = this.ckbTapeDevice.Checked;
 				}
-				if(sc.ctrlchkBridge.UiData.format == EnumDataFormat.BooleanType)
+				if(sc.ctrlchkBridge.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					// Bridge is stored like the others even while its box is disabled.
 					sc.ctrlchkBridge.UiData.boolData = this.ckbBridge.Checked;

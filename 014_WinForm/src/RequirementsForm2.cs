@@ -340,8 +340,8 @@ namespace WinForm
 				// The form must be an MDI child of LannoriaForm. Any other parent throws
 				// InvalidCastException, which the catch below reports.
 				LannoriaForm lannoria = (LannoriaForm) MdiParent;
-				lannoria.Params.CurrentScreen = EnumScreens.PairwiseScreen;
-				lannoria.Params.Operation = EnumOperations.Feedback;
+				lannoria.Params.CurrentScreen = EnumScreens.PreferenceScreen;
+				lannoria.Params.Operation = EnumOperations.OPR_BACK;
 				
 				PreferenceScreen screen = (PreferenceScreen)Helper.uiScreen;
 				if(screen == null)	
@@ -373,8 +373,8 @@ namespace WinForm
 				UpdateProject();
 				LannoriaForm lannoria = (LannoriaForm) MdiParent; 
 
-				lannoria.Params.CurrentScreen = EnumScreens.PairwiseScreen;
-				lannoria.Params.Operation = EnumOperations.Simulate;
+				lannoria.Params.CurrentScreen = EnumScreens.PreferenceScreen;
+				lannoria.Params.Operation = EnumOperations.OPR_CALCULATE;
 				
 				PreferenceScreen screen = (PreferenceScreen)Helper.uiScreen;
 				if(screen == null)	
@@ -466,17 +466,17 @@ namespace WinForm
 
 				// Each control is loaded only when the model's format tag matches. Otherwise it
 				// keeps its designer default, for example LTO and DAT checked.
-				if(screen.ctrlchkLTO.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkLTO.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					ckbLTO.Checked	= screen.ctrlchkLTO.UiData.boolData;
-				if(screen.ctrlchkSDLT.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkSDLT.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					ckbSDLT.Checked	= screen.ctrlchkSDLT.UiData.boolData;
-				if(screen.ctrlchkDLT.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkDLT.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					ckbDLT.Checked	= screen.ctrlchkDLT.UiData.boolData;
-				if(screen.ctrlchkDAT.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkDAT.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					ckbDAT.Checked	= screen.ctrlchkDAT.UiData.boolData;
 
 
-				if(screen.ctrlddlRegion.UiData.format == EnumDataFormat.StringList)
+				if(screen.ctrlddlRegion.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cbRegion.Items.Clear();
 					int count = screen.ctrlddlRegion.UiData.drpdwnLstData.Items.Count; // This List is a string List of all regions.
@@ -486,11 +486,11 @@ namespace WinForm
 					cbRegion.SelectedIndex = screen.ctrlddlRegion.UiData.drpdwnLstData.SelectedIndex;				
 				}
 				
-				if(screen.ctrlchkUnAttendedtapeDev.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkUnAttendedtapeDev.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					ckbTapeDevices.Checked	= screen.ctrlchkUnAttendedtapeDev.UiData.boolData;
-				if(screen.ctrltxtMaxCartridgePerDrive.UiData.format == EnumDataFormat.Int)
+				if(screen.ctrltxtMaxCartridgePerDrive.UiData.format == EnumDataFormat.DF_INT)
 					 spinCartridges.Value =  Convert.ToDecimal(screen.ctrltxtMaxCartridgePerDrive.UiData.intData); 
-				if(screen.ctrlddlDataProtectionSW.UiData.format == EnumDataFormat.StringList)
+				if(screen.ctrlddlDataProtectionSW.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{	
 					cbProtectionSoftware.Items.Clear();
 					int count = screen.ctrlddlDataProtectionSW.UiData.drpdwnLstData.Items.Count;
@@ -499,7 +499,7 @@ namespace WinForm
 					// SelectedIndex is the index of the selectedItem to be highlighted in the ComboBox
 					cbProtectionSoftware.SelectedIndex = screen.ctrlddlDataProtectionSW.UiData.drpdwnLstData.SelectedIndex;
 				}
-				if(screen.ctrlddlSolnQualBasedonISV.UiData.format == EnumDataFormat.StringList)
+				if(screen.ctrlddlSolnQualBasedonISV.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cbSoftwareProtection.Items.Clear();
 					int count = screen.ctrlddlSolnQualBasedonISV.UiData.drpdwnLstData.Items.Count;
@@ -508,7 +508,7 @@ namespace WinForm
 					// SelectedIndex is the index of the selectedItem to be highlighted in the ComboBox
 					cbSoftwareProtection.SelectedIndex = screen.ctrlddlSolnQualBasedonISV.UiData.drpdwnLstData.SelectedIndex;
 				}
-				if(screen.ctrltbCalculate.UiData.format == EnumDataFormat.Bool)
+				if(screen.ctrltbCalculate.UiData.format == EnumDataFormat.DF_BOOL)
 					Calculate.Enabled = screen.ctrltbCalculate.UiData.boolData;
 
 				// Set the error message
@@ -545,15 +545,15 @@ namespace WinForm
 					return;
 				}
 
-				if(screen.ctrlchkLTO.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkLTO.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					screen.ctrlchkLTO.UiData.boolData = ckbLTO.Checked;
-				if(screen.ctrlchkSDLT.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkSDLT.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					screen.ctrlchkSDLT.UiData.boolData = ckbSDLT.Checked;
-				if(screen.ctrlchkDLT.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkDLT.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					screen.ctrlchkDLT.UiData.boolData = ckbDLT.Checked;
-				if(screen.ctrlchkDAT.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkDAT.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					screen.ctrlchkDAT.UiData.boolData = ckbDAT.Checked;
-				if(screen.ctrlddlRegion.UiData.format == EnumDataFormat.StringList)
+				if(screen.ctrlddlRegion.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					// With no selection this stores -1 as the index and an empty string as the
 					// item.
@@ -563,12 +563,12 @@ namespace WinForm
 					else
 						screen.ctrlddlRegion.UiData.drpdwnLstData.SelectedItem = string.Empty;
 				}
-				if(screen.ctrlchkUnAttendedtapeDev.UiData.format == EnumDataFormat.Boolean)
+				if(screen.ctrlchkUnAttendedtapeDev.UiData.format == EnumDataFormat.DF_CHECKBOX)
 					screen.ctrlchkUnAttendedtapeDev.UiData.boolData = ckbTapeDevices.Checked;
-				if(screen.ctrltxtMaxCartridgePerDrive.UiData.format == EnumDataFormat.Int)
+				if(screen.ctrltxtMaxCartridgePerDrive.UiData.format == EnumDataFormat.DF_INT)
 					screen.ctrltxtMaxCartridgePerDrive.UiData.intData = Convert.ToInt32(spinCartridges.Value);
 
-				if(screen.ctrlddlDataProtectionSW.UiData.format == EnumDataFormat.StringList)
+				if(screen.ctrlddlDataProtectionSW.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					screen.ctrlddlDataProtectionSW.UiData.drpdwnLstData.SelectedIndex = cbProtectionSoftware.SelectedIndex;
 					if(cbProtectionSoftware.SelectedItem != null)
@@ -576,7 +576,7 @@ namespace WinForm
 					else
 						screen.ctrlddlDataProtectionSW.UiData.drpdwnLstData.SelectedItem = string.Empty;
 				}
-				if(screen.ctrlddlSolnQualBasedonISV.UiData.format == EnumDataFormat.StringList)
+				if(screen.ctrlddlSolnQualBasedonISV.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					screen.ctrlddlSolnQualBasedonISV.UiData.drpdwnLstData.SelectedIndex = cbSoftwareProtection.SelectedIndex;
 					if(cbSoftwareProtection.SelectedItem != null)

@@ -247,8 +247,8 @@ namespace WinForm
 			{	
 				LannoriaForm parent =(LannoriaForm)(this.MdiParent);
 				// Back and Next differ only in the Operation value handed to CallUILogic.
-				parent.Params.CurrentScreen = EnumScreens.SCHEDULEVIEW;
-				parent.Params.Operation = EnumOperations.BACK;
+				parent.Params.CurrentScreen = EnumScreens.ScheduleViewScreen;
+				parent.Params.Operation = EnumOperations.OPR_BACK;
 				ScheduleViewScreen screen =(ScheduleViewScreen)Helper.uiScreen;
 				// A missing current screen stops navigation with a message before CallUILogic
 				// runs.
@@ -270,8 +270,8 @@ namespace WinForm
 			try
 			{
 				LannoriaForm parent =(LannoriaForm)(this.MdiParent);
-				parent.Params.CurrentScreen = EnumScreens.SCHEDULEVIEW;
-				parent.Params.Operation = EnumOperations.NEXT;
+				parent.Params.CurrentScreen = EnumScreens.ScheduleViewScreen;
+				parent.Params.Operation = EnumOperations.OPR_NEXT;
 				ScheduleViewScreen screen =(ScheduleViewScreen)Helper.uiScreen;
 				if(screen == null)
 				{
@@ -319,7 +319,7 @@ namespace WinForm
 				Title = formatTitle(Title);
 				// Rows are rebuilt only for this data format; any other format leaves the list as
 				// it was.
-				if(screen.ctrllstSchedule.UiData.format == Lannoria.UILogic.EnumDataFormat.SCHEDULEVIEWINFOLIST)
+				if(screen.ctrllstSchedule.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_SERVERINFO)
 				{
 					// Clearing first keeps repeated loads from stacking duplicate rows.
 					lstSchedule.Items.Clear();

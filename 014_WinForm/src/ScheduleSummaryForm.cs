@@ -414,7 +414,7 @@ namespace WinForm
 				
 					// Rows are rebuilt only for this data format. For any other format the list
 					// keeps whatever rows it already had.
-					if(screen.ctrllstScheduleInfoList.UiData.format == EnumDataFormat.SCHEDULE_INFO_FORMAT )
+					if(screen.ctrllstScheduleInfoList.UiData.format == EnumDataFormat.DF_SCHEDULEINFO )
 					{
 						this.lstViewSchedule.Items.Clear();
 						foreach(ScheduleInfo siObj in screen.ctrllstScheduleInfoList.UiData.scheduleInfoList)
@@ -496,13 +496,13 @@ namespace WinForm
 					// Edit hands over to the tape rotation summary screen rather than staying on
 					// the schedule summary screen.
 					LannoriaForm MainForm =(LannoriaForm) this.MdiParent;					
-					MainForm.Params.CurrentScreen = EnumScreens.TAPE_ROTATION_SUMMARY_SCREEN;									
+					MainForm.Params.CurrentScreen = EnumScreens.ScheduleScreen;									
 					// This relies on rows and list entries sharing positions. Edit does not call
 					// UpdateProject first, so the existing entries and their NodeId values are
 					// used.
 					int selectedIndex = lstViewSchedule.CheckedIndices[0];	
 					MainForm.Params.NodeID = screen.ctrllstScheduleInfoList.UiData.scheduleInfoList[selectedIndex].NodeId;						
-					MainForm.Params.Operation = EnumOperations.TAPE_ROTATION_SUMMARY_EDIT;
+					MainForm.Params.Operation = EnumOperations.OPR_CLICKED;
 					MainForm.CallUILogic();
 				}			
 			}		
@@ -520,8 +520,8 @@ namespace WinForm
 				// are set and CallUILogic runs.
 				this.UpdateProject();
 				LannoriaForm MainForm =(LannoriaForm) this.MdiParent;
-				MainForm.Params.CurrentScreen = EnumScreens.SCHEDULE_SUMMARY_SCREEN;							
-				MainForm.Params.Operation = EnumOperations.SCHEDULE_SUMMARY_BACK;
+				MainForm.Params.CurrentScreen = EnumScreens.ScheduleSummaryScreen;							
+				MainForm.Params.Operation = EnumOperations.OPR_BACK;
 				
 				// get the reference to the screen
 				ScheduleSummaryScreen screen = (ScheduleSummaryScreen) Helper.uiScreen;					
@@ -551,8 +551,8 @@ namespace WinForm
 			{
 				this.UpdateProject();
 				LannoriaForm MainForm =(LannoriaForm) this.MdiParent;
-				MainForm.Params.CurrentScreen = EnumScreens.SCHEDULE_SUMMARY_SCREEN;							
-				MainForm.Params.Operation = EnumOperations.SCHEDULE_SUMMARY_NEXT;
+				MainForm.Params.CurrentScreen = EnumScreens.ScheduleSummaryScreen;							
+				MainForm.Params.Operation = EnumOperations.OPR_NEXT;
 				
 				// get the reference to the screen
 				ScheduleSummaryScreen screen = (ScheduleSummaryScreen) Helper.uiScreen;					
@@ -580,8 +580,8 @@ namespace WinForm
 			{
 				this.UpdateProject();
 				LannoriaForm MainForm =(LannoriaForm) this.MdiParent;
-				MainForm.Params.CurrentScreen = EnumScreens.SCHEDULE_SUMMARY_SCREEN;							
-				MainForm.Params.Operation = EnumOperations.SCHEDULE_SUMMARY_NEW;
+				MainForm.Params.CurrentScreen = EnumScreens.ScheduleSummaryScreen;							
+				MainForm.Params.Operation = EnumOperations.OPR_NEW;
 				
 				// get the reference to the screen
 				ScheduleSummaryScreen screen = (ScheduleSummaryScreen) Helper.uiScreen;					
@@ -637,8 +637,8 @@ namespace WinForm
 					int selectedIndex = lstViewSchedule.CheckedIndices[0];	
 					screen.ctrllstScheduleInfoList.UiData.scheduleInfoList[selectedIndex].IsSelected = true;
 					LannoriaForm MainForm =(LannoriaForm) this.MdiParent;
-					MainForm.Params.CurrentScreen = EnumScreens.SCHEDULE_SUMMARY_SCREEN;							
-					MainForm.Params.Operation = EnumOperations.SCHEDULE_SUMMARY_COPY;
+					MainForm.Params.CurrentScreen = EnumScreens.ScheduleSummaryScreen;							
+					MainForm.Params.Operation = EnumOperations.OPR_COPY;
 					string node_id = string.Empty;
 					MainForm.Params.ParentNodeid = string.Empty;
 					MainForm.Params.NodeID = node_id;
@@ -681,8 +681,8 @@ namespace WinForm
 						screen.ctrllstScheduleInfoList.UiData.scheduleInfoList[selectedIndex].IsSelected = true;
 					}
 					LannoriaForm MainForm =(LannoriaForm) this.MdiParent;
-					MainForm.Params.CurrentScreen = EnumScreens.SCHEDULE_SUMMARY_SCREEN;							
-					MainForm.Params.Operation = EnumOperations.SCHEDULE_SUMMARY_DELETE;
+					MainForm.Params.CurrentScreen = EnumScreens.ScheduleSummaryScreen;							
+					MainForm.Params.Operation = EnumOperations.OPR_DELETE;
 					string node_id = string.Empty;
 					MainForm.Params.ParentNodeid = string.Empty;
 					MainForm.Params.NodeID = node_id;
@@ -718,7 +718,7 @@ namespace WinForm
 					return;
 				}			
 				
-				if(screen.ctrllstScheduleInfoList.UiData.format == EnumDataFormat.SCHEDULE_INFO_FORMAT )
+				if(screen.ctrllstScheduleInfoList.UiData.format == EnumDataFormat.DF_SCHEDULEINFO )
 				{
 														
 					// The old entries are discarded. The new ones get only the seven text fields

@@ -8,15 +8,10 @@ namespace WinForm
 	using System.Xml.XPath;
 	
 	using Lannoria.Collection;
-	using Lannoria.Component;
 	using Lannoria.UILogic;
 	using Lannoria.UILogic.Screens;
-	using Lannoria.UILogic.Components;
 	using Lannoria.UILogic.Screens.Control.UIData;
-	using Lannoria.UILogic.Screens.Control.UIData.CommonData;
 	using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
-	using Lannoria.UILogic.Screens.Control.UIData.ReportData;
-	using Lannoria.UILogic.Screens.Control.UIData.ListData;
 
 	/// <summary>
 	/// Summary description for ScreenMap.

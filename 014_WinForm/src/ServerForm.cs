@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
-using Lannoria.UILogic.Screens.ValidationRules;
 using Lannoria.UILogic;
 using Lannoria.UILogic.Screens;
 
@@ -298,8 +297,8 @@ namespace WinForm
 
 				LannoriaForm MyMDI = (LannoriaForm)this.MdiParent;
 			
-				MyMDI.Params.CurrentScreen = EnumScreens.ScreenServerSummary;//5;
-				MyMDI.Params.Operation     = EnumOperations.Next;
+				MyMDI.Params.CurrentScreen = EnumScreens.ServerSummaryScreen;//5;
+				MyMDI.Params.Operation     = EnumOperations.OPR_NEXT;
 
 				Lannoria.UILogic.Screens.ServerSummaryScreen uiObj = (Lannoria.UILogic.Screens.ServerSummaryScreen)Helper.uiScreen;
 				if(uiObj == null)
@@ -362,8 +361,8 @@ namespace WinForm
 
 				LannoriaForm MyMDI = (LannoriaForm)this.MdiParent;
 			
-				MyMDI.Params.CurrentScreen = EnumScreens.ScreenServerSummary;//5
-				MyMDI.Params.Operation     = EnumOperations.Back;
+				MyMDI.Params.CurrentScreen = EnumScreens.ServerSummaryScreen;//5
+				MyMDI.Params.Operation     = EnumOperations.OPR_BACK;
 
 				Lannoria.UILogic.Screens.ServerSummaryScreen uiObj = (Lannoria.UILogic.Screens.ServerSummaryScreen)Helper.uiScreen;
 				if(uiObj == null)
@@ -398,8 +397,8 @@ namespace WinForm
 
 				LannoriaForm MyMDI = (LannoriaForm)this.MdiParent;
 			
-				MyMDI.Params.CurrentScreen = EnumScreens.ScreenServerSummary;//5
-				MyMDI.Params.Operation     = EnumOperations.New;
+				MyMDI.Params.CurrentScreen = EnumScreens.ServerSummaryScreen;//5
+				MyMDI.Params.Operation     = EnumOperations.OPR_NEW;
 
 				Lannoria.UILogic.Screens.ServerSummaryScreen uiObj = (Lannoria.UILogic.Screens.ServerSummaryScreen)Helper.uiScreen;
 				if(uiObj == null)
@@ -458,8 +457,8 @@ namespace WinForm
 
 				LannoriaForm MyMDI = (LannoriaForm)this.MdiParent;
 			
-				MyMDI.Params.CurrentScreen = EnumScreens.ScreenServerSummary;//5
-				MyMDI.Params.Operation     = EnumOperations.Copy;
+				MyMDI.Params.CurrentScreen = EnumScreens.ServerSummaryScreen;//5
+				MyMDI.Params.Operation     = EnumOperations.OPR_COPY;
 
 				string parentNode = string.Empty;
 				string nodeID     = string.Empty;
@@ -505,8 +504,8 @@ namespace WinForm
 				}
 				LannoriaForm MyMDI = (LannoriaForm)this.MdiParent;
 			
-				MyMDI.Params.CurrentScreen = EnumScreens.ScreenServerSummary;//5
-				MyMDI.Params.Operation     = EnumOperations.Delete;
+				MyMDI.Params.CurrentScreen = EnumScreens.ServerSummaryScreen;//5
+				MyMDI.Params.Operation     = EnumOperations.OPR_DELETE;
 
 				string parentNode = string.Empty;
 				string nodeID     = string.Empty;
@@ -578,7 +577,7 @@ namespace WinForm
 				this.Title.Text     = uiObj.ctrltxtScreenTitle.UiData.stringData;
 				this.Title          = formatTitle(this.Title);
 
-				if (uiObj.ctrllstServerInfoList.UiData.format == EnumDataFormat.ServerInfoList)
+				if (uiObj.ctrllstServerInfoList.UiData.format == EnumDataFormat.DF_SERVERINFO)
 				{
 					// Cleared first so that reloading the screen does not add the same servers
 					// twice.
@@ -635,7 +634,7 @@ namespace WinForm
 					return;
 				}	
 				
-				if (uiObj.ctrllstServerInfoList.UiData.format == EnumDataFormat.ServerInfoList)
+				if (uiObj.ctrllstServerInfoList.UiData.format == EnumDataFormat.DF_SERVERINFO)
 				{
 					uiObj.ctrllstServerInfoList.UiData.servrInfoList.Clear();
 					for(int i=0;i<this.lstViewServer.Items.Count;i++)
@@ -698,8 +697,8 @@ namespace WinForm
 				// The selected server's NodeId tells the Server screen which server to open,
 				// unlike the other actions, which clear NodeID.
 				MyMDI.Params.NodeID      = ((BaseInfo)uiObj.ctrllstServerInfoList.UiData.servrInfoList[selectedIndex]).NodeId; 
-				MyMDI.Params.CurrentScreen = EnumScreens.Server;//6
-				MyMDI.Params.Operation     = EnumOperations.FinishButton_Server;
+				MyMDI.Params.CurrentScreen = EnumScreens.ServerScreen;//6
+				MyMDI.Params.Operation     = EnumOperations.OPR_CLICKED;
 				MyMDI.Params.ParentNodeid  = string.Empty;
 				
 				MyMDI.CallUILogic();

@@ -397,8 +397,8 @@ namespace WinForm
 				// ValidateControlData passes.
 				UpdateProject();
 				LannoriaForm objMDIParent = (LannoriaForm)this.MdiParent;
-				objMDIParent.Params.CurrentScreen=EnumScreens.SERVER;
-				objMDIParent.Params.Operation=EnumOperations.SERVICE_BROWSE;
+				objMDIParent.Params.CurrentScreen=EnumScreens.ServerScreen;
+				objMDIParent.Params.Operation=EnumOperations.OPR_BACK;
 				ServerScreen objServerScreen = (ServerScreen)Helper.uiScreen;
 				if(objServerScreen == null)
 				{
@@ -423,8 +423,8 @@ namespace WinForm
 				}
 				UpdateProject();
 				LannoriaForm objMDIParent = (LannoriaForm)this.MdiParent;
-				objMDIParent.Params.CurrentScreen=EnumScreens.SERVER;
-				objMDIParent.Params.Operation=EnumOperations.CONFIG;
+				objMDIParent.Params.CurrentScreen=EnumScreens.ServerScreen;
+				objMDIParent.Params.Operation=EnumOperations.OPR_NEXT;
 				ServerScreen objServerScreen = (ServerScreen)Helper.uiScreen;
 				if(objServerScreen == null)
 				{
@@ -541,11 +541,11 @@ namespace WinForm
 					return;
 				}
 				Title.Text=objServerScreen.ctrltxtScreenTitle.UiData.stringData;
-				if(objServerScreen.ctrlServerName.UiData.format==EnumDataFormat.STRING)
+				if(objServerScreen.ctrlServerName.UiData.format==EnumDataFormat.DF_STRING)
 				{
 					txtServerName.Text=objServerScreen.ctrlServerName.UiData.stringData.ToString();
 				}
-				if(objServerScreen.ctrlServerModel.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlServerModel.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					int count=objServerScreen.ctrlServerModel.UiData.drpdwnLstData.Items.Count;
 					// The list is cleared before it is filled, so repeated loads do not add the
@@ -562,7 +562,7 @@ namespace WinForm
 						cmbServerModel.SelectedIndex=objServerScreen.ctrlServerModel.UiData.drpdwnLstData.SelectedIndex;
 					}
 				}
-				if(objServerScreen.ctrlModelName.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlModelName.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					int count=objServerScreen.ctrlModelName.UiData.drpdwnLstData.Items.Count;
 					cmbModelName.Items.Clear();
@@ -575,7 +575,7 @@ namespace WinForm
 						cmbModelName.SelectedIndex=objServerScreen.ctrlModelName.UiData.drpdwnLstData.SelectedIndex;
 					}
 				}
-				if(objServerScreen.ctrlOS.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlOS.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					int count=objServerScreen.ctrlOS.UiData.drpdwnLstData.Items.Count;
 					cmbOperatingSystem.Items.Clear();
@@ -588,7 +588,7 @@ namespace WinForm
 						cmbOperatingSystem.SelectedIndex=objServerScreen.ctrlOS.UiData.drpdwnLstData.SelectedIndex;
 					}
 				}
-				if(objServerScreen.ctrlDiskController.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlDiskController.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					int count=objServerScreen.ctrlDiskController.UiData.drpdwnLstData.Items.Count;
 					cmbDiskController.Items.Clear();
@@ -601,22 +601,22 @@ namespace WinForm
 						cmbDiskController.SelectedIndex=objServerScreen.ctrlDiskController.UiData.drpdwnLstData.SelectedIndex;
 					}
 				}
-				if(objServerScreen.ctrlMaxSlot.UiData.format==EnumDataFormat.INTEGER)
+				if(objServerScreen.ctrlMaxSlot.UiData.format==EnumDataFormat.DF_INT)
 				{
 					txtMaxPCISlots.Text=objServerScreen.ctrlMaxSlot.UiData.intData.ToString();
 				}
-				if(objServerScreen.ctrlOccupiedPCISlot.UiData.format==EnumDataFormat.INTEGER)
+				if(objServerScreen.ctrlOccupiedPCISlot.UiData.format==EnumDataFormat.DF_INT)
 				{
 					txtOccPCISlots.Text=objServerScreen.ctrlOccupiedPCISlot.UiData.intData.ToString();
 				}
-				if(objServerScreen.ctrlAvailPCISlot.UiData.format==EnumDataFormat.INTEGER)
+				if(objServerScreen.ctrlAvailPCISlot.UiData.format==EnumDataFormat.DF_INT)
 				{
 					// The available count shown is worked out from the stored maximum and occupied
 					// counts, not read from ctrlAvailPCISlot. For example, 6 - 4 = 2.
 					int iTempAvailSlots=objServerScreen.ctrlMaxSlot.UiData.intData - objServerScreen.ctrlOccupiedPCISlot.UiData.intData;
 					txtAvailableSlots.Text=iTempAvailSlots.ToString();
 				}
-				if(objServerScreen.ctrlDiskConfig.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlDiskConfig.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					int count=objServerScreen.ctrlDiskConfig.UiData.drpdwnLstData.Items.Count;
 					cmbDiskConfig.Items.Clear();
@@ -650,11 +650,11 @@ namespace WinForm
 					MessageBox.Show(GlobalDefinition.ERR_MESSAGE5);
 					return;
 				}
-				if(objServerScreen.ctrlServerName.UiData.format==EnumDataFormat.STRING)
+				if(objServerScreen.ctrlServerName.UiData.format==EnumDataFormat.DF_STRING)
 				{
 					objServerScreen.ctrlServerName.UiData.stringData=txtServerName.Text;
 				}
-				if(objServerScreen.ctrlServerModel.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlServerModel.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					// Both the index and the text of the choice are stored. When nothing is
 					// selected, the index is -1 and the text is empty.
@@ -668,7 +668,7 @@ namespace WinForm
 						objServerScreen.ctrlServerModel.UiData.drpdwnLstData.SelectedItem=string.Empty;
 					}
 				}
-				if(objServerScreen.ctrlModelName.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlModelName.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					objServerScreen.ctrlModelName.UiData.drpdwnLstData.SelectedIndex=cmbModelName.SelectedIndex;
 					if(cmbModelName.SelectedItem!=null)
@@ -680,7 +680,7 @@ namespace WinForm
 						objServerScreen.ctrlModelName.UiData.drpdwnLstData.SelectedItem=string.Empty;
 					}
 				}
-				if(objServerScreen.ctrlOS.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlOS.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					objServerScreen.ctrlOS.UiData.drpdwnLstData.SelectedIndex=cmbOperatingSystem.SelectedIndex;
 					if(cmbOperatingSystem.SelectedItem!=null)
@@ -692,7 +692,7 @@ namespace WinForm
 						objServerScreen.ctrlOS.UiData.drpdwnLstData.SelectedItem=string.Empty;
 					}
 				}
-				if(objServerScreen.ctrlDiskController.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlDiskController.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					objServerScreen.ctrlDiskController.UiData.drpdwnLstData.SelectedIndex=cmbDiskController.SelectedIndex;
 					if(cmbDiskController.SelectedItem!=null)
@@ -704,21 +704,21 @@ namespace WinForm
 						objServerScreen.ctrlDiskController.UiData.drpdwnLstData.SelectedItem=string.Empty;
 					}
 				}
-				if(objServerScreen.ctrlMaxSlot.UiData.format==EnumDataFormat.INTEGER)
+				if(objServerScreen.ctrlMaxSlot.UiData.format==EnumDataFormat.DF_INT)
 				{
 					// Convert.ToInt32 throws on text that is not a number. The catch below shows
 					// the error, and the fields after this one are not saved.
 					objServerScreen.ctrlMaxSlot.UiData.intData=Convert.ToInt32(txtMaxPCISlots.Text);
 				}
-				if(objServerScreen.ctrlOccupiedPCISlot.UiData.format==EnumDataFormat.INTEGER)
+				if(objServerScreen.ctrlOccupiedPCISlot.UiData.format==EnumDataFormat.DF_INT)
 				{
 					objServerScreen.ctrlOccupiedPCISlot.UiData.intData=Convert.ToInt32(txtOccPCISlots.Text);
 				}
-				if(objServerScreen.ctrlAvailPCISlot.UiData.format==EnumDataFormat.INTEGER)
+				if(objServerScreen.ctrlAvailPCISlot.UiData.format==EnumDataFormat.DF_INT)
 				{
 					objServerScreen.ctrlAvailPCISlot.UiData.intData=Convert.ToInt32(txtAvailableSlots.Text);
 				}
-				if(objServerScreen.ctrlDiskConfig.UiData.format==EnumDataFormat.DROPDOWN)
+				if(objServerScreen.ctrlDiskConfig.UiData.format==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					objServerScreen.ctrlDiskConfig.UiData.drpdwnLstData.SelectedIndex=cmbDiskConfig.SelectedIndex;
 					if(cmbDiskConfig.SelectedItem!=null)
@@ -751,8 +751,8 @@ namespace WinForm
 			{
 				UpdateProject();
 				LannoriaForm objMDIParent = (LannoriaForm)this.MdiParent;
-				objMDIParent.Params.CurrentScreen=EnumScreens.SERVER;
-				objMDIParent.Params.Operation=EnumOperations.SERVER_GENERAL_INFO_CHANGE;
+				objMDIParent.Params.CurrentScreen=EnumScreens.ServerScreen;
+				objMDIParent.Params.Operation=EnumOperations.OPR_REFRESH;
 				ServerScreen objServerScreen = (ServerScreen)Helper.uiScreen;
 				if(objServerScreen == null)
 				{

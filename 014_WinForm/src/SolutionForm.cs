@@ -522,37 +522,37 @@ namespace WinForm
                 this.Title = formatTitle(this.Title);
 
                 //Solution Name
-                if (screen.ctrllblSolutionName.UiData.format==EnumDataFormat.STRING)
+                if (screen.ctrllblSolutionName.UiData.format==EnumDataFormat.DF_STRING)
                 {
                     lblNameDescription.Text = screen.ctrllblSolutionName.UiData.stringData.ToString();
                 } 
 
                 //Solution Description
-                if(screen.ctrllblSolutionDescription.UiData.format==EnumDataFormat.STRING)
+                if(screen.ctrllblSolutionDescription.UiData.format==EnumDataFormat.DF_STRING)
                 {
                     lblSolutionDescription.Text = screen.ctrllblSolutionDescription.UiData.stringData.ToString();
                 }
 
                 //Solution Relevance
-                if(screen.ctrllblSolutionRelevance.UiData.format==EnumDataFormat.STRING)
+                if(screen.ctrllblSolutionRelevance.UiData.format==EnumDataFormat.DF_STRING)
                 {
                     lblRelevanceDescription.Text = screen.ctrllblSolutionRelevance.UiData.stringData.ToString();
                 } 
 
                 //Solution Number of Media
-                if(screen.ctrllblSolutionNumTapes.UiData.format==EnumDataFormat.INTEGER)
+                if(screen.ctrllblSolutionNumTapes.UiData.format==EnumDataFormat.DF_INT)
                 {
                     lblNumTapesDescription.Text = screen.ctrllblSolutionNumTapes.UiData.intData.ToString();
                 }
 
                 //Solution Number of drives
-                if(screen.ctrllblSolutionNumDrives.UiData.format==EnumDataFormat.INTEGER)
+                if(screen.ctrllblSolutionNumDrives.UiData.format==EnumDataFormat.DF_INT)
                 {
                     lblNumDrivesDescription.Text = screen.ctrllblSolutionNumDrives.UiData.intData.ToString();
                 }
 
                 //OBDRSupport
-                if(screen.ctrllblSolutionOBDRSupport.UiData.format==EnumDataFormat.BOOLEAN)
+                if(screen.ctrllblSolutionOBDRSupport.UiData.format==EnumDataFormat.DF_BOOL)
                 {
                     // Only a BOOLEAN format changes the icon; with any other format the picture
                     // box keeps its current visibility.
@@ -567,7 +567,7 @@ namespace WinForm
                 }
 				
                 //ISVSupport
-                if(screen.ctrllblSolutionISVSupport.UiData.format==EnumDataFormat.BOOLEAN)
+                if(screen.ctrllblSolutionISVSupport.UiData.format==EnumDataFormat.DF_BOOL)
                 {
                     if(screen.ctrllblSolutionISVSupport.UiData.boolData==true)
                     {
@@ -580,7 +580,7 @@ namespace WinForm
                 }
 
                 //MinimumBackupTime format=String
-                if(screen.ctrllblSolutionMinBkupTime.UiData.format == EnumDataFormat.STRING)
+                if(screen.ctrllblSolutionMinBkupTime.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     // Only the text is set here; the backup-time labels keep the visibility the
                     // designer gave them.
@@ -588,7 +588,7 @@ namespace WinForm
                 }
 
                 //MaximumBackupTime format=String
-                if(screen.ctrllblSolutionMaxBkupTime.UiData.format == EnumDataFormat.STRING)
+                if(screen.ctrllblSolutionMaxBkupTime.UiData.format == EnumDataFormat.DF_STRING)
                 {
                     lblMaxBackupTimeDescription.Text = screen.ctrllblSolutionMaxBkupTime.UiData.stringData.ToString();
                 }
@@ -606,8 +606,8 @@ namespace WinForm
                 // If MdiParent is not a LannoriaForm the cast throws and the catch shows the error; a
                 // null parent fails at the Params access.
                 WinForm.LannoriaForm f = (WinForm.LannoriaForm)this.MdiParent;
-                f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.DEFAULTSOLUTION;
-                f.Params.Operation = Lannoria.UILogic.EnumOperations.BACK; 
+                f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.SolutionScreen;
+                f.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_BACK; 
 
                 // Params are already written above, so a null screen returns with CurrentScreen
                 // and Operation changed but CallUILogic not reached.
@@ -633,8 +633,8 @@ namespace WinForm
             {
                 // Unlike Back_Click, this path calls CallUILogic without checking Helper.uiScreen.
                 WinForm.LannoriaForm f = (WinForm.LannoriaForm)this.MdiParent;
-                f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.DEFAULTSOLUTION;
-                f.Params.Operation = Lannoria.UILogic.EnumOperations.NEXT;
+                f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.SolutionScreen;
+                f.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_NEXT;
                 f.CallUILogic(); 
             }
             catch(Exception ex)

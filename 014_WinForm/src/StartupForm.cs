@@ -331,8 +331,8 @@ namespace WinForm
 			LannoriaForm Parent = (LannoriaForm) this.MdiParent;
 			// All four Params values are set before CallUILogic, which reads them as they stand.
 			// The node IDs are cleared so no earlier selection carries over.
-			Parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.Start;
-			Parent.Params.Operation = Lannoria.UILogic.EnumOperations.SolutionParameter;
+			Parent.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.SplashScreen;
+			Parent.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_STARTSIZING;
 			Parent.Params.ParentNodeid = String.Empty;
 			Parent.Params.NodeID = String.Empty;
 			Parent.CallUILogic();

@@ -235,8 +235,8 @@ namespace WinForm
 				UpdateProject();
 				LannoriaForm lannoriaForm = (LannoriaForm)this.MdiParent;
 				// Tells CallUILogic which screen is leaving and in which direction.
-				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.SYSTEM;
-				lannoriaForm.Params.Operation = Lannoria.UILogic.EnumOperations.BACK;
+				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.SystemScreen;
+				lannoriaForm.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_BACK;
 
 				// Get current screen
 				string currNodeId = string.Empty;
@@ -267,8 +267,8 @@ namespace WinForm
 			{
 				UpdateProject();
 				LannoriaForm lannoriaForm = (LannoriaForm)this.MdiParent;
-				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.SYSTEM;
-				lannoriaForm.Params.Operation = Lannoria.UILogic.EnumOperations.NEXT;
+				lannoriaForm.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.SystemScreen;
+				lannoriaForm.Params.Operation = Lannoria.UILogic.EnumOperations.OPR_NEXT;
 
 				// Get current screen
 				string currNodeId = string.Empty;
@@ -371,17 +371,17 @@ namespace WinForm
 				this.Title = formatTitle(this.Title);
 
 				//SystemCheckBox control
-                if (uiScreen.ctrlchkExternalDiskArray.UiData.format == Lannoria.UILogic.EnumDataFormat.BOOLEAN)
+                if (uiScreen.ctrlchkExternalDiskArray.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_BOOL)
                 {
                     chkExternalDiskArray.Checked = uiScreen.ctrlchkExternalDiskArray.UiData.boolData;
                 }
 
-                if (uiScreen.ctrlchkNetworkComponent.UiData.format == Lannoria.UILogic.EnumDataFormat.BOOLEAN)
+                if (uiScreen.ctrlchkNetworkComponent.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_BOOL)
                 {
                     chkNetworkComponents.Checked = uiScreen.ctrlchkNetworkComponent.UiData.boolData;
                 }
 
-                if (uiScreen.ctrlrbtnAutoScheduleCalc.UiData.format == Lannoria.UILogic.EnumDataFormat.BOOLEAN)
+                if (uiScreen.ctrlrbtnAutoScheduleCalc.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_BOOL)
                 {
                     chkAutomaticSchedule.Checked = uiScreen.ctrlrbtnAutoScheduleCalc.UiData.boolData;
                 }
@@ -409,17 +409,17 @@ namespace WinForm
                 }
 
                 //SytemCheckBox
-                if (uiScreen.ctrlchkExternalDiskArray.UiData.format == Lannoria.UILogic.EnumDataFormat.BOOLEAN)
+                if (uiScreen.ctrlchkExternalDiskArray.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_BOOL)
                 {
                     uiScreen.ctrlchkExternalDiskArray.UiData.boolData = chkExternalDiskArray.Checked;
                 }
 
-                if (uiScreen.ctrlchkNetworkComponent.UiData.format == Lannoria.UILogic.EnumDataFormat.BOOLEAN)
+                if (uiScreen.ctrlchkNetworkComponent.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_BOOL)
                 {
                     uiScreen.ctrlchkNetworkComponent.UiData.boolData = chkNetworkComponents.Checked;
                 }
 
-                if (uiScreen.ctrlrbtnAutoScheduleCalc.UiData.format == Lannoria.UILogic.EnumDataFormat.BOOLEAN)
+                if (uiScreen.ctrlrbtnAutoScheduleCalc.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_BOOL)
                 {
                     uiScreen.ctrlrbtnAutoScheduleCalc.UiData.boolData = chkAutomaticSchedule.Checked;
                 }

@@ -3,10 +3,8 @@ using System.Resources;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Lannoria.Logging;
 using Lannoria.UILogic.Screens;
 using Lannoria.UILogic;
-using Lannoria.RptModel;
 namespace WinForm
 {
 	/// <summary>
@@ -311,8 +309,8 @@ namespace WinForm
 				// failure inside UpdateProject is reported there without stopping the navigation.
 				UpdateProject();
 				LannoriaForm parentForm = (LannoriaForm)this.MdiParent;				
-				parentForm.Params.CurrentScreen = EnumScreens.INTERNAL_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.PREVIOUS;
+				parentForm.Params.CurrentScreen = EnumScreens.InternalTapeScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_BACK;
 				// The cast passes null through to the check below. A screen of any other type
 				// throws InvalidCastException, which the catch reports.
 				InternalTapeScreen internalTapeScreen = (InternalTapeScreen)Helper.uiScreen;
@@ -348,8 +346,8 @@ namespace WinForm
 				// what is currently shown.
 				UpdateProject();
 				LannoriaForm parentForm = (LannoriaForm)this.MdiParent;				
-				parentForm.Params.CurrentScreen = EnumScreens.INTERNAL_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.NEXT;
+				parentForm.Params.CurrentScreen = EnumScreens.InternalTapeScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_NEXT;
 				InternalTapeScreen internalTapeScreen = (InternalTapeScreen)Helper.uiScreen;
 				if (internalTapeScreen == null)
 				{
@@ -403,8 +401,8 @@ namespace WinForm
 				// other lists and states can be rebuilt for the new choice.
 				UpdateProject();
 				LannoriaForm parentForm = (LannoriaForm)this.MdiParent;				
-				parentForm.Params.CurrentScreen = EnumScreens.INTERNAL_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.EXECUTE;
+				parentForm.Params.CurrentScreen = EnumScreens.InternalTapeScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_REFRESH;
 				InternalTapeScreen internalTapeScreen = (InternalTapeScreen)Helper.uiScreen;
 				if (internalTapeScreen == null)
 				{
@@ -435,8 +433,8 @@ namespace WinForm
 				}
 				UpdateProject();
 				LannoriaForm parentForm = (LannoriaForm)this.MdiParent;				
-				parentForm.Params.CurrentScreen = EnumScreens.INTERNAL_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.EXECUTE;
+				parentForm.Params.CurrentScreen = EnumScreens.InternalTapeScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_REFRESH;
 				InternalTapeScreen internalTapeScreen = (InternalTapeScreen)Helper.uiScreen;
 				if (internalTapeScreen == null)
 				{
@@ -467,8 +465,8 @@ namespace WinForm
 				}
 				UpdateProject();
 				LannoriaForm parentForm = (LannoriaForm)this.MdiParent;				
-				parentForm.Params.CurrentScreen = EnumScreens.INTERNAL_TAPE_SCREEN;
-				parentForm.Params.Operation = EnumOperations.EXECUTE;
+				parentForm.Params.CurrentScreen = EnumScreens.InternalTapeScreen;
+				parentForm.Params.Operation = EnumOperations.OPR_REFRESH;
 				InternalTapeScreen internalTapeScreen = (InternalTapeScreen)Helper.uiScreen;
 				if (internalTapeScreen == null)
 				{
@@ -549,12 +547,12 @@ namespace WinForm
 				// A field is loaded only when its format matches the control type, so a field in
 				// another format leaves its control unchanged.
 				if(internalTapeScreen.ctrltxtTapeName.UiData.format
-					==EnumDataFormat.STRING)
+					==EnumDataFormat.DF_STRING)
 				{
 					txtTapeName.Text = internalTapeScreen.ctrltxtTapeName.UiData.stringData.ToString();
 				}
 				if(internalTapeScreen.ctrlddlTapeTechnology.UiData.format
-					==EnumDataFormat.COMBOBOX)
+					==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					// Clearing also drops the current selection before the items are added again.
 					cmbTapeTechnology.Items.Clear();
@@ -574,7 +572,7 @@ namespace WinForm
 					}
 				}
 				if(internalTapeScreen.ctrlddlModel.UiData.format
-					==EnumDataFormat.COMBOBOX)
+					==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cmbModel.Items.Clear();
 					int arrSize=internalTapeScreen.ctrlddlModel.UiData.drpdwnLstData.Items.Count;
@@ -588,12 +586,12 @@ namespace WinForm
 					}
 				}
 				if(internalTapeScreen.ctrltxtNativeCapacity.UiData.format
-					==EnumDataFormat.INTEGER)
+					==EnumDataFormat.DF_INT)
 				{
 					txtNativeCapacity.Text = internalTapeScreen.ctrltxtNativeCapacity.UiData.intData.ToString();
 				}
 				if(internalTapeScreen.ctrlddlMountLocation.UiData.format
-					==EnumDataFormat.COMBOBOX)
+					==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cmbMountingLocation.Items.Clear();
 					int arrSize=internalTapeScreen.ctrlddlMountLocation.UiData.drpdwnLstData.Items.Count;
@@ -608,7 +606,7 @@ namespace WinForm
 					}
 				}
 				if(internalTapeScreen.ctrlddlInterface.UiData.format
-					==EnumDataFormat.COMBOBOX)
+					==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					cmbInterface.Items.Clear();
 					int arrSize=internalTapeScreen.ctrlddlInterface.UiData.drpdwnLstData.Items.Count;
@@ -641,12 +639,12 @@ namespace WinForm
 					return;
 				}
 				if(internalTapeScreen.ctrltxtTapeName.UiData.format
-					==EnumDataFormat.STRING)
+					==EnumDataFormat.DF_STRING)
 				{
 					internalTapeScreen.ctrltxtTapeName.UiData.stringData=txtTapeName.Text;
 				}
 				if(internalTapeScreen.ctrlddlTapeTechnology.UiData.format
-					==EnumDataFormat.COMBOBOX)
+					==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					internalTapeScreen.ctrlddlTapeTechnology.UiData.drpdwnLstData.SelectedIndex=cmbTapeTechnology.SelectedIndex;
 					if(cmbTapeTechnology.SelectedItem!=null)
@@ -661,7 +659,7 @@ namespace WinForm
 					}
 				}
 				if(internalTapeScreen.ctrlddlModel.UiData.format
-					==EnumDataFormat.COMBOBOX)
+					==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					//set the selected index
 					internalTapeScreen.ctrlddlModel.UiData.drpdwnLstData.SelectedIndex=
@@ -677,7 +675,7 @@ namespace WinForm
 					}
 				}
 				if(internalTapeScreen.ctrltxtNativeCapacity.UiData.format
-					==EnumDataFormat.INTEGER)
+					==EnumDataFormat.DF_INT)
 				{
 					// Convert.ToInt32 throws on empty or non-numeric text and on values outside
 					// the int range. The catch then shows the error, and mounting location and
@@ -685,7 +683,7 @@ namespace WinForm
 					internalTapeScreen.ctrltxtNativeCapacity.UiData.intData=Convert.ToInt32(txtNativeCapacity.Text);
 				}
 				if(internalTapeScreen.ctrlddlMountLocation.UiData.format
-					==EnumDataFormat.COMBOBOX)
+					==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					internalTapeScreen.ctrlddlMountLocation.UiData.drpdwnLstData.SelectedIndex=cmbMountingLocation.SelectedIndex;
 					if(cmbMountingLocation.SelectedItem!=null)
@@ -698,7 +696,7 @@ namespace WinForm
 					}
 				}
 				if(internalTapeScreen.ctrlddlInterface.UiData.format
-					==EnumDataFormat.COMBOBOX)
+					==EnumDataFormat.DF_DROPDOWNLIST)
 				{
 					internalTapeScreen.ctrlddlInterface.UiData.drpdwnLstData.SelectedIndex=
 						cmbInterface.SelectedIndex;

@@ -291,8 +291,8 @@ namespace WinForm
 				// the UI logic runs.
 				UpdateProject();
 				LannoriaForm objForm=(LannoriaForm)this.MdiParent;
-				objForm.Params.CurrentScreen=EnumScreens.INTERNAL_DISK_SUMMARY_SCREEN;
-				objForm.Params.Operation   = EnumOperations.NEXT;
+				objForm.Params.CurrentScreen=EnumScreens.InternalDiskSummaryScreen;
+				objForm.Params.Operation   = EnumOperations.OPR_NEXT;
 				InternalDiskSummaryScreen screen = (InternalDiskSummaryScreen)Helper.uiScreen;
 				if(screen==null)
 				{
@@ -319,8 +319,8 @@ namespace WinForm
 			{
 				UpdateProject();
 				LannoriaForm objForm=(LannoriaForm)this.MdiParent;
-				objForm.Params.CurrentScreen=EnumScreens.INTERNAL_DISK_SUMMARY_SCREEN;
-				objForm.Params.Operation   = EnumOperations.PREVIOUS;
+				objForm.Params.CurrentScreen=EnumScreens.InternalDiskSummaryScreen;
+				objForm.Params.Operation   = EnumOperations.OPR_BACK;
 				InternalDiskSummaryScreen screen = (InternalDiskSummaryScreen)Helper.uiScreen;
 				if(screen==null)
 				{
@@ -370,8 +370,8 @@ namespace WinForm
 			{
 				this.UpdateProject();
 				LannoriaForm objForm=(LannoriaForm)this.MdiParent;
-				objForm.Params.CurrentScreen=EnumScreens.INTERNAL_DISK_SUMMARY_SCREEN;
-				objForm.Params.Operation = EnumOperations.NEW;
+				objForm.Params.CurrentScreen=EnumScreens.InternalDiskSummaryScreen;
+				objForm.Params.Operation = EnumOperations.OPR_NEW;
 				InternalDiskSummaryScreen screen = (InternalDiskSummaryScreen)Helper.uiScreen;
 
 				if(screen==null)
@@ -428,8 +428,8 @@ namespace WinForm
 					((BaseInfo)screen.ctrllstInternalDiskInfoList.UiData.internalDiskInfoList[selIndex]).IsSelected = true;
 
 					LannoriaForm objForm=(LannoriaForm)this.MdiParent;
-					objForm.Params.CurrentScreen=EnumScreens.INTERNAL_DISK_SUMMARY_SCREEN;
-					objForm.Params.Operation=EnumOperations.COPY;
+					objForm.Params.CurrentScreen=EnumScreens.InternalDiskSummaryScreen;
+					objForm.Params.Operation=EnumOperations.OPR_COPY;
 					string parentnodeid=screen.ctrlhidParentNodeID.UiData.stringData;
 					string nodeid=String.Empty;
 					objForm.Params.ParentNodeid=parentnodeid;
@@ -471,8 +471,8 @@ namespace WinForm
 					}
 
 					LannoriaForm objForm=(LannoriaForm)this.MdiParent;
-					objForm.Params.CurrentScreen=EnumScreens.INTERNAL_DISK_SUMMARY_SCREEN;
-					objForm.Params.Operation=EnumOperations.DELETE;
+					objForm.Params.CurrentScreen=EnumScreens.InternalDiskSummaryScreen;
+					objForm.Params.Operation=EnumOperations.OPR_DELETE;
 					string parentnodeid=screen.ctrlhidParentNodeID.UiData.stringData;
 					string nodeid=String.Empty;
 					objForm.Params.ParentNodeid=parentnodeid;
@@ -541,7 +541,7 @@ namespace WinForm
 				// rows.
 				this.lstViewVolume.Items.Clear();
 
-				if(screen.ctrllstInternalDiskInfoList.UiData.format == EnumDataFormat.LIST)
+				if(screen.ctrllstInternalDiskInfoList.UiData.format == EnumDataFormat.DF_INTERNALDISKINFO)
 				{
 					foreach(InternalDiskInfo sd in screen.ctrllstInternalDiskInfoList.UiData.internalDiskInfoList)
 					{
@@ -588,7 +588,7 @@ namespace WinForm
 					return;
 				}	
 
-				if(screen.ctrllstInternalDiskInfoList.UiData.format == EnumDataFormat.LIST)
+				if(screen.ctrllstInternalDiskInfoList.UiData.format == EnumDataFormat.DF_INTERNALDISKINFO)
 				{
 					// The list is cleared and refilled rather than merged, so row order becomes
 					// list order and every entry is a new InternalDiskInfo object.

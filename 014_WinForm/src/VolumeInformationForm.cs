@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Lannoria;
-using Lannoria.Utilities.Serialization.ProjectDataHelper;
 using Lannoria.UILogic;
 using Lannoria.UILogic.Screens;
 
@@ -333,8 +332,8 @@ namespace WinForm
 				LannoriaForm parentFrm = (LannoriaForm)this.MdiParent;
 				// Back and Next set the same CurrentScreen. Only Operation tells the UI logic
 				// which way to move.
-				parentFrm.Params.CurrentScreen = EnumScreens.InternalDisks_DiskType;
-				parentFrm.Params.Operation = EnumOperations.prev;
+				parentFrm.Params.CurrentScreen = EnumScreens.InternalDiskDetailScreen;
+				parentFrm.Params.Operation = EnumOperations.OPR_BACK;
 				InternalDiskDetailsScreen uiScreen = (InternalDiskDetailsScreen)Helper.uiScreen;
 				if (uiScreen == null)
 				{
@@ -436,8 +435,8 @@ namespace WinForm
 				// screen works from what was typed here.
 				UpdateProject();
 				LannoriaForm parentFrm = (LannoriaForm)this.MdiParent;
-				parentFrm.Params.CurrentScreen = EnumScreens.InternalDisks_DiskType;
-				parentFrm.Params.Operation = EnumOperations.next;
+				parentFrm.Params.CurrentScreen = EnumScreens.InternalDiskDetailScreen;
+				parentFrm.Params.Operation = EnumOperations.OPR_NEXT;
 				InternalDiskDetailsScreen uiScreen = (InternalDiskDetailsScreen)Helper.uiScreen;
 				if (uiScreen == null)
 				{
@@ -526,22 +525,22 @@ namespace WinForm
 				Title.Text = volView.ctrltxtScreenTitle.UiData.stringData;
 				Title = this.formatTitle(Title);
 
-				if (volView.ctrltxtVolumeName.UiData.format == EnumDataFormat.STRING)
+				if (volView.ctrltxtVolumeName.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					txtVolume.Text = volView.ctrltxtVolumeName.UiData.stringData.ToString();												
 				}
 				
-				if (volView.ctrltxtDriveCapacity.UiData.format == EnumDataFormat.INT)
+				if (volView.ctrltxtDriveCapacity.UiData.format == EnumDataFormat.DF_INT)
 				{
 					txtCapacity.Text = volView.ctrltxtDriveCapacity.UiData.intData.ToString();
 				}
 
-				if (volView.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.INT)
+				if (volView.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.DF_INT)
 				{
 					spinGlobalAnnualGrowth.Value = volView.ctrltxtGblAnnGrowth.UiData.intData;
 				}
 			
-				if (volView.ctrlddlWorkload.UiData.format == EnumDataFormat.DROPDOWN)
+				if (volView.ctrlddlWorkload.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{   	
 					// Clearing the list first keeps a reload from adding the items twice.
 					this.cmbWorkload.Items.Clear();
@@ -555,12 +554,12 @@ namespace WinForm
 					this.cmbWorkload.SelectedIndex = volView.ctrlddlWorkload.UiData.drpdwnLstData.SelectedIndex;
 				}
 
-				if (volView.ctrlchkDiskSharing.UiData.format == EnumDataFormat.BOOL)
+				if (volView.ctrlchkDiskSharing.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					chkDiskShared.Checked = volView.ctrlchkDiskSharing.UiData.boolData;
 				}
 
-				if (volView.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.INT)
+				if (volView.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.DF_INT)
 				{
 					this.spinAveragePercentage.Text = volView.ctrltxtRmtUsrPrcntDiskBw.UiData.intData.ToString();
 				}
@@ -591,22 +590,22 @@ namespace WinForm
 					return;
 				}
 				
-				if (volView.ctrltxtVolumeName.UiData.format == EnumDataFormat.STRING)
+				if (volView.ctrltxtVolumeName.UiData.format == EnumDataFormat.DF_STRING)
 				{
 					volView.ctrltxtVolumeName.UiData.stringData = txtVolume.Text;												
 				}	
 					
-				if (volView.ctrltxtDriveCapacity.UiData.format == EnumDataFormat.INT)
+				if (volView.ctrltxtDriveCapacity.UiData.format == EnumDataFormat.DF_INT)
 				{
 					volView.ctrltxtDriveCapacity.UiData.intData = Convert.ToInt32(txtCapacity.Text);
 				}
 
-				if (volView.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.INT_NEG)
+				if (volView.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.DF_INT)
 				{
 					volView.ctrltxtGblAnnGrowth.UiData.intData = Convert.ToInt32(spinGlobalAnnualGrowth.Value);
 				}
 			
-				if (volView.ctrlddlWorkload.UiData.format == EnumDataFormat.DROPDOWN)
+				if (volView.ctrlddlWorkload.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{   	
 					// Both the index and the item text are stored. With no selection, the index is
 					// -1 and the text is empty.
@@ -622,12 +621,12 @@ namespace WinForm
 					}
 
 				}
-				if (volView.ctrlchkDiskSharing.UiData.format == EnumDataFormat.BOOL)
+				if (volView.ctrlchkDiskSharing.UiData.format == EnumDataFormat.DF_BOOL)
 				{
 					volView.ctrlchkDiskSharing.UiData.boolData = chkDiskShared.Checked;
 				}
 
-				if (volView.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.INT_NEG)
+				if (volView.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.DF_INT)
 				{
 					volView.ctrltxtRmtUsrPrcntDiskBw.UiData.intData = Convert.ToInt32(spinAveragePercentage.Value);
 				}

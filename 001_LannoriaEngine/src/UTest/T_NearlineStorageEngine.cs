@@ -43,7 +43,7 @@ namespace Lannoria.Engine.UTest
 		/// Two servers with a volume each; one backup job on the first server writes its volume to
 		/// an external tape placeholder cabled to that server.
 		/// </summary>
-		private Project.Project CreateProject(double gigabytesUsed, EnumTapeTechnology technology)
+		public Project.Project CreateProject(double gigabytesUsed, EnumTapeTechnology technology)
 		{
 			Project.Project project = new Project.Project("Engine");
 			DAS das = new DAS("DAS");

@@ -376,6 +376,7 @@ namespace Lannoria.Product.Definition
 				}
 			}
 
+			[Serializable()]
 			public class ExistingOption: Option
 			{
 				private string reference=string.Empty;

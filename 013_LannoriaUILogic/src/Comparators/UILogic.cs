@@ -212,7 +212,7 @@ namespace Lannoria.UILogic.Comparators
 
         public int Compare(Device p)
         {
-            HostBusAdapter.HBA hba = (HostBusAdapter.HBA)p;
+            Product.Definition.HostBusAdapter.HBA hba = (Product.Definition.HostBusAdapter.HBA)p;
             // The HBA type is compared through its ToString text, so the filter string must match
             // that text exactly, including case.
             if (hba.HbaType.ToString().Equals(this.hbaType))

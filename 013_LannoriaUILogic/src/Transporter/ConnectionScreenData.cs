@@ -7,7 +7,6 @@ using Lannoria.UILogic.Screens.Control;
 using Lannoria.Network.Collection;
 using Lannoria.UILogic.Screens.Control.UIData;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
-using Lannoria.Controller;
 using Lannoria.Network.Node.Device.HostBusAdapter;
 using Lannoria.Network.Node;
 using Lannoria.Project;
@@ -228,7 +227,7 @@ namespace Lannoria.UILogic.Transporter
         {
 
             CompoundConnectedNode nodeParent = Network.Node;
-            NodeMap computerNodes = Project.GetNodes(EnumNetworkNodeNames.Server, nodeParent);
+            NodeMap computerNodes = Project.GetNodes(EnumNetworkNodeNames.ServerNode, nodeParent);
             foreach (Node node in computerNodes)
             {
                 AddNodeToMap(map, nodeParent, node);
@@ -238,12 +237,12 @@ namespace Lannoria.UILogic.Transporter
         {
 
             CompoundConnectedNode nodeParent = Network.Node;
-            NodeMap computerNodes = Project.GetNodes(EnumNetworkNodeNames.Tape, nodeParent);
+            NodeMap computerNodes = Project.GetNodes(EnumNetworkNodeNames.TapeDriveNode, nodeParent);
             foreach (Node node in computerNodes)
             {
                 AddNodeToMap(map, nodeParent, node);
             }
-            NodeMap raidNodes = Project.GetNodes(EnumNetworkNodeNames.RAIDPeripheral, nodeParent);
+            NodeMap raidNodes = Project.GetNodes(EnumNetworkNodeNames.RAIDNode, nodeParent);
             foreach (Node node in raidNodes)
             {
                 AddNodeToMap(map, nodeParent, node);
@@ -540,7 +539,7 @@ namespace Lannoria.UILogic.Transporter
         internal bool ValidateNetworkData()
         {
             CompoundConnectedNode Node = Network.Node;
-            NodeMap computerNodes = Project.GetNodes(EnumNetworkNodeNames.Server, Node);
+            NodeMap computerNodes = Project.GetNodes(EnumNetworkNodeNames.ServerNode, Node);
             if (computerNodes.Count == 0)
             {
                 return false;
@@ -557,7 +556,7 @@ namespace Lannoria.UILogic.Transporter
         internal bool ValidateSingleServerConnection()
         {
             CompoundConnectedNode parentNode = Network.Node;
-            NodeMap computerNodes = Project.GetNodes(EnumNetworkNodeNames.Server, parentNode);
+            NodeMap computerNodes = Project.GetNodes(EnumNetworkNodeNames.ServerNode, parentNode);
             foreach (Node computer in computerNodes)
             {
                 ConnectedNode connectedNode = null;
@@ -625,15 +624,15 @@ namespace Lannoria.UILogic.Transporter
         /// </summary>
         internal bool IsSANTopology()
         {
-            NodeMap clusters = Project.GetNodes(EnumNetworkNodeNames.SANInfraTopology, this.Network.Node);
+            NodeMap clusters = Project.GetNodes(EnumNetworkNodeNames.SwitchNode, this.Network.Node);
             if (clusters.Count > 0)
                 return true;
             
-            clusters = Project.GetNodes(EnumNetworkNodeNames.SANPrimaryTopology, this.Network.Node);
+            clusters = Project.GetNodes(EnumNetworkNodeNames.TopologyNode, this.Network.Node);
             if (clusters.Count > 0)
                 return true;
 
-             clusters = Project.GetNodes(EnumNetworkNodeNames.ExternalStorageArray, this.Network.Node);
+             clusters = Project.GetNodes(EnumNetworkNodeNames.RAIDNode, this.Network.Node);
             if (clusters.Count > 0)
                 return true;
        
@@ -645,7 +644,7 @@ namespace Lannoria.UILogic.Transporter
         internal bool IsSingleServerTopology()
         {
             CompoundConnectedNode Node = Network.Node;
-            NodeMap Server = Project.GetNodes(EnumNetworkNodeNames.Server, Node);
+            NodeMap Server = Project.GetNodes(EnumNetworkNodeNames.ServerNode, Node);
             if(Server.Count <= 1)
                 return true;
 

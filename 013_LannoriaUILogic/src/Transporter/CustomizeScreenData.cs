@@ -113,9 +113,9 @@ namespace Lannoria.UILogic.Transporter
 				customizeTapeDeviceUiData.tapedevInfoList.Clear();
 				// Automation nodes are read as autoloaders and TapeAutomation nodes as libraries;
 				// each row keeps the node GUID so the page can find the node again.
-				NodeMap automationNodes = Project.GetNodes(EnumNetworkNodeNames.Automation, SolutionNode);
-				NodeMap tapeAutomationNodes = Project.GetNodes(EnumNetworkNodeNames.TapeAutomation, SolutionNode);
-				NodeMap tapeDriveNodes = Project.GetNodes(EnumNetworkNodeNames.TapeDrive, SolutionNode);
+				NodeMap automationNodes = Project.GetNodes(EnumNetworkNodeNames.AutoLoaderNode, SolutionNode);
+				NodeMap tapeAutomationNodes = Project.GetNodes(EnumNetworkNodeNames.AutomationNode, SolutionNode);
+				NodeMap tapeDriveNodes = Project.GetNodes(EnumNetworkNodeNames.TapeDriveNode, SolutionNode);
 
 				foreach (AutomationNode item in tapeAutomationNodes)
 				{
@@ -629,7 +629,7 @@ namespace Lannoria.UILogic.Transporter
 					}
 				}
 			}
-			Qualification.Qualification qualification = ManagerQualification.Instance().GetQualification(EnumQualificationType.Block);
+			Qualification.Qualification qualification = ManagerQualification.Instance().GetQualification(EnumQualificationType.NSD);
 			retVal = qualification.IsValid(collection);
 
 			return retVal;

@@ -279,10 +279,10 @@ namespace Lannoria.UILogic.Transporter
 				externalArrayPageWorkLoadUiData.drpdwnLstData.Items.Add("Others (1.5:1 compression)");
 
 				//Bind the Enum data to the combobox's dataarray
-				externalArrayPageWorkLoadUiData.drpdwnLstData.DataArray.Add(EnumWorkload.DataBase.ToString());
-				externalArrayPageWorkLoadUiData.drpdwnLstData.DataArray.Add(EnumWorkload.FilePrint.ToString());
-				externalArrayPageWorkLoadUiData.drpdwnLstData.DataArray.Add(EnumWorkload.Images.ToString());
-				externalArrayPageWorkLoadUiData.drpdwnLstData.DataArray.Add(EnumWorkload.Others.ToString());
+				externalArrayPageWorkLoadUiData.drpdwnLstData.DataArray.Add(EnumWorkload.Database.ToString());
+				externalArrayPageWorkLoadUiData.drpdwnLstData.DataArray.Add(EnumWorkload.FileAndPrint.ToString());
+				externalArrayPageWorkLoadUiData.drpdwnLstData.DataArray.Add(EnumWorkload.Image.ToString());
+				externalArrayPageWorkLoadUiData.drpdwnLstData.DataArray.Add(EnumWorkload.Other.ToString());
 
 				string pdefName = string.Empty;
                 foreach (VolumeNode item in this.externalArray.Volumes)

@@ -1,5 +1,4 @@
 using System;
-using Mod3ExtLibWrapper;
 
 using Lannoria.Product.Query;
 using Lannoria.Product.Manager;
@@ -12,7 +11,6 @@ using Lannoria.Network.Node;
 
 using Lannoria.UILogic.Screens.Control.UIData;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData.Shared;
-using Lannoria.UILogic.Operations;
 using Lannoria.UILogic.Transporter;
 using Lannoria.UILogic.Comparators;
 

@@ -26,9 +26,9 @@ namespace Lannoria.UILogic.Transporter {
         public UIData datactrListExternalTapeInfo {
             get {
                 try {
-                    Network.Collection.NodeMap nodemapAutoLoder = this.Project.GetNodes(Lannoria.Project.EnumNetworkNodeNames.AUTOLOADERNODENAME, this.network.Node);
-                    Network.Collection.NodeMap nodemapAuto = this.Project.GetNodes(Lannoria.Project.EnumNetworkNodeNames.AUTOMATIONNODENAME, this.network.Node);
-                    Network.Collection.NodeMap nodemapTapeDrive = this.Project.GetNodes(Lannoria.Project.EnumNetworkNodeNames.TAPEDRIVENODENAME, this.network.Node);
+                    Network.Collection.NodeMap nodemapAutoLoder = this.Project.GetNodes(Lannoria.Project.EnumNetworkNodeNames.AutoLoaderNode, this.network.Node);
+                    Network.Collection.NodeMap nodemapAuto = this.Project.GetNodes(Lannoria.Project.EnumNetworkNodeNames.AutomationNode, this.network.Node);
+                    Network.Collection.NodeMap nodemapTapeDrive = this.Project.GetNodes(Lannoria.Project.EnumNetworkNodeNames.TapeDriveNode, this.network.Node);
 
                     this.externalTapeUiData.format = EnumDataFormat.DF_EXTERNALTAPEINFO;
                     this.externalTapeUiData.extTapeInfoList.Clear();

@@ -8,20 +8,14 @@ using Lannoria.Network.Node.Volume;
 using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.HostBusAdapter;
-using Lannoria.Network.Node.OperatingSystem;
 
 using Lannoria.Product.Definition;
 using Lannoria.Product.Definition.Computer;
-using Lannoria.Product.Definition.DeviceGroup;
-using Lannoria.Product.Definition.Software;
-using Lannoria.Product.Definition.SoftwareGroup;
-using Lannoria.Product.Definition.Family;
-using Lannoria.Product.Definition.Factory;
-using Lannoria.Product.Definition.Option;
 using Lannoria.Product.Definition.HostBusAdapter;
 using Lannoria.Product.Collection;
 
 using Lannoria.Product.Manager;
+using Lannoria.Product.Manager.HostBusAdapter;
 
 using Lannoria.UILogic.Comparators;
 using Lannoria.UILogic.Screens.Control.UIData;
@@ -41,12 +35,12 @@ namespace Lannoria.UILogic.Transporter
    {
       public StorageControllerCard hbaNode;
       public ServerNode computer;
-      public UIData.UIData HBAUiData;
-      public UIData.UIData HBANameUiData;
-      public UIData.UIData HBATypeUiData;
-      public UIData.UIData HBAModelUiData;
-      public UIData.UIData HBANodeIDUiData;
-      public UIData.UIData HBAParentNodeIDUiData;
+      public UIData HBAUiData;
+      public UIData HBANameUiData;
+      public UIData HBATypeUiData;
+      public UIData HBAModelUiData;
+      public UIData HBANodeIDUiData;
+      public UIData HBAParentNodeIDUiData;
       private string strSelectedType;
 
       // Constructor
@@ -59,16 +53,16 @@ namespace Lannoria.UILogic.Transporter
          // selected.
          strSelectedType = Network.Connector.EnumProtocol.NONE.ToString();
 
-         HBAUiData = new UIData.UIData();
-         HBANameUiData = new UIData.UIData();
-         HBATypeUiData = new UIData.UIData();
-         HBAModelUiData = new UIData.UIData();
-         HBANodeIDUiData = new UIData.UIData();
-         HBAParentNodeIDUiData = new UIData.UIData();
+         HBAUiData = new UIData();
+         HBANameUiData = new UIData();
+         HBATypeUiData = new UIData();
+         HBAModelUiData = new UIData();
+         HBANodeIDUiData = new UIData();
+         HBAParentNodeIDUiData = new UIData();
       }
 
       // Nodename data control interface
-      public UIData.UIData datactrtxtHBAName
+      public UIData datactrtxtHBAName
       {
          get
          {
@@ -99,7 +93,7 @@ namespace Lannoria.UILogic.Transporter
       }
 
       // HBA type tree control
-      public UIData.UIData datactrddlHBA
+      public UIData datactrddlHBA
       {
          get
          {
@@ -113,12 +107,12 @@ namespace Lannoria.UILogic.Transporter
                string str = strSelectedType;
                int selIdx = 0;
                HBATypeUiData.drpdwnLstData.Items.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.SCSI.ToString());
-               HBATypeUiData.drpdwnLstData.Items.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.FC.ToString());
+               HBATypeUiData.drpdwnLstData.Items.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.FibreChannel.ToString());
                HBATypeUiData.drpdwnLstData.Items.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.NONE.ToString());
                HBATypeUiData.drpdwnLstData.Items.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.ARRAY.ToString());
                HBATypeUiData.drpdwnLstData.Items.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.ESCON.ToString());
                HBATypeUiData.drpdwnLstData.DataArray.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.SCSI.ToString());
-               HBATypeUiData.drpdwnLstData.DataArray.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.FC.ToString());
+               HBATypeUiData.drpdwnLstData.DataArray.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.FibreChannel.ToString());
                HBATypeUiData.drpdwnLstData.DataArray.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.NONE.ToString());
                HBATypeUiData.drpdwnLstData.DataArray.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.ARRAY.ToString());
                HBATypeUiData.drpdwnLstData.DataArray.Add(Product.Definition.HostBusAdapter.HBA.enumHBAType.ESCON.ToString());
@@ -161,7 +155,7 @@ namespace Lannoria.UILogic.Transporter
       /// Lists only adapter models of the chosen type that pass the device qualification check
       /// against the host server's model.
       /// </summary>
-      public UIData.UIData datactrddlHBAModel
+      public UIData datactrddlHBAModel
       {
          get
          {
@@ -188,7 +182,7 @@ namespace Lannoria.UILogic.Transporter
                DeviceMap hbaDeviceMap = ManagerDevice.Instance().ManagerHostBusAdapter.ManagerHBA.Query.FindAll(new HBATypeComparator(strSelectedType));
 
                // Check Qualification
-               Qualification.Qualification iq = Qualification.ManagerQualification.Instance().GetQualification(Qualification.EnumQualificationType.DEVICE);
+               Qualification.Qualification iq = Qualification.ManagerQualification.Instance().GetQualification(Qualification.EnumQualificationType.ISS);
 
                // getting host server definition
                Server hostServerDefinition = (Server)ManagerDevice.Instance().ManagerComputer.ManagerServer.Query.FindByName(computer.DeviceDefinition.ProductType.Name);
@@ -263,7 +257,7 @@ namespace Lannoria.UILogic.Transporter
       }
 
       // Display configured HBAs
-      public UIData.UIData datactrListHBAInfo
+      public UIData datactrListHBAInfo
       {
          get
          {
@@ -316,7 +310,7 @@ namespace Lannoria.UILogic.Transporter
       }
 
       // HBA Parent Node ID
-      public UIData.UIData datactrhidParentNodeID
+      public UIData datactrhidParentNodeID
       {
          get
          {
@@ -328,7 +322,7 @@ namespace Lannoria.UILogic.Transporter
       }
 
       // HBA Node ID
-      public UIData.UIData datactrhidNodeID
+      public UIData datactrhidNodeID
       {
          get
          {
@@ -339,7 +333,7 @@ namespace Lannoria.UILogic.Transporter
          }
       }
       // ScreenTitle    
-      public UIData.UIData datactrtxtScreenTitle
+      public UIData datactrtxtScreenTitle
       {
          get
          {

@@ -8,7 +8,6 @@ using Lannoria.Network.Node;
 using Lannoria.Network.Node.Workload;
 using Lannoria.Network.Node.Volume;
 using Lannoria.Network.Node.Device.Storage;
-using Lannoria.Network.Node.OperatingSystem;
 
 using Lannoria.Product.Definition;
 using Lannoria.Product.Collection;
@@ -16,7 +15,6 @@ using Lannoria.Product.Manager;
 using Lannoria.Product.Query;
 
 using Lannoria.UILogic.Comparators;
-using Lannoria.UILogic.Mediator;
 using Lannoria.UILogic.Screens.Control.UIData;
 
 using Lannoria.UILogic.Transporter;
@@ -33,22 +31,22 @@ namespace Lannoria.UILogic.Transporter
       public string strParentNodeName;
       public HardDiskNode internaldisk = null;
       public VolumeNode volume = null;
-      public UIData.UIData internalDiskPageUiData = new UIData.UIData();
-      public UIData.UIData internalDiskNamePageUiData = new UIData.UIData();
-      public UIData.UIData internalDiskCapacityPageUiData = new UIData.UIData();
-      public UIData.UIData internalDiskAnnualGrowthPageUiData = new UIData.UIData();
-      public UIData.UIData internalDiskWorkloadPageUiData = new UIData.UIData();
-      public UIData.UIData internalDiskDiskSharedByCompPageUiData = new UIData.UIData();
-      public UIData.UIData internalDiskBandwidthPageUiData = new UIData.UIData();
-      public UIData.UIData internalNodeIDPageUiData = new UIData.UIData();
-      public UIData.UIData internalParentNodeIDPageUiData = new UIData.UIData();
+      public UIData internalDiskPageUiData = new UIData();
+      public UIData internalDiskNamePageUiData = new UIData();
+      public UIData internalDiskCapacityPageUiData = new UIData();
+      public UIData internalDiskAnnualGrowthPageUiData = new UIData();
+      public UIData internalDiskWorkloadPageUiData = new UIData();
+      public UIData internalDiskDiskSharedByCompPageUiData = new UIData();
+      public UIData internalDiskBandwidthPageUiData = new UIData();
+      public UIData internalNodeIDPageUiData = new UIData();
+      public UIData internalParentNodeIDPageUiData = new UIData();
 
       // Constructor
       public InternalDiskDetailsScreenData()
       {
       }
 
-      public UIData.UIData datactrtxtVolumeName
+      public UIData datactrtxtVolumeName
       {
          get
          {
@@ -79,7 +77,7 @@ namespace Lannoria.UILogic.Transporter
       }
 
       // Volume size in GB
-      public UIData.UIData datactrtxtDriveCapacity
+      public UIData datactrtxtDriveCapacity
       {
          // Unlike the other getters this one has no try block, so a null volume throws to the
          // caller.
@@ -130,7 +128,7 @@ namespace Lannoria.UILogic.Transporter
       }
 
       // Logical disk Annual Growth Rate of this computer
-      public UIData.UIData datactrtxtGblAnnGrowth
+      public UIData datactrtxtGblAnnGrowth
       {
          get
          {
@@ -156,7 +154,7 @@ namespace Lannoria.UILogic.Transporter
          }
       }
       // workload context for each logical drive to generate IO operations
-      public UIData.UIData datactrddlWorkload
+      public UIData datactrddlWorkload
       {
          get
          {
@@ -171,10 +169,10 @@ namespace Lannoria.UILogic.Transporter
                internalDiskWorkloadPageUiData.drpdwnLstData.Items.Add("File/Print (1.5:1 compression)");
                internalDiskWorkloadPageUiData.drpdwnLstData.Items.Add("Images (1:1 compression)");
                internalDiskWorkloadPageUiData.drpdwnLstData.Items.Add("Others (1.5:1 compression)");
-               internalDiskWorkloadPageUiData.drpdwnLstData.DataArray.Add(EnumWorkload.DATABASE.ToString());
-               internalDiskWorkloadPageUiData.drpdwnLstData.DataArray.Add(EnumWorkload.FILE.ToString());
-               internalDiskWorkloadPageUiData.drpdwnLstData.DataArray.Add(EnumWorkload.IMAGES.ToString());
-               internalDiskWorkloadPageUiData.drpdwnLstData.DataArray.Add(EnumWorkload.OTHERS.ToString());
+               internalDiskWorkloadPageUiData.drpdwnLstData.DataArray.Add(EnumWorkload.Database.ToString());
+               internalDiskWorkloadPageUiData.drpdwnLstData.DataArray.Add(EnumWorkload.FileAndPrint.ToString());
+               internalDiskWorkloadPageUiData.drpdwnLstData.DataArray.Add(EnumWorkload.Image.ToString());
+               internalDiskWorkloadPageUiData.drpdwnLstData.DataArray.Add(EnumWorkload.Other.ToString());
 
                // A workload type not in the four listed values leaves the selection at -1.
                string str = (volume.WorkLoad.Type).ToString();
@@ -219,7 +217,7 @@ namespace Lannoria.UILogic.Transporter
          }
       }
       // Flag to identity logical disks belongs to multiple computers
-      public UIData.UIData datactrchkDiskSharedByComp
+      public UIData datactrchkDiskSharedByComp
       {
          get
          {
@@ -258,7 +256,7 @@ namespace Lannoria.UILogic.Transporter
 
       // Logical disk Bandwidth request for remote site backup or Replication
       // BandWidth for replicating the datastore from local to remote storage 
-      public UIData.UIData datactrtxtRmtUsrPercentBnadWidth
+      public UIData datactrtxtRmtUsrPercentBnadWidth
       {
          get
          {
@@ -286,7 +284,7 @@ namespace Lannoria.UILogic.Transporter
       }
 
       // Internal Disk Nodeid
-      public UIData.UIData datactrhidNodeID
+      public UIData datactrhidNodeID
       {
          get
          {
@@ -306,7 +304,7 @@ namespace Lannoria.UILogic.Transporter
       }
         
         // computer parent (server) id
-      public UIData.UIData datactrhidParentNodeID
+      public UIData datactrhidParentNodeID
       {
          get
          {
@@ -325,7 +323,7 @@ namespace Lannoria.UILogic.Transporter
          }
       }
       // ScreenTitle    
-      public UIData.UIData datactrtxtScreenTitle
+      public UIData datactrtxtScreenTitle
       {
          get
          {

@@ -8,15 +8,14 @@ using Lannoria.Network.Node;
 using Lannoria.Network.Node.Volume;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.Storage;
-using Lannoria.Network.Node.OperatingSystem;
 
 using Lannoria.Product.Definition;
 using Lannoria.Product.Collection;
 using Lannoria.Product.Manager;
+using Lannoria.Product.Manager.Storage.RAID;
 using Lannoria.Product.Query;
 
 using Lannoria.UILogic.Comparators;
-using Lannoria.UILogic.Mediator;
 using Lannoria.UILogic.Screens.Control.UIData;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 
@@ -31,8 +30,8 @@ namespace Lannoria.UILogic.Transporter
    {
       public ServerNode computer = null;
       Network.Network network;
-      public UIData.UIData internalDiskSummaryUiData = new UIData.UIData();
-      public UIData.UIData internalDiskParentNodeID = new UIData.UIData();
+      public UIData internalDiskSummaryUiData = new UIData();
+      public UIData internalDiskParentNodeID = new UIData();
 
       public string strParentNodeID;
 
@@ -43,7 +42,7 @@ namespace Lannoria.UILogic.Transporter
 
       // Logical disk information of this computer  
       // internal disks listbox data control		
-      public UIData.UIData datactrListInternalDiskSummaryInfo
+      public UIData datactrListInternalDiskSummaryInfo
       {
          get
          {
@@ -92,7 +91,7 @@ namespace Lannoria.UILogic.Transporter
       }
 
       // DataControl for hiddenNodeID
-      public UIData.UIData datactrParentNodeID
+      public UIData datactrParentNodeID
       {
          get
          {
@@ -102,7 +101,7 @@ namespace Lannoria.UILogic.Transporter
          }
       }
       // ScreenTitle    
-      public UIData.UIData datactrtxtScreenTitle
+      public UIData datactrtxtScreenTitle
       {
          get
          {

@@ -14,8 +14,6 @@ using Lannoria.Product;
 
 using Lannoria.UILogic.Comparators;
 using Lannoria.UILogic.Screens.Control.UIData;
-using Lannoria.UILogic.Screens.Control.UIData.UIDictionary;
-using Lannoria.UILogic.Screens.ProductSelection;
 
 using Lannoria.Network.Node;
 
@@ -26,7 +24,6 @@ using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Product.Definition.Storage;
 using Lannoria.Product.Query;
 
-using Lannoria.UILogic.Screens.Control.UIData.Comparators;
 
 using UIData = Lannoria.UILogic.Screens.Control.UIData;
 

@@ -6,25 +6,18 @@ using System.IO;
 using System.Security.Principal;
 
 using Lannoria.Common.Configuration;
-using Lannoria.Common.Data;
-using Lannoria.Common.Utility;
 using Lannoria.Diagnostics;
 
-using Lannoria.UILogic.CommonInterfaces;
-using Lannoria.UILogic.CommonInterfaces.ExceptionHandler;
 
 using Lannoria.Network;
 using Lannoria.Network.Collection;
 using Lannoria.Network.Node;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.Storage;
-using Lannoria.Network.Node.Idf;
 using Lannoria.Network.Node.Application;
 using Lannoria.Network.Node.Application.ISV;
-using Lannoria.Network.Node.Storage;
 using Lannoria.Network.Node.Volume;
 using Lannoria.Network.Node.Device;
-using Lannoria.Network.Node.Hba;
 
 using Lannoria.UILogic.Screens.Control.UIData;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
@@ -94,7 +87,7 @@ namespace Lannoria.UILogic.Transporter
             try
             {
                 rootNode.TreeDataList.Clear();
-                if (Params.Mode == EnumAppMode.Basic)
+                if (Params.Mode == EnumAppMode.Project)
                 {
                     LoadProjectInfo(rootNode);
                 }
@@ -282,7 +275,7 @@ namespace Lannoria.UILogic.Transporter
             trdata.Name = EnumCommData.NodeType.Servers.ToString();
             trdata.NodeID = string.Empty;
             trdata.NodeType = EnumCommData.NodeType.Servers.ToString();
-            NodeMap servers = Project.GetNodes(EnumNetworkNodeNames.Server, Project.Equipment.Node);
+            NodeMap servers = Project.GetNodes(EnumNetworkNodeNames.ServerNode, Project.Equipment.Node);
 
             if (servers.Count > 0)
             {
@@ -373,7 +366,7 @@ namespace Lannoria.UILogic.Transporter
             trdata.NodeType = EnumCommData.NodeType.HBA.ToString();
             // Only HBAs under this server are counted. No child nodes are added here; the node
             // only shows whether any HBA exists.
-            NodeMap hbaNodes = Project.GetNodes(EnumNetworkNodeNames.HBA, comp);
+            NodeMap hbaNodes = Project.GetNodes(EnumNetworkNodeNames.HBANode, comp);
 
             trdata.Enabled = hbaNodes.Count > 0 ? true : false;
 
@@ -407,7 +400,7 @@ namespace Lannoria.UILogic.Transporter
         //ExternalArrayNode
         internal TreeData CreateExternalArrayNode()
         {
-            NodeMap diskArrayMap = Project.GetNodes(EnumNetworkNodeNames.DiskArray, this.Project.Equipment.Node);
+            NodeMap diskArrayMap = Project.GetNodes(EnumNetworkNodeNames.RAIDNode, this.Project.Equipment.Node);
 
             TreeData trdata = new TreeData();
             trdata.Name = "External Arrays";
@@ -451,9 +444,9 @@ namespace Lannoria.UILogic.Transporter
         //ExternalTapeNode
         internal TreeData CreateExternalTapesNode()
         {
-            NodeMap tapeDevices = Project.GetNodes(EnumNetworkNodeNames.TapeDevice, this.Project.Equipment.Node);
-            NodeMap tapeLibraries = Project.GetNodes(EnumNetworkNodeNames.TapeLibrary, this.Project.Equipment.Node);
-            NodeMap tapeRobots = Project.GetNodes(EnumNetworkNodeNames.TapeRobot, this.Project.Equipment.Node);
+            NodeMap tapeDevices = Project.GetNodes(EnumNetworkNodeNames.TapeDriveNode, this.Project.Equipment.Node);
+            NodeMap tapeLibraries = Project.GetNodes(EnumNetworkNodeNames.AutomationNode, this.Project.Equipment.Node);
+            NodeMap tapeRobots = Project.GetNodes(EnumNetworkNodeNames.AutoLoaderNode, this.Project.Equipment.Node);
 
             TreeData trdata = new TreeData();
             trdata.Name = "External Tapes";
@@ -530,10 +523,10 @@ namespace Lannoria.UILogic.Transporter
 
             bool hasNodes = false;
 
-            NodeMap switchGigE = this.Project.GetNodes(EnumNetworkNodeNames.GigESwitch, this.Project.Equipment.Node);
-            NodeMap switchNonBlock = this.Project.GetNodes(EnumNetworkNodeNames.NonBlockingSwitch, this.Project.Equipment.Node);
-            NodeMap switch10Base = this.Project.GetNodes(EnumNetworkNodeNames.Switch_10_100, this.Project.Equipment.Node);
-            NodeMap shared = this.Project.GetNodes(EnumNetworkNodeNames.SharedIP, this.Project.Equipment.Node);
+            NodeMap switchGigE = this.Project.GetNodes(EnumNetworkNodeNames.SwitchNode, this.Project.Equipment.Node);
+            NodeMap switchNonBlock = this.Project.GetNodes(EnumNetworkNodeNames.SwitchNode, this.Project.Equipment.Node);
+            NodeMap switch10Base = this.Project.GetNodes(EnumNetworkNodeNames.SwitchNode, this.Project.Equipment.Node);
+            NodeMap shared = this.Project.GetNodes(EnumNetworkNodeNames.NetworkNode, this.Project.Equipment.Node);
             // Any one of the four switch or shared-IP kinds enables the Network node. No child
             // nodes are added for them.
             if (switchGigE.Count > 0 || switchNonBlock.Count > 0 || switch10Base.Count > 0 || shared.Count > 0)
@@ -585,7 +578,7 @@ namespace Lannoria.UILogic.Transporter
             bool hasNodes = false;
             int totalHostJobs = 0;
             Lannoria.Network.Network eqpNetwork = this.Project.Equipment;
-            NodeMap servers = this.Project.GetNodes(EnumNetworkNodeNames.Server,
+            NodeMap servers = this.Project.GetNodes(EnumNetworkNodeNames.ServerNode,
                                                               eqpNetwork.Node);
             foreach (ServerNode server in servers)
             {
@@ -1044,7 +1037,7 @@ namespace Lannoria.UILogic.Transporter
             UserName = UserName.Substring(UserName.LastIndexOf('\\') + 1);
             
             // set the directory to the COMMON ALL LOCATION            
-            UserName = @"C:\Documents and Settings\" + UserName + @"\My Documents\SWBST Project Files\";
+            UserName = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SWBST Project Files") + System.IO.Path.DirectorySeparatorChar;
             
             // Create new directory info object
             DirectoryInfo projectPath = new DirectoryInfo(UserName);

@@ -123,8 +123,7 @@ namespace Lannoria.UILogic.Transporter {
 					// networkObject, which the link type and model lists then depend on.
 					networkObject.NetworkDeviceType = networkPageDevTypeUiData.drpdwnLstData.Items[index];
 				}
-				// Indexes are taken before Sort, so SelectedIndex points into the order of
-				// insertion; adding or reordering items changes which one is selected.
+				// Indexes are taken before Sort, which moves SelectedIndex along with its item.
 				networkPageDevTypeUiData.drpdwnLstData.Sort();
 
 				return networkPageDevTypeUiData;
@@ -156,12 +155,12 @@ namespace Lannoria.UILogic.Transporter {
 				// Routers and switches offer only ETHERNET and FE; other device types get the full
 				// list of link types.
 				if (networkObject.NetworkDeviceType.Equals(EnumCommData.NetworkDeviceType.Router.ToString()) || networkObject.NetworkDeviceType.Equals(EnumCommData.NetworkDeviceType.Switch.ToString())) {
-					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.ETHERNET.ToString());
+					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.Ethernet.ToString());
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.FE.ToString());
-					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.ETHERNET.ToString());
+					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.Ethernet.ToString());
 					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.FE.ToString());
 				} else {
-					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.ETHERNET.ToString());
+					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.Ethernet.ToString());
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.FE.ToString());
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.FDDI.ToString());
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.ATM_25Mb.ToString());
@@ -176,7 +175,7 @@ namespace Lannoria.UILogic.Transporter {
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.TR4.ToString());
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.TR16.ToString());
 	
-					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.ETHERNET.ToString());
+					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.Ethernet.ToString());
 					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.FE.ToString());
 					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.FDDI.ToString());
 					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.ATM_25Mb.ToString());
@@ -194,7 +193,7 @@ namespace Lannoria.UILogic.Transporter {
 
 				//Set the speed to Ethernet if nothing exists
 				if (null == DeviceSpeed || String.Empty == DeviceSpeed) {
-					DeviceSpeed = EnumProtocol.ETHERNET.ToString();
+					DeviceSpeed = EnumProtocol.Ethernet.ToString();
 				}
 
 				//Other wise pick up all types of device to map up the current speed
@@ -435,17 +434,17 @@ namespace Lannoria.UILogic.Transporter {
 		private void AddNetworkDevices(EnumCommData.NetworkDeviceType Type) {
 
 			//Fetch the NetworkNodeNames
-			EnumNetworkNodeNames nodeName = EnumNetworkNodeNames.Bridge;
+			EnumNetworkNodeNames nodeName = EnumNetworkNodeNames.BridgeNode;
 
 			//Discover the node type
 			switch (Type) {
 				// Any type not matched here, including ServerlessBackup, is looked up as Bridge
 				// nodes.
 				case EnumCommData.NetworkDeviceType.Router:
-					nodeName = EnumNetworkNodeNames.Router;
+					nodeName = EnumNetworkNodeNames.RouterNode;
 					break;
 				case EnumCommData.NetworkDeviceType.Switch:
-					nodeName = EnumNetworkNodeNames.Switch;
+					nodeName = EnumNetworkNodeNames.SwitchNode;
 					break;
 			}
 
@@ -528,15 +527,15 @@ namespace Lannoria.UILogic.Transporter {
 			Network.Node.Device.Networking.NetworkingNode returnNetworkingNode = null;
 			if (network.NetworkDeviceType.Equals(EnumCommData.NetworkDeviceType.Bridge.ToString())) {
 				Product.Definition.Network.Bridge bridge = (Product.Definition.Network.Bridge) ManagerDevice.Instance().ManagerNetwork.FindByName(network.Model);
-				returnNetworkingNode = new BridgeNode(bridge, network.Name, Project.Network.Node);
+				returnNetworkingNode = new BridgeNode(bridge, network.Name, Project.Equipment.Node);
 				returnNetworkingNode.DeviceDefinition = bridge;
 			} else if (network.NetworkDeviceType.Equals(EnumCommData.NetworkDeviceType.Router.ToString())) {
 				Product.Definition.Network.Router router = (Product.Definition.Network.Router) ManagerDevice.Instance().ManagerNetwork.FindByName(network.Model);
-				returnNetworkingNode = new RouterNode(router, network.Name, Project.Network.Node);
+				returnNetworkingNode = new RouterNode(router, network.Name, Project.Equipment.Node);
 				returnNetworkingNode.DeviceDefinition = router;
 			} else if (network.NetworkDeviceType.Equals(EnumCommData.NetworkDeviceType.Switch.ToString())) {
 				Product.Definition.Network.Switch switchDevice = (Product.Definition.Network.Switch) ManagerDevice.Instance().ManagerNetwork.FindByName(network.Model);
-				returnNetworkingNode = new SwitchNode(switchDevice, network.Name, Project.Network.Node);
+				returnNetworkingNode = new SwitchNode(switchDevice, network.Name, Project.Equipment.Node);
 				returnNetworkingNode.DeviceDefinition = switchDevice;
 			}
 			return returnNetworkingNode;

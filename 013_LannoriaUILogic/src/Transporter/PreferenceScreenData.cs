@@ -231,10 +231,10 @@ namespace Lannoria.UILogic.Transporter
                     regionIndex = 3;
                 }
 
-                preferenceScreenRegionUiData.drpdwnLstData.Items.Add(Lannoria.Common.EnumCommData.Region.US.ToString());
-                preferenceScreenRegionUiData.drpdwnLstData.Items.Add(Lannoria.Common.EnumCommData.Region.Europe.ToString());
-                preferenceScreenRegionUiData.drpdwnLstData.Items.Add(Lannoria.Common.EnumCommData.Region.Japan.ToString());
-                preferenceScreenRegionUiData.drpdwnLstData.Items.Add(Lannoria.Common.EnumCommData.Region.International.ToString());
+                preferenceScreenRegionUiData.drpdwnLstData.Items.Add(EnumCommData.Region.US.ToString());
+                preferenceScreenRegionUiData.drpdwnLstData.Items.Add(EnumCommData.Region.Europe.ToString());
+                preferenceScreenRegionUiData.drpdwnLstData.Items.Add(EnumCommData.Region.Japan.ToString());
+                preferenceScreenRegionUiData.drpdwnLstData.Items.Add(EnumCommData.Region.International.ToString());
                 // The index is set against the insertion order of the four items above, and Sort
                 // runs afterwards. Any change to the add order must keep these indexes in step.
                 preferenceScreenRegionUiData.drpdwnLstData.SelectedIndex = regionIndex; ;

@@ -69,7 +69,7 @@ namespace Lannoria.UILogic.Transporter
                 projectPageCompCntUiData.intData = 0;
                 if (network.Node != null)
                 {
-                    Lannoria.Network.Collection.NodeMap nodeMap = Project.GetNodes(EnumNetworkNodeNames.Server, network.Node);
+                    Lannoria.Network.Collection.NodeMap nodeMap = Project.GetNodes(EnumNetworkNodeNames.ServerNode, network.Node);
                     projectPageCompCntUiData.intData = nodeMap.Count;
                 }
                 return projectPageCompCntUiData;
@@ -86,7 +86,7 @@ namespace Lannoria.UILogic.Transporter
                 projectPageExtDiskCntUiData.intData = 0;
                 if (network.Node != null)
                 {
-                    Lannoria.Network.Collection.NodeMap nodeMap = Project.GetNodes(EnumNetworkNodeNames.ExternalDisk, network.Node);
+                    Lannoria.Network.Collection.NodeMap nodeMap = Project.GetNodes(EnumNetworkNodeNames.RAIDNode, network.Node);
                     projectPageExtDiskCntUiData.intData = nodeMap.Count;
                 }
                 return projectPageExtDiskCntUiData;
@@ -109,7 +109,7 @@ namespace Lannoria.UILogic.Transporter
                projectPageExtAutoCntUiData.intData = 0;
                if (network.Node != null)
                {
-                   Lannoria.Network.Collection.NodeMap nodeMap = Project.GetNodes(EnumNetworkNodeNames.SAN_ExternalTapeLibrary, network.Node);
+                   Lannoria.Network.Collection.NodeMap nodeMap = Project.GetNodes(EnumNetworkNodeNames.AutomationNode, network.Node);
                    projectPageExtAutoCntUiData.intData = nodeMap.Count;
                }
                return projectPageExtAutoCntUiData;
@@ -129,9 +129,9 @@ namespace Lannoria.UILogic.Transporter
                 projectPageSanInfrUiData.intData = 0;
                 if (network.Node != null)
                 {
-                    Lannoria.Network.Collection.NodeMap nodeMap1 = Project.GetNodes(EnumNetworkNodeNames.SANHubObject, network.Node);
-                    Lannoria.Network.Collection.NodeMap nodeMap2 = Project.GetNodes(EnumNetworkNodeNames.San_Fibre_Switch, network.Node);
-                    Lannoria.Network.Collection.NodeMap nodeMap3 = Project.GetNodes(EnumNetworkNodeNames.SANArray, network.Node);
+                    Lannoria.Network.Collection.NodeMap nodeMap1 = Project.GetNodes(EnumNetworkNodeNames.BridgeNode, network.Node);
+                    Lannoria.Network.Collection.NodeMap nodeMap2 = Project.GetNodes(EnumNetworkNodeNames.SwitchNode, network.Node);
+                    Lannoria.Network.Collection.NodeMap nodeMap3 = Project.GetNodes(EnumNetworkNodeNames.SubSystemNode, network.Node);
                     // Example: 1 hub, 2 fibre switches and 3 arrays give 6.
                     projectPageSanInfrUiData.intData = nodeMap1.Count + nodeMap2.Count+nodeMap3.Count;
                 }
@@ -158,7 +158,7 @@ namespace Lannoria.UILogic.Transporter
                 projectPageSanHBAUiData.intData = 0;
                 if (network.Node != null)
                 {
-                    Lannoria.Network.Collection.NodeMap nodeMap = Project.GetNodes(EnumNetworkNodeNames.Server, network.Node);
+                    Lannoria.Network.Collection.NodeMap nodeMap = Project.GetNodes(EnumNetworkNodeNames.ServerNode, network.Node);
                     foreach (Lannoria.Network.Node.Device.Computer.ServerNode server in nodeMap)
                     {
                         projectPageSanHBAUiData.intData += server.StorageControllerCards.Count;
@@ -179,9 +179,9 @@ namespace Lannoria.UILogic.Transporter
                 projectExtTapeCntUiData.intData = 0;
                 if (network.Node != null)
                 {
-                    Lannoria.Network.Collection.NodeMap nodeMap1 = Project.GetNodes(EnumNetworkNodeNames.SAN_ExternalTapeDrive, network.Node);
-                    Lannoria.Network.Collection.NodeMap nodeMap2 = Project.GetNodes(EnumNetworkNodeNames.SAN_ExternalTapeLibrary, network.Node);
-                    Lannoria.Network.Collection.NodeMap nodeMap3 = Project.GetNodes(EnumNetworkNodeNames.ExternalTapeLibrary, network.Node);
+                    Lannoria.Network.Collection.NodeMap nodeMap1 = Project.GetNodes(EnumNetworkNodeNames.TapeDriveNode, network.Node);
+                    Lannoria.Network.Collection.NodeMap nodeMap2 = Project.GetNodes(EnumNetworkNodeNames.AutomationNode, network.Node);
+                    Lannoria.Network.Collection.NodeMap nodeMap3 = Project.GetNodes(EnumNetworkNodeNames.AutoLoaderNode, network.Node);
                     // Example: 2 drives, 1 SAN library and 1 other library give 4.
                     projectExtTapeCntUiData.intData = nodeMap1.Count + nodeMap2.Count + nodeMap3.Count;
                 }

@@ -36,7 +36,7 @@ namespace Lannoria.UILogic.Transporter
         #region Variables 
         private Lannoria.Schedule.Schedule schedule = null;
         private string jobName = string.Empty;
-        private EnumBackupType backupType = EnumBackupType.FULL;
+        private EnumBackupType backupType = EnumBackupType.Full;
         private string jobType = string.Empty;
         private ComputerNode nodeServer = null;
         public MediaRetention mediaRetention = new MediaRetention();
@@ -99,19 +99,19 @@ namespace Lannoria.UILogic.Transporter
                 tempUIData.drpdwnLstData.Items.Add(EnumCommData.BACKUP_STRATEGY_INCREMENTAL.ToString());
                 tempUIData.drpdwnLstData.Items.Add(EnumCommData.BACKUP_STRATEGY_DIFFERENTIOAL.ToString());
 
-                tempUIData.drpdwnLstData.DataArray.Add(EnumBackupType.FULL);
-                tempUIData.drpdwnLstData.DataArray.Add(EnumBackupType.INCREMENTAL);
-                tempUIData.drpdwnLstData.DataArray.Add(EnumBackupType.DIFFERENTIAL);
+                tempUIData.drpdwnLstData.DataArray.Add(EnumBackupType.Full);
+                tempUIData.drpdwnLstData.DataArray.Add(EnumBackupType.Incremental);
+                tempUIData.drpdwnLstData.DataArray.Add(EnumBackupType.Differential);
                 
                 // Any job type other than INCREMENTAL or DIFFERENTIAL leaves index 0, which is
                 // FULL.
                 if( null != currentJob )
                 {
-                    if (EnumBackupType.INCREMENTAL == currentJob.Type)
+                    if (EnumBackupType.Incremental == currentJob.Type)
                     {
                         tempUIData.drpdwnLstData.SelectedIndex = 1;
                     }
-                    if (EnumBackupType.DIFFERENTIAL == currentJob.Type)
+                    if (EnumBackupType.Differential == currentJob.Type)
                     {
                         tempUIData.drpdwnLstData.SelectedIndex = 2;
                     }
@@ -145,7 +145,7 @@ namespace Lannoria.UILogic.Transporter
                 ScheduleValidations val = new ScheduleValidations();
                 // The candidates come from network.Node, but validation is made against
                 // Project.Equipment.Node; both must hold the server for it to be listed.
-                NodeMap serverNodeMap = Project.GetNodes(EnumNetworkNodeNames.ComputerNode, network.Node);
+                NodeMap serverNodeMap = Project.GetNodes(EnumNetworkNodeNames.ServerNode, network.Node);
                 
                 foreach (Node _node in serverNodeMap)
                 {
@@ -287,13 +287,13 @@ namespace Lannoria.UILogic.Transporter
                         // differential are not told apart here.
                         EnumBackupType _backupType = (EnumBackupType)_dayItem.Info;
 
-                        if (_backupType == EnumBackupType.FULL)
+                        if (_backupType == EnumBackupType.Full)
                         {
-                            uiScheduleInfo.DayTimes[(int)_dayItem.Day].Type = (int)dayTimes.enumBackupType.FULL;
+                            uiScheduleInfo.DayTimes[(int)_dayItem.Day].Type = (int)EnumBackupType.Full;
                         }
                         else
                         {
-                            uiScheduleInfo.DayTimes[(int)_dayItem.Day].Type = (int)dayTimes.enumBackupType.PARTIAL;
+                            uiScheduleInfo.DayTimes[(int)_dayItem.Day].Type = (int)EnumBackupType.Partial;
                         }
                     }
                 }
@@ -384,13 +384,13 @@ namespace Lannoria.UILogic.Transporter
                     // Each day's time is parsed even when the day is unchecked, so every StartTime
                     // must be in "HH:MM" form or conversion throws.
                     DateTime _v = StringToDateTime(data.DayTimes[i].StartTime);
-                    EnumBackupType _backupType = EnumBackupType.FULL;
+                    EnumBackupType _backupType = EnumBackupType.Full;
 
                     if (data.DayTimes[i].Checked)
                     {
                         // The UI only knows FULL and partial, so partial days are stored as
                         // PARTIAL rather than as the job's strategy.
-                        _backupType = data.DayTimes[i].Type == (int)dayTimes.enumBackupType.FULL ? EnumBackupType.FULL : EnumBackupType.PARTIAL;
+                        _backupType = data.DayTimes[i].Type == (int)EnumBackupType.Full ? EnumBackupType.Full : EnumBackupType.Partial;
                         createSchedule.Add((System.DayOfWeek)i, _v.Hour, _v.Minute, 0, _backupType);
                     }
                 }
@@ -430,7 +430,7 @@ namespace Lannoria.UILogic.Transporter
             {
                 UIData tempUIData = value;
                 // The rotation mode is fixed; only the count comes from the screen.
-                mediaRetention.Rotation.Full.RotationMode = EnumBackupSetRotation.TIMES_TIMEFRAME;
+                mediaRetention.Rotation.Full.RotationMode = EnumBackupSetRotation.Count;
                 mediaRetention.Rotation.Full.Count = tempUIData.intData;
             }
         }
@@ -461,7 +461,7 @@ namespace Lannoria.UILogic.Transporter
             set
             {
                 UIData tempUIData = value;
-                mediaRetention.Rotation.Differential.RotationMode = EnumMediaSetRotation.TIMES_FULL;
+                mediaRetention.Rotation.Differential.RotationMode = EnumMediaSetRotation.Count;
                 mediaRetention.Rotation.Differential.Count = tempUIData.intData;
             }
         }
@@ -501,24 +501,24 @@ namespace Lannoria.UILogic.Transporter
                 tempUIData.drpdwnLstData.DataArray.Clear();
                 tempUIData.drpdwnLstData.SelectedIndex = 0;
 
-                tempUIData.drpdwnLstData.Items.Add(EnumModePlacement.APPEND.ToString());
-                tempUIData.drpdwnLstData.Items.Add(EnumModePlacement.OVERWRITE.ToString());
+                tempUIData.drpdwnLstData.Items.Add(EnumModePlacement.Append.ToString());
+                tempUIData.drpdwnLstData.Items.Add(EnumModePlacement.New.ToString());
 
-                tempUIData.drpdwnLstData.DataArray.Add(EnumModePlacement.APPEND);
-                tempUIData.drpdwnLstData.DataArray.Add(EnumModePlacement.OVERWRITE);
+                tempUIData.drpdwnLstData.DataArray.Add(EnumModePlacement.Append);
+                tempUIData.drpdwnLstData.DataArray.Add(EnumModePlacement.New);
 
                 if (null != currentJob)
                 {
-                    if (EnumBackupType.FULL == currentJob.Type)
+                    if (EnumBackupType.Full == currentJob.Type)
                     {
-                        if (EnumModePlacement.OVERWRITE == currentJob.MediaRetentionManager.Policy.Placement.FullBackup.Initial)
+                        if (EnumModePlacement.New == currentJob.MediaRetentionManager.Policy.Placement.FullBackup.Initial)
                         {
                             tempUIData.drpdwnLstData.SelectedIndex = 1;
                         }
                     }
                     else
                     {
-                        if (EnumModePlacement.OVERWRITE == currentJob.MediaRetentionManager.Policy.Placement.PartialBackup.Initial)
+                        if (EnumModePlacement.New == currentJob.MediaRetentionManager.Policy.Placement.PartialBackup.Initial)
                         {
                             tempUIData.drpdwnLstData.SelectedIndex = 1;
                         }
@@ -536,7 +536,7 @@ namespace Lannoria.UILogic.Transporter
 
                 // Which placement is set depends on backupType, so the BackupStrategy setter must
                 // run before this one.
-                if (EnumBackupType.FULL.Equals(backupType))
+                if (EnumBackupType.Full.Equals(backupType))
                 {
                     mediaRetention.Placement.FullBackup.Initial = tempVal;
                 }
@@ -656,9 +656,9 @@ namespace Lannoria.UILogic.Transporter
             currentJob.Type = backupType;
 
             currentJob.MediaRetentionManager.Policy.TimeFrame = mediaRetention.TimeFrame;
-            currentJob.MediaRetentionManager.Policy.Rotation.Full.RotationMode = EnumBackupSetRotation.TIMES_TIMEFRAME;
+            currentJob.MediaRetentionManager.Policy.Rotation.Full.RotationMode = EnumBackupSetRotation.Count;
             currentJob.MediaRetentionManager.Policy.Rotation.Full.Count = mediaRetention.Rotation.Full.Count;
-            currentJob.MediaRetentionManager.Policy.Rotation.Differential.RotationMode = EnumMediaSetRotation.TIMES_FULL;
+            currentJob.MediaRetentionManager.Policy.Rotation.Differential.RotationMode = EnumMediaSetRotation.Count;
             currentJob.MediaRetentionManager.Policy.Rotation.Differential.Count = mediaRetention.Rotation.Differential.Count;
             currentJob.MediaRetentionManager.Policy.Placement.FullBackup.Initial = mediaRetention.Placement.FullBackup.Initial;
             // Next placement copies Initial, so the two are always equal for jobs made here.
@@ -702,7 +702,7 @@ namespace Lannoria.UILogic.Transporter
         /// </summary>
         internal void autoCreateJob()
         {
-            NodeMap serverNodeMap = Project.GetNodes(EnumNetworkNodeNames.ComputerNode, Project.Equipment.Node);
+            NodeMap serverNodeMap = Project.GetNodes(EnumNetworkNodeNames.ServerNode, Project.Equipment.Node);
             nodeServer = null;
 
             ComputerNode tempNode = null;
@@ -747,7 +747,7 @@ namespace Lannoria.UILogic.Transporter
 
 
             // The default schedule is a single full backup on Sunday at 18:00.
-            createSchedule.Add(DayOfWeek.Sunday, 18, 0, 0, EnumBackupType.FULL);
+            createSchedule.Add(DayOfWeek.Sunday, 18, 0, 0, EnumBackupType.Full);
             schedule = createSchedule;
 
 
@@ -764,17 +764,17 @@ namespace Lannoria.UILogic.Transporter
             AddDafaultTapeDrive();
 
             currentJob.Schedule = schedule;
-            currentJob.Type = EnumBackupType.FULL;
+            currentJob.Type = EnumBackupType.Full;
 
             currentJob.MediaRetentionManager.Policy.TimeFrame = 1;
-            currentJob.MediaRetentionManager.Policy.Rotation.Full.RotationMode = EnumBackupSetRotation.TIMES_TIMEFRAME;
+            currentJob.MediaRetentionManager.Policy.Rotation.Full.RotationMode = EnumBackupSetRotation.Count;
             currentJob.MediaRetentionManager.Policy.Rotation.Full.Count = 2;
-            currentJob.MediaRetentionManager.Policy.Rotation.Differential.RotationMode = EnumMediaSetRotation.TIMES_FULL;
+            currentJob.MediaRetentionManager.Policy.Rotation.Differential.RotationMode = EnumMediaSetRotation.Count;
             currentJob.MediaRetentionManager.Policy.Rotation.Differential.Count = 2;
-            currentJob.MediaRetentionManager.Policy.Placement.FullBackup.Initial = EnumModePlacement.APPEND;
-            currentJob.MediaRetentionManager.Policy.Placement.FullBackup.Next = EnumModePlacement.APPEND;
-            currentJob.MediaRetentionManager.Policy.Placement.PartialBackup.Initial = EnumModePlacement.APPEND;
-            currentJob.MediaRetentionManager.Policy.Placement.PartialBackup.Next = EnumModePlacement.APPEND;
+            currentJob.MediaRetentionManager.Policy.Placement.FullBackup.Initial = EnumModePlacement.Append;
+            currentJob.MediaRetentionManager.Policy.Placement.FullBackup.Next = EnumModePlacement.Append;
+            currentJob.MediaRetentionManager.Policy.Placement.PartialBackup.Initial = EnumModePlacement.Append;
+            currentJob.MediaRetentionManager.Policy.Placement.PartialBackup.Next = EnumModePlacement.Append;
         }
 
 

@@ -64,7 +64,7 @@ namespace Lannoria.UILogic.Transporter
                     // Get all Nodes of SERVER
                     //
 
-                    NodeMap serverNodeMap = Project.GetNodes(EnumNetworkNodeNames.ComputerNode, Network.Node);
+                    NodeMap serverNodeMap = Project.GetNodes(EnumNetworkNodeNames.ServerNode, Network.Node);
 
                     foreach (ComputerNode _serverNode in serverNodeMap)
                     {

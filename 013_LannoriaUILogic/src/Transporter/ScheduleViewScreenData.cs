@@ -1,22 +1,15 @@
 using Lannoria.Common.Quantity;
 using Lannoria.Product.Definition.Computer;
-using Lannoria.Product.Definition.Computer.SystemClass.ProcessorClass;
-using Lannoria.Product.Definition.Infrastructure;
 using Lannoria.Product.Definition.OperatingSystem;
 using Lannoria.Product.Manager;
 using Lannoria.Project;
-using Lannoria.Project.Collection.ProjectMapBase;
 using Lannoria.Qualification;
 using Lannoria.UILogic.Screens.Control.UIData;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 using Lannoria.UILogic.Comparators;
 using Lannoria.Network.Collection;
-using EnumDataFormat = Lannoria.UILogic.Screens.Control.UIData.UIData.EnumDataFormat;
+using EnumDataFormat = Lannoria.UILogic.EnumDataFormat;
 using Lannoria.Product.Collection;
-using Lannoria.UILogic.Screens.Control.Event;
-using Lannoria.UILogic.Controller;
-using Lannoria.Product.Definition.Computer.SystemClass.MemoryClass.Module;
-using Lannoria.Product.Definition.Storage.Controller;
 using Lannoria.Project.Collection;
 
 namespace Lannoria.UILogic.Transporter

@@ -2,14 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using Lannoria.Common.Quantity;
-using Lannoria.Diagnostics.TypeConversion;
 using Lannoria.Network.Node.Device.Chip;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Network.Node.Volume;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Definition.Computer;
-using Lannoria.Product.Definition.Computer.SystemClass.ProcessorClass;
 using Lannoria.Product.Manager;
 using Lannoria.Network.Node.OS;
 using Lannoria.Qualification;
@@ -17,19 +15,11 @@ using Lannoria.UILogic.Screens.Control.UIData;
 using System.Collections.Specialized;
 using Lannoria.Product.Collection;
 using Lannoria.UILogic.Comparators;
-using Lannoria.Network.Node.Scheduling.Scheduling.OperatingSystem;
 using Lannoria.Network.Node;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 using Lannoria.Product.Query;
-using Lannoria.UILogic.Screens.Control.Event;
-using Lannoria.UILogic.Helper;
-using Lannoria.Product.Definition.Computer.SystemClass.MemoryClass.Module;
 using Lannoria.Network.Node.Device;
-using Lannoria.Product.Definition.Computer.SystemClass;
-using Lannoria.Product.Definition.Computer.SystemClass.MemoryClass;
-using Lannoria.Product.Definition.Storage.Controller;
 using Lannoria.Project.Collection;
-using Lannoria.UILogic.Controller;
 using Trace = Lannoria.Diagnostics.Trace;
 using OS = Lannoria.Product.Definition.OperatingSystem.OS;
 
@@ -56,7 +46,7 @@ namespace Lannoria.UILogic.Transporter
         /// 3".
         /// </summary>
         public int iCmpCnt = 0;
-        private Qualification.Qualification qual = ManagerQualification.Instance().GetQualification(Lannoria.Qualification.EnumQualificationType.Workstation);
+        private Qualification.Qualification qual = ManagerQualification.Instance().GetQualification(Lannoria.Qualification.EnumQualificationType.ISS);
         
         #region ProLiant_Properties
         private UIData serverUiData = new UIData();
@@ -143,8 +133,8 @@ namespace Lannoria.UILogic.Transporter
                     // throw, and the catch logs it.
                     serverModelUiData.drpdwnLstData.SelectedIndex = iFamilyIndex;
                     this.strServerFamily = serverModelUiData.drpdwnLstData.Items[iFamilyIndex].ToString();
-                    // Sorting runs after the index is chosen, so the selected index refers to the
-                    // unsorted order.
+                    // Sorting runs after the index is chosen; Sort moves the selected index along
+                    // with its item.
                     serverModelUiData.drpdwnLstData.Sort();
                 }
                 catch (Exception e)
@@ -254,8 +244,8 @@ namespace Lannoria.UILogic.Transporter
                         iDefaultIndex = -1;
                     }
                     serverProliantModelUiData.drpdwnLstData.SelectedIndex = iDefaultIndex;
-                    // Sorting runs after the index is chosen; the index refers to the unsorted
-                    // order.
+                    // Sorting runs after the index is chosen; Sort moves the selected index along
+                    // with its item.
                     serverProliantModelUiData.drpdwnLstData.Sort();
                 }
                 catch (Exception e)

@@ -6,19 +6,15 @@ using Lannoria.Product.Manager;
 using Lannoria.Project;
 using Lannoria.Qualification;
 using Lannoria.UILogic.Screens.Control.UIData;
-using Lannoria.UILogic.Helper;
 using Lannoria.UILogic.Comparators;
 using Lannoria.Product.Collection;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
-using Lannoria.UILogic.Controller;
 using Lannoria.Network.Collection;
 using Lannoria.Network;
 using Lannoria.Network.Node.Device;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.OS;
 using Lannoria.Product.Definition;
-using Lannoria.Product.Definition.Computer.SystemClass;
-using Lannoria.Product.Definition.Computer.SystemClass.ProcessorClass;
 using Lannoria.Network.Node.Volume;
 using Lannoria.Network.Node.Device.Storage;
 using Trace = Lannoria.Diagnostics.Trace;
@@ -49,7 +45,7 @@ namespace Lannoria.UILogic.Transporter
                 serverUiData.servrInfoList.Clear();
                
                 // Needs network to be set; a null network throws, since this getter has no catch.
-                NodeMap nodes = Project.GetNodes(Lannoria.Project.EnumNetworkNodeNames.SERVER_ND,
+                NodeMap nodes = Project.GetNodes(Lannoria.Project.EnumNetworkNodeNames.ServerNode,
                     (Lannoria.Network.Node.Node)network.Node);
                 foreach (Lannoria.Network.Node.Device.Computer.ServerNode node in nodes)
                 {

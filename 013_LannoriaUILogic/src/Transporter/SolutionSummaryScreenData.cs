@@ -5,20 +5,15 @@ using Lannoria.Product;
 using Lannoria.Network.Node.OS;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Volume;
-using Lannoria.Network.Node.Device.Tape;
 using Lannoria.Network.Node;
 using Lannoria.UILogic.Screens.Control;
 using Lannoria.Network;
-using Lannoria.Product.Definition.LicenceProduct;
 using Lannoria.Project;
 using Lannoria.Network.Node.Device;
 using Lannoria.UILogic.Screens.Control.UIData;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
-using Lannoria.UILogic.Screens.Control.Keyed;
 using Lannoria.BillOfMaterial;
 using Lannoria.Product.Definition;
-using Lannoria.Network.Node.Device.Controller;
-using Lannoria.Product.Definition.StorageControllerProduct;
 using Lannoria.Network.Node.Device.Storage;
 
 

@@ -5,24 +5,19 @@ using Lannoria.Product.Manager;
 using Lannoria.Product;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Volume;
-using Lannoria.Network.Node.Device.Tape;
 using Lannoria.Network.Node;
 using Lannoria.UILogic.Screens.Control;
 using Lannoria.Network;
-using Lannoria.Product.Definition.LicenceProduct;
 using Lannoria.Project;
 using Lannoria.Network.Node.Device;
 using Lannoria.UILogic.Screens.Control.UIData;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
-using Lannoria.UILogic.Screens.Control.Keyed;
 using Lannoria.BillOfMaterial;
 using Lannoria.Product.Definition;
 using Lannoria.Product.Definition.Application;
 using Lannoria.Product.Definition.Computer;
 using Lannoria.Product.Collection;
 using Lannoria.Network.Node.OS;
-using Lannoria.Network.Node.Device.Controller;
-using Lannoria.Product.Definition.StorageControllerProduct;
 using Lannoria.Network.Node.Device.Storage;
 
 
@@ -100,7 +95,7 @@ namespace Lannoria.UILogic.Transporter
 			get{
 				// Server nodes are collected from the equipment node on every read, so the count
 				// follows edits to the project.
-				Lannoria.Network.Collection.NodeMap nodes = this.Project.GetNodes(EnumNetworkNodeNames.Servernode,this.Project.Equipment.Node);
+				Lannoria.Network.Collection.NodeMap nodes = this.Project.GetNodes(EnumNetworkNodeNames.ServerNode,this.Project.Equipment.Node);
 				summaryServerCountUiData.format = EnumDataFormat.DF_INT;
 				summaryServerCountUiData.summaryInfo.ServerCount = ( nodes.Count );
 				return summaryServerCountUiData;
@@ -115,7 +110,7 @@ namespace Lannoria.UILogic.Transporter
 			get { 
 				summaryServerSumamryUiData.format = EnumDataFormat.DF_SERVERINFO;
 				summaryServerSumamryUiData.summaryInfo.servrInfoList.Clear();
-				Lannoria.Network.Collection.NodeMap nodes = this.Project.GetNodes(EnumNetworkNodeNames.Servernode,this.Project.Equipment.Node);
+				Lannoria.Network.Collection.NodeMap nodes = this.Project.GetNodes(EnumNetworkNodeNames.ServerNode,this.Project.Equipment.Node);
 				foreach ( Lannoria.Network.Node.Device.Computer.ServerNode server in nodes )
 				{
 					Server cmpServer = server.DeviceDefinition;
@@ -150,7 +145,7 @@ namespace Lannoria.UILogic.Transporter
 			get { 
 				summaryVolumeSumamryUiData.format = EnumDataFormat.DF_VOLUMELIST;
 				summaryVolumeSumamryUiData.summaryInfo.volumeInfoList.Clear();
-				Lannoria.Network.Collection.NodeMap nodes = this.Project.GetNodes(EnumNetworkNodeNames.Servernode,this.Project.Equipment.Node);
+				Lannoria.Network.Collection.NodeMap nodes = this.Project.GetNodes(EnumNetworkNodeNames.ServerNode,this.Project.Equipment.Node);
 				foreach ( Lannoria.Network.Node.Device.Computer.ServerNode server in nodes)
 				{
 					Server cmpServer = server.DeviceDefinition;

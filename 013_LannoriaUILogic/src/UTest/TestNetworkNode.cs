@@ -51,7 +51,7 @@ namespace Lannoria.UILogic.UTest
 				}
 				// Servers are recognised by comparing the runtime type name with the enum name, so
 				// a subclass with another name is not expanded.
-				if (n.GetType().Name.Equals(EnumNetworkNodeNames.Servernode.ToString())) 
+				if (n.GetType().Name.Equals(EnumNetworkNodeNames.ServerNode.ToString())) 
 				{
 					servernode = (ServerNode) n;
 					count = servernode.SubNodes.Length;
@@ -68,7 +68,7 @@ namespace Lannoria.UILogic.UTest
 						{
 							Trace.WriteLine("Name : " + childnode.Name + ", ID : " + idevicenode.DeviceDefinition.ProductType.Name);
 						}
-						if (childnode.GetType().Name.Equals(EnumNetworkNodeNames.ISVnode.ToString()))
+						if (childnode.GetType().Name.Equals(EnumNetworkNodeNames.ISVNode.ToString()))
 						{
 							Trace.WriteLine("Encountered ISV Node");
 							// printISV traces "Encountered ISV Node" again, so the line appears

@@ -20,11 +20,8 @@ namespace WinForm.Support
 		/// </summary>
 		public static string getCurrentMyDocumentsPath()
 		{
-			string userName = WindowsIdentity.GetCurrent().Name;
-
-			userName = userName.Substring( userName.LastIndexOf( '\\' ) + 1 );
-
-			string userPath = @"C:\Documents and Settings\" + userName + @"\My Documents\SWBST Project Files\";
+			// The user's My Documents folder as the system names it (the home folder under Mono).
+			string userPath = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.Personal ), "SWBST Project Files" ) + Path.DirectorySeparatorChar;
 
 			return userPath;
 		}

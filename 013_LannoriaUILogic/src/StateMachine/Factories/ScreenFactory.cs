@@ -15,16 +15,11 @@ using Lannoria.Network;
 using Lannoria.Network.Collection;
 using Lannoria.Network.Node;
 using Lannoria.Network.Node.Device.Computer;
-using Lannoria.Network.Node.Device.Network;
 using Lannoria.Network.Node.Device.Storage;
 using Lannoria.Network.Node.Device.HostBusAdapter;
-using Lannoria.Network.Node.Device.Peripheral;
-using Lannoria.Network.Node.Device.Power;
-using Lannoria.Network.Node.Device.Cabinet;
 using Lannoria.Network.Node.Application.ISV;
 using Lannoria.Network.Node.NetworkTopology;
 using Lannoria.Product.Definition.HostBusAdapter;
-using Lannoria.Product.Definition.Peripheral;
 using Lannoria.Report.UnderConstruction;
 
 namespace Lannoria.UILogic.StateMachine.Factories
@@ -273,6 +268,10 @@ namespace Lannoria.UILogic.StateMachine.Factories
                 case EnumScreens.ProposalScreen :
                     NextScreen = GetNextScreenFromProposalScreen();
                     break;
+
+                case EnumScreens.ExternalScreen :
+                    NextScreen = GetNextScreenFromExternalScreen();
+                    break;
             }
             return NextScreen;
         }
@@ -477,7 +476,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
                     {
                         // In the short path, with no servers yet, the server screen opens empty so
                         // the first server can be created.
-                        netNodeMap = Params.currentProject.GetNodes(EnumNetworkNodeNames.Server, Params.currentProject.Equipment.Node);
+                        netNodeMap = Params.currentProject.GetNodes(EnumNetworkNodeNames.ServerNode, Params.currentProject.Equipment.Node);
                         if (netNodeMap.Count > 0)
                         {
                             NextScreen = Screens.ServerSummaryScreen.getInstance(Params);
@@ -635,7 +634,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
                         Screens.ServerScreen.getInstance(Params).ExitScreen();
                         // In the short path, Back returns to the summary when servers exist.
                         // Otherwise it returns to SystemScreen.
-                        NodeMap nodMap = Params.currentProject.GetNodes(EnumNetworkNodeNames.Server, Params.currentProject.Equipment.Node);
+                        NodeMap nodMap = Params.currentProject.GetNodes(EnumNetworkNodeNames.ServerNode, Params.currentProject.Equipment.Node);
                         if (nodMap.Count > 0)
                         {
                             NextScreen = Screens.ServerSummaryScreen.getInstance(Params);
@@ -2531,7 +2530,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
         internal int GetScheduleCount()
         {
             int iCount = 0;
-            NodeMap netNodeMap = Params.currentProject.GetNodes(EnumNetworkNodeNames.ISV, Params.currentProject.Equipment.Node);
+            NodeMap netNodeMap = Params.currentProject.GetNodes(EnumNetworkNodeNames.ISVNode, Params.currentProject.Equipment.Node);
             if (netNodeMap.Count > 0)
             {
                 foreach (ISVNode isvNode in netNodeMap)
@@ -2683,6 +2682,30 @@ namespace Lannoria.UILogic.StateMachine.Factories
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Records in each solution's summary of the design whether it supports OBDR: a solution
+        /// does when one of its servers runs an OBDR application.
+        /// </summary>
+        internal void UpdateOBDRStatus(Project.Design designObj)
+        {
+            foreach (Solution solutionObj in designObj.Solutions)
+            {
+                bool bOBDRSupport = false;
+                if (solutionObj.Node != null)
+                {
+                    foreach (ServerNode serverNode in solutionObj.Node.Servers)
+                    {
+                        if (serverNode.OBDR.Count > 0)
+                        {
+                            bOBDRSupport = true;
+                            break;
+                        }
+                    }
+                }
+                solutionObj.Summary.OBDRSupport = bOBDRSupport;
+            }
         }
 
         /// <summary>

@@ -229,12 +229,12 @@ namespace Lannoria.Network.Node.Device.Storage
           {
             v.Parent = t ;
             t.Volumes.Add(v);
-            // Clearing the collection while the outer foreach walks it may end or break the
-            // enumeration after the first volume.
-            oldTape.Volumes.Clear();
             break;
           }
         }
+        // Cleared after the loop, because clearing inside the foreach would break the
+        // enumeration.
+        oldTape.Volumes.Clear();
         
         // Read before the base swap, because the old drive's parent is where its connectors are
         // attached.

@@ -3,7 +3,6 @@ using NUnit.Framework;
 using Lannoria.UILogic.Screens;
 using Lannoria.UILogic.StateMachine.Factories;
 using Lannoria.UILogic.StateMachine;
-using TELVARA.Settings;
 using Lannoria.Diagnostics;
 
 namespace Lannoria.UILogic.StateMachine.Factories.UTest
@@ -29,21 +28,33 @@ namespace Lannoria.UILogic.StateMachine.Factories.UTest
 			// console log.
 			Trace.WriteLine("............... SCREEN FACTORY ........");
 		}
-		[Test]
 		public void GetScreen(EnumScreens currentScreen, EnumOperations currentOperation, ref string screenname)
 		{
 			// A fresh Parameters for every lookup means no field set for one row can carry over
 			// and change the result of the next.
 			Parameters param = new Parameters() ;
+			param.currentProject = new Lannoria.Project.ManagerProject().Persistance.Create("TempPath", "Project1");
 			param.CurrentScreen = currentScreen;
 			param.Operation = currentOperation;
 			// The factory is fetched with the parameters just filled in, so the screen it builds
 			// depends only on the current screen and the operation set above.
 			ScreenFactory ScreenFactory = ScreenFactory.getInstance(param);
-			UIScreen obj = ScreenFactory.CreateObject();		
+			// Rows that need a server, a node or a solution, which this bare project lacks, log
+			// the exception in place of a screen name.
+			UIScreen obj;
+			try
+			{
+				obj = ScreenFactory.CreateObject();
+			}
+			catch (Exception e)
+			{
+				screenname = "(" + e.GetType().Name + ")";
+				return;
+			}
 			// The result goes back through the ref argument. The caller reuses one string for
 			// every row, so this assignment is what updates each printed name.
-			screenname = obj.getName();
+			// CreateObject returns null where the screen has no transition for the operation.
+			screenname = obj == null ? "(no transition)" : obj.getName();
 		}
 		[Test]
 		public void CreateObjectT()

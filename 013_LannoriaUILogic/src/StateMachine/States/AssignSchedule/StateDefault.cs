@@ -1,7 +1,6 @@
 using System;
 using Lannoria.UILogic.Screens.Control.UIState;
 using Lannoria.UILogic.Screens.Control;
-using Lannoria.UILogic.Interface.State.AssignSchedule;
 
 namespace Lannoria.UILogic.StateMachine.States.AssignSchedule
 {

@@ -1,6 +1,5 @@
 using System;
 using Lannoria.UILogic.Screens.Control.UIState;
-using Lannoria.UILogic.Interface.State.Excel;
 
 namespace Lannoria.UILogic.StateMachine.States.Excel
 {

@@ -1,4 +1,3 @@
-using Lannoria.UILogic.Screens.InternalTape;
 using Lannoria.UILogic.Screens.Control.UIState;
 using Lannoria.UILogic.Screens.Control;
 

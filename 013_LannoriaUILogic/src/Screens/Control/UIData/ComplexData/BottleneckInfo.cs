@@ -1,8 +1,6 @@
 using Lannoria.Engine;
 using Lannoria.Network.Connector;
-using Lannoria.Network.Device;
 using Lannoria.Network;
-using Lannoria.Network.Topology;
 
 namespace Lannoria.UILogic.Screens.Control.UIData.ComplexData
 {

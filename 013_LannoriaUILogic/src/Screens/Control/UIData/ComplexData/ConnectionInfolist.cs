@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using Lannoria.Engine;
 using Lannoria.Network.Connector;
-using Lannoria.Network.Device;
 using Lannoria.Network;
-using Lannoria.Network.Topology;
 
 namespace Lannoria.UILogic.Screens.Control.UIData.ComplexData
 {

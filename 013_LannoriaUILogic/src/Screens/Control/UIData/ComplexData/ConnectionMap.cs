@@ -1,8 +1,6 @@
 using System;
 using Lannoria.Engine;
-using Lannoria.Network.Topology;
 using Lannoria.Collection;
-using Lannoria.Network.Device.IPDevice;
 using Lannoria.Network.Node;
 
 namespace Lannoria.UILogic.Screens.Control.UIData.ComplexData

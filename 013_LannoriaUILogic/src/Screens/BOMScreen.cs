@@ -1,0 +1,138 @@
+using System;
+using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.BOM;
+using Lannoria.UILogic.Transporter;
+
+namespace Lannoria.UILogic.Screens
+{
+    /// <summary>
+    /// The BOMScreen page: its controls are filled from the project through BOMScreenData.
+    /// </summary>
+    [Serializable]
+    public class BOMScreen : UIScreen
+    {
+        private static BOMScreen instance = null;
+
+        private BOMScreenData data = new BOMScreenData();
+        private BOMRootState state = new StateDefault();
+        private bool entered = false;
+
+        public UIControl ctrllstBOMInfo = new UIControl();
+        public UIControl ctrllstAccessoryInfo = new UIControl();
+        public UIControl ctrlhidNodeID = new UIControl();
+        public UIControl ctrlhidParentNodeID = new UIControl();
+        public UIControl ctrltxtRegion = new UIControl();
+
+        private BOMScreen()
+        {
+        }
+
+        /// <summary>
+        /// One screen object serves every request; it works on the Parameters of the latest one.
+        /// </summary>
+        public static BOMScreen getInstance(Parameters Params)
+        {
+            if (instance == null)
+            {
+                instance = new BOMScreen();
+            }
+            instance.Params = Params;
+            return instance;
+        }
+
+        public override string getName()
+        {
+            return "BOMScreen";
+        }
+
+        protected override string PageType
+        {
+            get { return EnumCommData.NodeType.BOM.ToString(); }
+        }
+
+        protected override string PageID
+        {
+            get { return Params.NodeID; }
+        }
+
+        public override void EnterScreen()
+        {
+            Bind();
+            state.Load();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public override void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+            state.Save();
+        }
+
+        public override void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            if (Params.Operation == EnumOperations.OPR_COPY)
+            {
+                // Adds the accessories the form marked selected to the bill of material.
+                foreach (BOMInfo info in ctrllstAccessoryInfo.UiData.bomInfoList)
+                {
+                    if (info.IsSelected && data.Bom.AccessoriesList.Contains(info.PartNumber))
+                    {
+                        data.Bom.BOMList.Add(info.PartNumber, data.Bom.AccessoriesList[info.PartNumber]);
+                    }
+                }
+            }
+            else if (Params.Operation == EnumOperations.OPR_DELETE)
+            {
+                // Removes the devices the form marked selected from the bill of material.
+                foreach (BOMInfo info in ctrllstBOMInfo.UiData.bomInfoList)
+                {
+                    if (info.IsSelected)
+                    {
+                        data.Bom.BOMList.Remove(info.PartNumber);
+                    }
+                }
+            }
+            LoadControls();
+        }
+
+        private void Bind()
+        {
+            data.Project = Params.currentProject;
+            data.design = Params.currentProject.Designs[Params.ParentNodeid];
+            data.solution = Params.currentProject.Designs[Params.ParentNodeid].Solutions[new Guid(Params.NodeID)];
+            data.Bom = data.solution.BillOfMaterial;
+        }
+
+        private void LoadControls()
+        {
+            ctrllstBOMInfo.Load(data.datactrBOMInfo, state.UiStateControlBOM);
+            ctrllstAccessoryInfo.Load(data.datactrAccessoryInfo, state.UiStateControlAccessory);
+            ctrlhidNodeID.Load(data.datactrNodeIDUiData, null);
+            ctrlhidParentNodeID.Load(data.datactrParentNodeIDUiData, null);
+            ctrltxtRegion.Load(data.datactrtxtRegion, null);
+            ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
+        }
+
+        private void SaveControls()
+        {
+            data.datactrBOMInfo = ctrllstBOMInfo.UiData;
+            data.datactrAccessoryInfo = ctrllstAccessoryInfo.UiData;
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using Lannoria.Engine.Analyzer;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.Bottleneck;
+using Lannoria.UILogic.Transporter;
+
+namespace Lannoria.UILogic.Screens
+{
+    /// <summary>
+    /// The BottleneckScreen page: its controls are filled from the project through BottleneckScreenData.
+    /// </summary>
+    [Serializable]
+    public class BottleneckScreen : UIScreen
+    {
+        private static BottleneckScreen instance = null;
+
+        private BottleneckScreenData data = new BottleneckScreenData();
+        private BottleneckRootState state = new StateDefault();
+        private bool entered = false;
+
+        public UIControl ctrllstBottleneckInfo = new UIControl();
+
+        private BottleneckScreen()
+        {
+        }
+
+        /// <summary>
+        /// One screen object serves every request; it works on the Parameters of the latest one.
+        /// </summary>
+        public static BottleneckScreen getInstance(Parameters Params)
+        {
+            if (instance == null)
+            {
+                instance = new BottleneckScreen();
+            }
+            instance.Params = Params;
+            return instance;
+        }
+
+        public override string getName()
+        {
+            return "BottleneckScreen";
+        }
+
+        protected override string PageType
+        {
+            get { return EnumCommData.NodeType.Bottleneck.ToString(); }
+        }
+
+        protected override string PageID
+        {
+            get { return Params.NodeID; }
+        }
+
+        public override void EnterScreen()
+        {
+            Bind();
+            state.Load();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public override void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+            state.Save();
+        }
+
+        public override void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            Bind();
+            LoadControls();
+        }
+
+        private void Bind()
+        {
+            data.Project = Params.currentProject;
+            // The bottlenecks are the nodes whose connectors hold a link of the solution back.
+            ConnectorBottleNeckAnalyzer analyzer = new ConnectorBottleNeckAnalyzer();
+            analyzer.Execute(Params.currentProject.Designs[Params.ParentNodeid].Solutions[new Guid(Params.NodeID)]);
+            data.Bottlenecks = analyzer.Bottlenecks;
+        }
+
+        private void LoadControls()
+        {
+            ctrllstBottleneckInfo.Load(data.datactrListBottleneckInfo, state.UiStateControlBottleneckInfo);
+        }
+
+        private void SaveControls()
+        {
+        }
+    }
+}

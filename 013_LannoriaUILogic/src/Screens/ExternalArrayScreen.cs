@@ -1,0 +1,144 @@
+using System;
+using Lannoria.Network.Node.NetworkTopology;
+using Lannoria.Network.Node.Device.Storage;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.ExternalArray;
+using Lannoria.UILogic.Transporter;
+
+namespace Lannoria.UILogic.Screens
+{
+    /// <summary>
+    /// The ExternalArrayScreen page: its controls are filled from the project through ExternalArrayScreenData.
+    /// </summary>
+    [Serializable]
+    public class ExternalArrayScreen : UIScreen
+    {
+        private static ExternalArrayScreen instance = null;
+
+        private ExternalArrayScreenData data = new ExternalArrayScreenData();
+        private ExternalArrayRootState state = new StateDefault();
+        private bool entered = false;
+
+        public UIControl ctrltxtArrayName = new UIControl();
+        public UIControl ctrlddlDiskConfig = new UIControl();
+        public UIControl ctrltxtArrayCapacity = new UIControl();
+        public UIControl ctrltxtGblAnnGrowth = new UIControl();
+        public UIControl ctrlddlWorkload = new UIControl();
+        public UIControl ctrlddlInterface = new UIControl();
+        public UIControl ctrlchkDiskSharing = new UIControl();
+        public UIControl ctrltxtRmtUsrPrcntDiskBw = new UIControl();
+        public UIControl ctrlhiDNodeID = new UIControl();
+        public UIControl ctrlddlConfiguration = new UIControl();
+        public UIControl ctrlddlMaxCapacity = new UIControl();
+
+        private ExternalArrayScreen()
+        {
+        }
+
+        /// <summary>
+        /// One screen object serves every request; it works on the Parameters of the latest one.
+        /// </summary>
+        public static ExternalArrayScreen getInstance(Parameters Params)
+        {
+            if (instance == null)
+            {
+                instance = new ExternalArrayScreen();
+            }
+            instance.Params = Params;
+            return instance;
+        }
+
+        public override string getName()
+        {
+            return "ExternalArrayScreen";
+        }
+
+        protected override string PageType
+        {
+            get { return EnumCommData.NodeType.ExternalArray.ToString(); }
+        }
+
+        protected override string PageID
+        {
+            get { return data.externalArray.GUID.ToString(); }
+        }
+
+        public override void EnterScreen()
+        {
+            Bind();
+            state.Load();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public override void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+            state.Save();
+        }
+
+        public override void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            Bind();
+            LoadControls();
+        }
+
+        private void Bind()
+        {
+            data.Project = Params.currentProject;
+            TopologyNode topology = Params.currentProject.Equipment.Node;
+            // An empty NodeID asks for a new array.
+            if (Params.NodeID == null || Params.NodeID == string.Empty)
+            {
+                RAIDNode array = new RAIDNode("Array " + (topology.RAIDs.Count + 1).ToString(), topology);
+                topology.RAIDs.Add(array);
+                Params.NodeID = array.GUID.ToString();
+            }
+            data.externalArray = topology.RAIDs[new Guid(Params.NodeID)];
+        }
+
+        private void LoadControls()
+        {
+            ctrltxtArrayName.Load(data.datactrtxtArrayName, state.UiStateControlArrayName);
+            ctrlddlDiskConfig.Load(data.datactrddlDiskConfig, state.UiStateControlDiskConfig);
+            ctrltxtArrayCapacity.Load(data.datactrtxtArrayCapacity, state.UiStateControlArrayCapacity);
+            ctrltxtGblAnnGrowth.Load(data.datactrtxtGblAnnGrowth, state.UiStateControlGblAnnGrowth);
+            ctrlddlWorkload.Load(data.datactrddlWorkload, state.UiStateControlWorkload);
+            ctrlddlInterface.Load(data.datactrddlInterface, state.UiStateControlInterface);
+            ctrlchkDiskSharing.Load(data.datactrchkDiskSharedByComp, state.UiStateControlDiskSharing);
+            ctrltxtRmtUsrPrcntDiskBw.Load(data.datactrtxtRmtUsrPrcntDiskBw, state.UiStateControlRmtUsrPrcntDiskBw);
+            ctrlhiDNodeID.Load(data.datactrhidNodeID, null);
+            ctrlddlConfiguration.Load(data.datactrConfiguration, null);
+            ctrlddlMaxCapacity.Load(data.datactrArrayMaxCapacityGB, null);
+            ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
+        }
+
+        private void SaveControls()
+        {
+            data.datactrtxtArrayName = ctrltxtArrayName.UiData;
+            data.datactrddlDiskConfig = ctrlddlDiskConfig.UiData;
+            data.datactrtxtArrayCapacity = ctrltxtArrayCapacity.UiData;
+            data.datactrtxtGblAnnGrowth = ctrltxtGblAnnGrowth.UiData;
+            data.datactrddlWorkload = ctrlddlWorkload.UiData;
+            data.datactrddlInterface = ctrlddlInterface.UiData;
+            data.datactrchkDiskSharedByComp = ctrlchkDiskSharing.UiData;
+            data.datactrtxtRmtUsrPrcntDiskBw = ctrltxtRmtUsrPrcntDiskBw.UiData;
+            data.datactrConfiguration = ctrlddlConfiguration.UiData;
+            data.datactrArrayMaxCapacityGB = ctrlddlMaxCapacity.UiData;
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using System;
+using Lannoria.Network.Node.NetworkTopology;
+using Lannoria.Network.Node.Device;
+using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.ExternalTapeSummary;
+using Lannoria.UILogic.Transporter;
+
+namespace Lannoria.UILogic.Screens
+{
+    /// <summary>
+    /// The ExternalTapeSummaryScreen page: its controls are filled from the project through ExternalTapeSummaryScreenData.
+    /// </summary>
+    [Serializable]
+    public class ExternalTapeSummaryScreen : UIScreen
+    {
+        private static ExternalTapeSummaryScreen instance = null;
+
+        private ExternalTapeSummaryScreenData data = new ExternalTapeSummaryScreenData();
+        private ExternalTapeSummaryRootState state = new StateDefault();
+        private bool entered = false;
+
+        public UIControl ctrllstExternalTapeInfoList = new UIControl();
+
+        private ExternalTapeSummaryScreen()
+        {
+        }
+
+        /// <summary>
+        /// One screen object serves every request; it works on the Parameters of the latest one.
+        /// </summary>
+        public static ExternalTapeSummaryScreen getInstance(Parameters Params)
+        {
+            if (instance == null)
+            {
+                instance = new ExternalTapeSummaryScreen();
+            }
+            instance.Params = Params;
+            return instance;
+        }
+
+        /// <summary>
+        /// Number of external tape devices (drives, autoloaders and libraries) in the project.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                TopologyNode topology = Params.currentProject.Equipment.Node;
+                return topology.TapeDrives.Count + topology.AutoLoaders.Count + topology.Automations.Count;
+            }
+        }
+
+        public override string getName()
+        {
+            return "ExternalTapeSummaryScreen";
+        }
+
+        protected override string PageType
+        {
+            get { return EnumCommData.NodeType.ExternalTapes.ToString(); }
+        }
+
+        protected override string PageID
+        {
+            get { return ""; }
+        }
+
+        public override void EnterScreen()
+        {
+            Bind();
+            state.Load();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public override void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+            state.Save();
+        }
+
+        public override void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            // Delete acts on the tape devices the form marked selected.
+            TopologyNode topology = Params.currentProject.Equipment.Node;
+            foreach (ExternalTapeInfo info in ctrllstExternalTapeInfoList.UiData.extTapeInfoList)
+            {
+                if (info.IsSelected && Params.Operation == EnumOperations.OPR_DELETE)
+                {
+                    IDeviceNode device = Params.currentProject.GetNodeByGUID(topology, info.NodeId) as IDeviceNode;
+                    if (device != null)
+                    {
+                        topology.Devices.Remove(device);
+                    }
+                }
+            }
+            LoadControls();
+        }
+
+        private void Bind()
+        {
+            data.Project = Params.currentProject;
+            data.network = Params.currentProject.Equipment;
+        }
+
+        private void LoadControls()
+        {
+            ctrllstExternalTapeInfoList.Load(data.datactrListExternalTapeInfo, state.UiStateControlExternalTapeSummaryInfo);
+        }
+
+        private void SaveControls()
+        {
+            data.datactrListExternalTapeInfo = ctrllstExternalTapeInfoList.UiData;
+        }
+    }
+}

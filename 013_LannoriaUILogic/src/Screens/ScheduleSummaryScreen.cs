@@ -1,0 +1,144 @@
+using System;
+using Lannoria.Network.Node.Application.ISV;
+using Lannoria.Network.Node.Device.Computer;
+using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.ScheduleSummary;
+using Lannoria.UILogic.Transporter;
+
+namespace Lannoria.UILogic.Screens
+{
+    /// <summary>
+    /// The ScheduleSummaryScreen page: its controls are filled from the project through ScheduleSummaryScreenData.
+    /// </summary>
+    [Serializable]
+    public class ScheduleSummaryScreen : UIScreen
+    {
+        private static ScheduleSummaryScreen instance = null;
+
+        private ScheduleSummaryScreenData data = new ScheduleSummaryScreenData();
+        private ScheduleSummaryRootState state = new StateDefault();
+        private bool entered = false;
+
+        public UIControl ctrllstScheduleInfoList = new UIControl();
+
+        private ScheduleSummaryScreen()
+        {
+        }
+
+        /// <summary>
+        /// One screen object serves every request; it works on the Parameters of the latest one.
+        /// </summary>
+        public static ScheduleSummaryScreen getInstance(Parameters Params)
+        {
+            if (instance == null)
+            {
+                instance = new ScheduleSummaryScreen();
+            }
+            instance.Params = Params;
+            return instance;
+        }
+
+        /// <summary>
+        /// Number of backup jobs in the project.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                int count = 0;
+                foreach (ServerNode server in Params.currentProject.Equipment.Node.Servers)
+                {
+                    foreach (ISVNode isvNode in server.ISV)
+                    {
+                        count += isvNode.Jobs.Count;
+                    }
+                }
+                return count;
+            }
+        }
+
+        public override string getName()
+        {
+            return "ScheduleSummaryScreen";
+        }
+
+        protected override string PageType
+        {
+            get { return EnumCommData.NodeType.ScheduleSummary.ToString(); }
+        }
+
+        protected override string PageID
+        {
+            get { return ""; }
+        }
+
+        public override void EnterScreen()
+        {
+            Bind();
+            state.Load();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public override void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+            state.Save();
+        }
+
+        public override void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            // Delete acts on the jobs the form marked selected.
+            foreach (ScheduleInfo info in ctrllstScheduleInfoList.UiData.scheduleInfoList)
+            {
+                if (!info.IsSelected || Params.Operation != EnumOperations.OPR_DELETE)
+                {
+                    continue;
+                }
+                foreach (ServerNode server in Params.currentProject.Equipment.Node.Servers)
+                {
+                    foreach (ISVNode isvNode in server.ISV)
+                    {
+                        if (isvNode.Jobs[info.NodeId] != null)
+                        {
+                            isvNode.Jobs.Remove(info.NodeId);
+                        }
+                    }
+                }
+            }
+            LoadControls();
+        }
+
+        private void Bind()
+        {
+            data.Project = Params.currentProject;
+            data.Network = Params.currentProject.Equipment;
+        }
+
+        private void LoadControls()
+        {
+            ctrllstScheduleInfoList.Load(data.datactrListScheduleInfo, state.UiStateControlScheduleSummaryInfo);
+            ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
+        }
+
+        private void SaveControls()
+        {
+            data.datactrListScheduleInfo = ctrllstScheduleInfoList.UiData;
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.ScheduleView;
+using Lannoria.UILogic.Transporter;
+
+namespace Lannoria.UILogic.Screens
+{
+    /// <summary>
+    /// The ScheduleViewScreen page: its controls are filled from the project through ScheduleViewScreenData.
+    /// </summary>
+    [Serializable]
+    public class ScheduleViewScreen : UIScreen
+    {
+        private static ScheduleViewScreen instance = null;
+
+        private ScheduleViewScreenData data = new ScheduleViewScreenData();
+        private ScheduleViewRootState state = new StateDefault();
+        private bool entered = false;
+
+        public UIControl ctrllstSchedule = new UIControl();
+
+        private ScheduleViewScreen()
+        {
+        }
+
+        /// <summary>
+        /// One screen object serves every request; it works on the Parameters of the latest one.
+        /// </summary>
+        public static ScheduleViewScreen getInstance(Parameters Params)
+        {
+            if (instance == null)
+            {
+                instance = new ScheduleViewScreen();
+            }
+            instance.Params = Params;
+            return instance;
+        }
+
+        public override string getName()
+        {
+            return "ScheduleViewScreen";
+        }
+
+        protected override string PageType
+        {
+            get { return EnumCommData.NodeType.ScheduleView.ToString(); }
+        }
+
+        protected override string PageID
+        {
+            get { return Params.NodeID; }
+        }
+
+        public override void EnterScreen()
+        {
+            Bind();
+            state.Load();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public override void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+            state.Save();
+        }
+
+        public override void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            Bind();
+            LoadControls();
+        }
+
+        private void Bind()
+        {
+            data.Project = Params.currentProject;
+        }
+
+        private void LoadControls()
+        {
+            ctrllstSchedule.Load(data.datactrSupportedScheduleSumamry, state.UiStateControlScheduleList);
+            ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
+        }
+
+        private void SaveControls()
+        {
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using Lannoria.Network.Node.NetworkTopology;
+using Lannoria.Network.Node.Device.Computer;
+using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.ServerSummary;
+using Lannoria.UILogic.Transporter;
+
+namespace Lannoria.UILogic.Screens
+{
+    /// <summary>
+    /// The ServerSummaryScreen page: its controls are filled from the project through ServerSummaryScreenData.
+    /// </summary>
+    [Serializable]
+    public class ServerSummaryScreen : UIScreen
+    {
+        private static ServerSummaryScreen instance = null;
+
+        private ServerSummaryScreenData data = new ServerSummaryScreenData();
+        private ServerSummaryRootState state = new StateDefault();
+        private bool entered = false;
+
+        public UIControl ctrllstServerInfoList = new UIControl();
+
+        private ServerSummaryScreen()
+        {
+        }
+
+        /// <summary>
+        /// One screen object serves every request; it works on the Parameters of the latest one.
+        /// </summary>
+        public static ServerSummaryScreen getInstance(Parameters Params)
+        {
+            if (instance == null)
+            {
+                instance = new ServerSummaryScreen();
+            }
+            instance.Params = Params;
+            return instance;
+        }
+
+        public override string getName()
+        {
+            return "ServerSummaryScreen";
+        }
+
+        protected override string PageType
+        {
+            get { return EnumCommData.NodeType.Servers.ToString(); }
+        }
+
+        protected override string PageID
+        {
+            get { return ""; }
+        }
+
+        public override void EnterScreen()
+        {
+            Bind();
+            state.Load();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public override void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+            state.Save();
+        }
+
+        public override void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            // Delete acts on the servers the form marked selected.
+            TopologyNode topology = Params.currentProject.Equipment.Node;
+            foreach (ServerInfo info in ctrllstServerInfoList.UiData.servrInfoList)
+            {
+                if (!info.IsSelected)
+                {
+                    continue;
+                }
+                ServerNode server = topology.Servers[new Guid(info.NodeId)];
+                if (server == null)
+                {
+                    continue;
+                }
+                if (Params.Operation == EnumOperations.OPR_DELETE)
+                {
+                    topology.Servers.Remove(server.GUID);
+                }
+            }
+            LoadControls();
+        }
+
+        private void Bind()
+        {
+            data.Project = Params.currentProject;
+            data.network = Params.currentProject.Equipment;
+        }
+
+        private void LoadControls()
+        {
+            ctrllstServerInfoList.Load(data.datactrListServerInfo, state.UiStateControlServerSummaryInfo);
+            ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
+        }
+
+        private void SaveControls()
+        {
+            data.datactrListServerInfo = ctrllstServerInfoList.UiData;
+        }
+    }
+}

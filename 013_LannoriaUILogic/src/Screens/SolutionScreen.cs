@@ -1,0 +1,128 @@
+using System;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.Solution;
+using Lannoria.UILogic.Transporter;
+
+namespace Lannoria.UILogic.Screens
+{
+    /// <summary>
+    /// The SolutionScreen page: its controls are filled from the project through SolutionScreenData.
+    /// </summary>
+    [Serializable]
+    public class SolutionScreen : UIScreen
+    {
+        private static SolutionScreen instance = null;
+
+        private SolutionScreenData data = new SolutionScreenData();
+        private SolutionRootState state = new StateDefault();
+        private bool entered = false;
+
+        public UIControl ctrllblSolutionName = new UIControl();
+        public UIControl ctrllblSolutionDescription = new UIControl();
+        public UIControl ctrllblSolutionRelevance = new UIControl();
+        public UIControl ctrllblSolutionNumTapes = new UIControl();
+        public UIControl ctrllblSolutionNumDrives = new UIControl();
+        public UIControl ctrllblSolutionOBDRSupport = new UIControl();
+        public UIControl ctrllblSolutionISVSupport = new UIControl();
+        public UIControl ctrllblSolutionMinBkupTime = new UIControl();
+        public UIControl ctrllblSolutionMaxBkupTime = new UIControl();
+
+        private SolutionScreen()
+        {
+        }
+
+        /// <summary>
+        /// One screen object serves every request; it works on the Parameters of the latest one.
+        /// </summary>
+        public static SolutionScreen getInstance(Parameters Params)
+        {
+            if (instance == null)
+            {
+                instance = new SolutionScreen();
+            }
+            instance.Params = Params;
+            return instance;
+        }
+
+        public override string getName()
+        {
+            return "SolutionScreen";
+        }
+
+        protected override string PageType
+        {
+            get { return EnumCommData.NodeType.Solution.ToString(); }
+        }
+
+        protected override string PageID
+        {
+            get { return Params.NodeID; }
+        }
+
+        public override void EnterScreen()
+        {
+            Bind();
+            state.Load();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public override void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+            state.Save();
+        }
+
+        public override void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            Bind();
+            LoadControls();
+        }
+
+        private void Bind()
+        {
+            data.Project = Params.currentProject;
+            data.solution = Params.currentProject.Designs[Params.ParentNodeid].Solutions[new Guid(Params.NodeID)];
+            data.strDesignDescription = Params.currentProject.Designs[Params.ParentNodeid].Description;
+        }
+
+        private void LoadControls()
+        {
+            ctrllblSolutionName.Load(data.datactrSolutionName, state.UiStateControlSolutionName);
+            ctrllblSolutionDescription.Load(data.datactrSolutionDescription, state.UiStateControlSolutionDescription);
+            ctrllblSolutionRelevance.Load(data.datactrSolutionRelevance, state.UiStateControlSolutionRelevance);
+            ctrllblSolutionNumTapes.Load(data.datactrSolutionNumTapes, state.UiStateControlSolutionNumTapes);
+            ctrllblSolutionNumDrives.Load(data.datactrSolutionNumDrives, state.UiStateControlSolutionNumDrives);
+            ctrllblSolutionOBDRSupport.Load(data.datactrSolutionOBDRSupport, state.UiStateControlSolutionOBDRSupport);
+            ctrllblSolutionISVSupport.Load(data.datactrSolutionISVSupport, state.UiStateControlSolutionISVSupport);
+            ctrllblSolutionMinBkupTime.Load(data.datactrSolutionMinBkupTime, null);
+            ctrllblSolutionMaxBkupTime.Load(data.datactrSolutionMaxBkupTime, null);
+            ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
+        }
+
+        private void SaveControls()
+        {
+            data.datactrSolutionName = ctrllblSolutionName.UiData;
+            data.datactrSolutionDescription = ctrllblSolutionDescription.UiData;
+            data.datactrSolutionRelevance = ctrllblSolutionRelevance.UiData;
+            data.datactrSolutionNumTapes = ctrllblSolutionNumTapes.UiData;
+            data.datactrSolutionNumDrives = ctrllblSolutionNumDrives.UiData;
+            data.datactrSolutionOBDRSupport = ctrllblSolutionOBDRSupport.UiData;
+            data.datactrSolutionISVSupport = ctrllblSolutionISVSupport.UiData;
+        }
+    }
+}

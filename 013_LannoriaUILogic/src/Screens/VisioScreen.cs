@@ -1,0 +1,108 @@
+using System;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.Visio;
+using Lannoria.UILogic.Transporter;
+
+namespace Lannoria.UILogic.Screens
+{
+    /// <summary>
+    /// The VisioScreen page: its controls are filled from the project through VisioScreenData.
+    /// </summary>
+    [Serializable]
+    public class VisioScreen : UIScreen
+    {
+        private static VisioScreen instance = null;
+
+        private VisioScreenData data = new VisioScreenData();
+        private VisioRootState state = new StateDefault();
+        private bool entered = false;
+
+        public UIControl ctrlhidNodeID = new UIControl();
+        public UIControl ctrlhidParentNodeID = new UIControl();
+
+        private VisioScreen()
+        {
+        }
+
+        /// <summary>
+        /// One screen object serves every request; it works on the Parameters of the latest one.
+        /// </summary>
+        public static VisioScreen getInstance(Parameters Params)
+        {
+            if (instance == null)
+            {
+                instance = new VisioScreen();
+            }
+            instance.Params = Params;
+            return instance;
+        }
+
+        public override string getName()
+        {
+            return "VisioScreen";
+        }
+
+        protected override string PageType
+        {
+            get { return EnumCommData.NodeType.Visio.ToString(); }
+        }
+
+        protected override string PageID
+        {
+            get { return Params.NodeID; }
+        }
+
+        public override void EnterScreen()
+        {
+            Bind();
+            state.Load();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public override void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+            state.Save();
+        }
+
+        public override void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            Bind();
+            LoadControls();
+        }
+
+        private void Bind()
+        {
+            data.Project = Params.currentProject;
+            data.design = Params.currentProject.Designs[Params.ParentNodeid];
+            data.solution = Params.currentProject.Designs[Params.ParentNodeid].Solutions[new Guid(Params.NodeID)];
+            data.Bom = data.solution.BillOfMaterial;
+        }
+
+        private void LoadControls()
+        {
+            ctrlhidNodeID.Load(data.datactrNodeIDUiData, null);
+            ctrlhidParentNodeID.Load(data.datactrParentNodeIDUiData, null);
+            ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
+        }
+
+        private void SaveControls()
+        {
+        }
+    }
+}
