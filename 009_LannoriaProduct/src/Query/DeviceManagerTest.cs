@@ -28,5 +28,18 @@ namespace Lannoria.Product.Query
                 Assertion.AssertEquals("FindByNameQuery failed", true, false);
             }
         }
+
+        [Test()]
+        public void FindByTechnologyT()
+        {
+            EnumTapeTechnologyCollection technologies = new EnumTapeTechnologyCollection();
+            technologies.Add(Definition.Storage.EnumTapeTechnology.LTO);
+
+            StorageDefinitionMap drives = Manager.ManagerDevice.Instance().ManagerStorage.ManagerTapeDrive.Query.FindByTechnology(technologies);
+
+            Assert.IsTrue(drives.Count > 0);
+            foreach (Definition.Storage.TapeDrive drive in drives)
+                Assert.AreEqual("LTO", drive.ProductType.Family);
+        }
     }
 }
