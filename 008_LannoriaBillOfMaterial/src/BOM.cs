@@ -180,10 +180,11 @@ namespace Lannoria.BillOfMaterial
       
       #region Clear existing BOM and Accessory List
 
-      // Both lists are rebuilt on every call so that repeated generation does not accumulate
-      // quantities. solutionNodeMap is not cleared, but AddNodeToMap skips GUIDs already present.
+      // The lists and the node map are rebuilt on every call so that repeated generation does not
+      // accumulate quantities, and devices taken out of the solution leave the bill.
       BOMList.Clear();			      
       AccessoriesList.Clear();			                
+      solutionNodeMap.Clear();
 
       #endregion
 

@@ -51,9 +51,12 @@ namespace Lannoria.Engine.Analyzer
 
 		#endregion
 
+		/// <summary>
+		/// Only catalogue devices are kept: a bottleneck is told by its product.
+		/// </summary>
 		private void Add(Lannoria.Network.Node.Node node)
 		{
-			if (node != null && !bottlenecks.Contains(node.GUID))
+			if (node is Lannoria.Network.Node.Device.IDeviceNode && ((Lannoria.Network.Node.Device.IDeviceNode) node).DeviceDefinition != null && !bottlenecks.Contains(node.GUID))
 				bottlenecks.Add(node);
 		}
 

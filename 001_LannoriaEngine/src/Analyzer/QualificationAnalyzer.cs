@@ -227,8 +227,8 @@ namespace Lannoria.Engine.Analyzer
 
         /// <summary>
         /// A pair passes if either the topology-specific list or the shared DAS/EBS list accepts
-        /// it. LAN and any other topology throw, so callers must only run in DirectAttach or
-        /// EnterpriseBackup.
+        /// it. A LAN job's tape hangs from the backup server's own card, so LAN is qualified as
+        /// direct attach; any other topology throws.
         /// </summary>
         private bool Qualify(Query q)
         {
@@ -236,7 +236,7 @@ namespace Lannoria.Engine.Analyzer
 
             Lannoria.Qualification.Qualification qual = Qualification.ManagerQualification.Instance().GetQualification(EnumQualificationType.NSD);
 
-            if (topology == Lannoria.Network.EnumEnvironmentType.DAS)
+            if (topology == Lannoria.Network.EnumEnvironmentType.DAS || topology == Lannoria.Network.EnumEnvironmentType.LAN)
             {
                 q.QualSource = Definitions.DAS_QUAL_NAME;
                 bool das = qual.IsValid(q);
@@ -270,10 +270,6 @@ namespace Lannoria.Engine.Analyzer
                 {
                     return true;
                 }
-            }
-            else if (topology == Lannoria.Network.EnumEnvironmentType.LAN)
-            {
-                throw new Exception("Not capable of handling qualification for LAN environment");
             }
 
             throw new Exception("Unknown topology to qualify");

@@ -89,9 +89,11 @@ namespace Lannoria.UILogic.Screens
         private void Bind()
         {
             data.Project = Params.currentProject;
-            // The bottlenecks are the nodes whose connectors hold a link of the solution back.
-            ConnectorBottleNeckAnalyzer analyzer = new ConnectorBottleNeckAnalyzer();
-            analyzer.Execute(Params.currentProject.Designs[Params.ParentNodeid].Solutions[new Guid(Params.NodeID)]);
+            // The bottlenecks are the slowest links of the solution's data paths, which the
+            // engine's simulation lays on a working copy of the solution.
+            Lannoria.Project.Design design = Params.currentProject.Designs[Params.ParentNodeid];
+            DataPathBottleNeckAnalyzer analyzer = new DataPathBottleNeckAnalyzer();
+            analyzer.Execute(new Lannoria.Engine.DefaultEngine(Params.currentProject, design).Simulate(design.Solutions[new Guid(Params.NodeID)]));
             data.Bottlenecks = analyzer.Bottlenecks;
         }
 

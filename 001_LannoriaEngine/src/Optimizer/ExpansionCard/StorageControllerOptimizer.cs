@@ -259,10 +259,13 @@ namespace Lannoria.Engine.Optimizer.ExpansionCard
 
             // Each supported topology takes the connectable cards listed in its own qualification
             // source that are also in the combined direct attach and backup source (the sources also
-            // list cards qualified with the computer that do not connect). LAN and unknown topologies
-            // throw, which ends FindSuitableStorageController too.
+            // list cards qualified with the computer that do not connect). Unknown topologies throw,
+            // which ends FindSuitableStorageController too.
             switch (topology)
             {
+                // A LAN job's tape hangs from the backup server's own card (the schedule page
+                // connects it there), so its card is qualified as direct attach.
+                case EnumEnvironmentType.LAN:
                 case EnumEnvironmentType.DAS:
                     {
                         qualificationQuery.QualSource = Definitions.DAS_QUAL_NAME;
@@ -281,8 +284,6 @@ namespace Lannoria.Engine.Optimizer.ExpansionCard
 
                         return Intersection(Intersection(ebsHBAs, directAttachAndEBSHBAs), allHBAs);
                     }
-                case EnumEnvironmentType.LAN:
-                    throw new Exception("Not capable of handling qualification for LAN environment");
                 default:
                     throw new Exception("Unknown topology to qualify");
             }

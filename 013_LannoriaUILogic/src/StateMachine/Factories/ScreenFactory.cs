@@ -2317,6 +2317,8 @@ namespace Lannoria.UILogic.StateMachine.Factories
                     break;
 
                 case EnumOperations.OPR_SUBMIT:
+                    // The details the form holds reach the project's recipient and issuer first.
+                    Screens.ProposalScreen.getInstance(Params).ExitScreen();
                     // The solution is found by design name in ParentNodeid and by a Guid built
                     // from NodeID. An empty or malformed NodeID makes the Guid constructor throw.
                     Solution solution = Params.currentProject.Designs[Params.ParentNodeid].Solutions[new Guid(Params.NodeID)];
@@ -2584,19 +2586,21 @@ namespace Lannoria.UILogic.StateMachine.Factories
                     Trace.WriteLine("UILogic.Screens.UIScreen.ProgressObserver is null", TraceLevel.Warning);
                 }
 
-                // The engine runs on its own thread while this thread polls it. The loop below
-                // ends as soon as the thread's state is anything other than Running.
+                // The engine runs on its own thread while this thread polls it until the thread
+                // ends. Meanwhile the program's windows, the progress window among them, handle
+                // their messages.
                 Thread engineThread = new Thread(new ThreadStart(engineObj.Run));
                 engineThread.Priority = ThreadPriority.Highest;
                 engineThread.Start();
-		        // The fixed 2.5 second pause before the first poll gives the engine thread time to
-		        // reach the Running state.
-		        Thread.Sleep(2500);
 
-                while(engineThread.ThreadState == ThreadState.Running)
+                while(engineThread.IsAlive)
                 {
                     // Wait for the engine to finish
-                    Thread.Sleep(1000);
+                    if(System.Windows.Forms.Application.MessageLoop)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                    }
+                    Thread.Sleep(100);
                 }
 
                 // Bills of material are built only after the engine has produced the solutions
