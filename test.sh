@@ -27,7 +27,7 @@ done
 cd bin
 export MONO_IOMAP=all
 set +e
-mono "$HOME/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" $DLLS --noresult --skipnontestassemblies | tee ../test.log
+mono "$HOME/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" $DLLS --noresult --skipnontestassemblies --agents=1 | tee ../test.log
 rc=$?
 set -e
 # The plain closing line: "N passed, N failed".
