@@ -48,7 +48,7 @@ namespace Lannoria.UILogic
 			{
 				Project.Project _Project =null;
  
-				filename=files[i].ToString();
+				filename=files[i].Name;
 				// Removes every ".xml" in the name, not only the extension, so "a.xml.xml" becomes
 				// "a".
 				string name=filename.Replace(".xml","");
@@ -101,7 +101,7 @@ namespace Lannoria.UILogic
 			for(int i=0;i<files.Length;i++)
 			{
 				Project.Project temProject=null;
-				filename=files[i].ToString();
+				filename=files[i].Name;
 				string name = filename.Replace(".xml","");
 				try
 				{
@@ -123,6 +123,23 @@ namespace Lannoria.UILogic
 			return _Project;
 		}
 
+		/// <summary>
+		/// Deletes the project file saved under this name (the persistence writes a project to
+		/// its name with ".xml"). Returns false when the folder holds no such file.
+		/// </summary>
+		public bool DeleteProject(string name)
+		{
+			FileInfo[] files=getProjectData();
+			for(int i=0;i<files.Length;i++)
+			{
+				if(files[i].Name.Equals(name+".xml"))
+				{
+					files[i].Delete();
+					return true;
+				}
+			}
+			return false;
+		}
 		
 		/// <summary>
 		/// Errors are traced and turned into false, so callers must check the result.

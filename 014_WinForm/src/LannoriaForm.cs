@@ -1781,6 +1781,16 @@ namespace WinForm
 		{
 			try
 			{
+				// Under Mono a maximized MDI child shows a copy of MainMenu, and the copy's item
+				// comes here as sender; the checks below name the item at its place in MainMenu.
+				foreach(MenuItem menu in this.MainMenu.MenuItems)
+				{
+					if(((MenuItem)sender).Parent is MenuItem && menu.Text == ((MenuItem)((MenuItem)sender).Parent).Text)
+					{
+						sender = menu.MenuItems[((MenuItem)sender).Index];
+						break;
+					}
+				}
 
 				if(sender == this.FileOpenProject)
 				{
@@ -2271,6 +2281,15 @@ namespace WinForm
 					// throws, and the catch reports the file as unopenable.
 					string[] splitstrings = activeUIpage.Split(new Char[] {'$'}, 2);
 					this.Params.NodeID = splitstrings[1];
+					// The saved page names no parent node. On a tree tab the tree built by
+					// ActivatePage has it, and UpdateSelection copies it to Params from the
+					// saved page's node.
+					if (this.ActiveTab != WinFormTabPages.ProjectsPage)
+					{
+						TreeData.ActiveNodeName = splitstrings[0];
+						TreeData.ActiveNodeID = splitstrings[1];
+						this.ShowTreeView();
+					}
 					this.Params.Operation = EnumOperations.OPR_CLICKED;
 					this.Params.CurrentScreen = ScreenMap[splitstrings[0]];
 
@@ -2331,14 +2350,14 @@ namespace WinForm
 				{
 					string spath = string.Empty;
 					string sname = dSave.FileName;
-					// Splits the chosen path into the folder, kept with its trailing backslash,
+					// Splits the chosen path into the folder, kept with its trailing separator,
 					// and the file name. For example, "C:\Docs\Plan.v2.xml" gives "C:\Docs\" and
 					// "Plan.v2" once the part from the last '.' is removed.
-					string[] names = sname.Split('\\');
+					string[] names = sname.Split(Path.DirectorySeparatorChar);
 					sname = names[names.Length-1];
 					for (int i=0; i< names.Length-1; i++)
 					{
-						spath = spath + names[i] + "\\";
+						spath = spath + names[i] + Path.DirectorySeparatorChar;
 					}
 
 					// A name with no '.' gives -1, so Remove throws and the catch below reports

@@ -634,6 +634,9 @@ namespace WinForm
 						this.lstViewDesigns.Items.Add(new ListViewItem(projInfoString,0)); 
 					}
 					SetControlsState(this.lstViewDesigns,this.btnCopy,btnDelete,this.btnDelete);
+					// SetControlsState leaves Copy as it is; as on the server and volume forms,
+					// Copy is on when there is a design to copy.
+					this.btnCopy.Enabled = (this.lstViewDesigns.Items.Count > 0);
 					// With one row or none, Delete is turned off after SetControlsState. This
 					// matches the rule in Delete_Click that one design must remain.
 					if(this.lstViewDesigns.Items.Count <= 1 )

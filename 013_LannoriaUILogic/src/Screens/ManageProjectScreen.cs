@@ -1,5 +1,7 @@
 using System;
+using Lannoria.Project.Persistence;
 using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 using Lannoria.UILogic.StateMachine.States.ManageProject;
 using Lannoria.UILogic.Transporter;
 
@@ -81,6 +83,22 @@ namespace Lannoria.UILogic.Screens
                 return;
             }
             SaveControls();
+            // Delete acts on the projects the form marked selected: the default user's project
+            // files, or a signed-in user's projects in the database.
+            foreach (ProjectSummaryInfo info in ctrllstProjectSummaryInfo.UiData.projectSummaryInfoList)
+            {
+                if (info.IsSelected && Params.Operation == EnumOperations.OPR_DELETE)
+                {
+                    if (Params.UserID.Equals("DefaultUser"))
+                    {
+                        new LoadProject().DeleteProject(info.Name);
+                    }
+                    else
+                    {
+                        new ETFDatabasePersistence().DeleteProject(Params.UserID, info.NodeId);
+                    }
+                }
+            }
             Bind();
             LoadControls();
         }

@@ -1,0 +1,212 @@
+using System;
+using System.IO;
+using NUnit.Framework;
+using Lannoria.Network.Node.Device.Computer;
+using Lannoria.UILogic.Screens;
+using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
+
+namespace Lannoria.UILogic.UTest
+{
+	/// <summary>
+	/// Managing projects the way LannoriaForm, StartupForm, ManageProjectsForm and ProjectForm do
+	/// it: each step sets Params as the form does and calls Handler.ProcessRequest; saving and
+	/// opening go through the project persistence as LannoriaForm.SaveProject and OpenProject do.
+	/// Projects are saved in the per-user project folder under unique names and removed again.
+	/// </summary>
+	[TestFixture]
+	public class ProjectManagementTest
+	{
+		private Parameters Params;
+
+		/// <summary>
+		/// The folder LannoriaForm.SaveProject writes to (Support.Utilities.getCurrentMyDocumentsPath).
+		/// </summary>
+		private static readonly string ProjectFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SWBST Project Files") + System.IO.Path.DirectorySeparatorChar;
+
+		private UIScreen Request(EnumScreens screen, EnumOperations operation, string parentNodeID, string nodeID)
+		{
+			Params.CurrentScreen = screen;
+			Params.Operation = operation;
+			Params.ParentNodeid = parentNodeID;
+			Params.NodeID = nodeID;
+			return new Handler().ProcessRequest(Params);
+		}
+
+		/// <summary>
+		/// LannoriaForm.NewProject after the dialog's OK.
+		/// </summary>
+		private void NewProject(string name, string description)
+		{
+			Params = new Parameters();
+			Params.currentProject = new Lannoria.Project.ManagerProject().Persistance.Create("TempPath", name);
+			Params.currentProject.Description = description;
+		}
+
+		/// <summary>
+		/// LannoriaForm.SaveProject: the project goes to the project folder under its name.
+		/// </summary>
+		private void Save()
+		{
+			Params.currentProject.DateModified = DateTime.Now;
+			new Lannoria.Project.ManagerProject().Persistance.Save(ProjectFolder, Params.currentProject);
+		}
+
+		private static string UniqueName(string what)
+		{
+			return "wt12-" + what + "-" + Guid.NewGuid().ToString().Substring(0, 8);
+		}
+
+		private static ProjectSummaryInfo Row(ManageProjectScreen screen, string name)
+		{
+			foreach (ProjectSummaryInfo info in screen.ctrllstProjectSummaryInfo.UiData.projectSummaryInfoList)
+			{
+				if (info.Name == name)
+				{
+					return info;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The tree node of a page, as LannoriaForm.UpdateSelection finds it.
+		/// </summary>
+		private static TreeData Find(TreeData tree, string nodeType, string nodeID)
+		{
+			if (tree.NodeType == nodeType && tree.NodeID == nodeID)
+			{
+				return tree;
+			}
+			foreach (TreeData child in tree.TreeDataList)
+			{
+				TreeData found = Find(child, nodeType, nodeID);
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
+		}
+
+		[TearDown]
+		public void RemoveProjects()
+		{
+			foreach (FileInfo file in new DirectoryInfo(ProjectFolder).GetFiles("wt12-*.xml"))
+			{
+				file.Delete();
+			}
+		}
+
+		[Test]
+		public void StartSizingLeadsIntoTheInterview()
+		{
+			// LannoriaForm's constructor, then StartupForm's Start Sizing and HomeForm's
+			// Interviewer link.
+			NewProject("Project1", "Default Project");
+			Params.Mode = EnumAppMode.Advanced;
+			Assert.IsInstanceOf(typeof(ProjectSummaryScreen), Request(EnumScreens.SplashScreen, EnumOperations.OPR_STARTSIZING, string.Empty, string.Empty));
+			Assert.IsInstanceOf(typeof(SystemScreen), Request(EnumScreens.ProjectSummaryScreen, EnumOperations.OPR_INTERVIEWER, string.Empty, string.Empty));
+		}
+
+		[Test]
+		public void NewProjectShowsItsSummary()
+		{
+			string name = UniqueName("new");
+			NewProject(name, "a new one");
+			Params.Mode = EnumAppMode.Project;
+			UIScreen screen = Request(EnumScreens.ProjectSummaryScreen, EnumOperations.OPR_REFRESH, string.Empty, string.Empty);
+			Assert.AreEqual("ProjectSummaryScreen", screen.getName());
+			Assert.AreEqual(name, Params.currentProject.Name);
+			Assert.AreEqual("a new one", Params.currentProject.Description);
+		}
+
+		[Test]
+		public void SavedProjectOpensOnItsPage()
+		{
+			// A server and its volume entered in the interviewer, then File > Save on the volume
+			// page.
+			string name = UniqueName("open");
+			NewProject(name, "saved");
+			Params.Mode = EnumAppMode.Interviewer;
+			Request(EnumScreens.ProjectSummaryScreen, EnumOperations.OPR_INTERVIEWER, string.Empty, string.Empty);
+			ServerScreen server = (ServerScreen) Request(EnumScreens.SystemScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			server.ctrlServerName.UiData.stringData = "wt12srv";
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, server.ServerData.datactrNodeIDUiData.stringData);
+			string page = Params.currentProject.Interviewer.ActiveUIPage;
+			Save();
+
+			// File > Open: the project is read back, the interviewer tree is built (ActivatePage),
+			// and the saved page is routed with its tree node's parent.
+			NewProject("Project1", "Default Project");
+			Params.currentProject = new Lannoria.Project.ManagerProject().Persistance.Load(ProjectFolder, name);
+			Assert.AreEqual(1, Params.currentProject.Designs.Count);
+			ServerNode saved = null;
+			foreach (ServerNode each in Params.currentProject.Equipment.Node.Servers)
+			{
+				saved = each;
+			}
+			Assert.AreEqual("wt12srv", saved.Name);
+			Assert.AreEqual(page, Params.currentProject.Interviewer.ActiveUIPage);
+			Params.Mode = EnumAppMode.Interviewer;
+			Request(EnumScreens.SystemScreen, EnumOperations.OPR_CLICKED, string.Empty, string.Empty);
+			string[] split = page.Split(new Char[] {'$'}, 2);
+			TreeData node = Find(UIScreen.ctrltrTreeData.UiData.treeData, split[0], split[1]);
+			Assert.AreEqual(EnumCommData.NodeType.InternalDisk.ToString(), split[0]);
+			UIScreen screen = Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_CLICKED, node.NodeParentID, split[1]);
+			Assert.AreEqual("InternalDiskDetailsScreen", screen.getName());
+			Assert.AreEqual(disk.ctrltxtVolumeName.UiData.stringData, ((InternalDiskDetailsScreen) screen).ctrltxtVolumeName.UiData.stringData);
+		}
+
+		[Test]
+		public void ProjectListOpensAndDeletesSavedProjects()
+		{
+			string first = UniqueName("list");
+			string second = UniqueName("list");
+			NewProject(first, "first");
+			Save();
+			NewProject(second, "second");
+			Save();
+			string secondID = Params.currentProject.Guid.ToString();
+
+			// View > Home (and the Projects tab): the list holds both saved projects.
+			NewProject("Project1", "Default Project");
+			Params.Mode = EnumAppMode.Project;
+			ManageProjectScreen list = (ManageProjectScreen) Request(EnumScreens.ManageProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, string.Empty);
+			Assert.IsNotNull(Row(list, first));
+			Assert.IsNotNull(Row(list, second));
+
+			// Selecting a project in the list opens it on the project screen.
+			Assert.IsInstanceOf(typeof(ProjectScreen), Request(EnumScreens.ProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, secondID));
+			Assert.AreEqual(second, Params.currentProject.Name);
+
+			// The toolbar's Delete on the checked row: gone from the list and from the folder.
+			list = (ManageProjectScreen) Request(EnumScreens.ManageProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, string.Empty);
+			Row(list, first).IsSelected = true;
+			list = (ManageProjectScreen) Request(EnumScreens.ManageProjectScreen, EnumOperations.OPR_DELETE, string.Empty, string.Empty);
+			Assert.IsNull(Row(list, first));
+			Assert.IsFalse(File.Exists(ProjectFolder + first + ".xml"));
+			Assert.IsNotNull(Row(list, second));
+		}
+
+		[Test]
+		public void ProjectScreenNewCopyDeleteDesign()
+		{
+			NewProject(UniqueName("designs"), "designs");
+			Params.Mode = EnumAppMode.Interviewer;
+			ProjectScreen project = (ProjectScreen) Request(EnumScreens.ProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, Params.currentProject.Guid.ToString());
+			Assert.AreEqual(1, Params.currentProject.Designs.Count);
+
+			project = (ProjectScreen) Request(EnumScreens.ProjectScreen, EnumOperations.OPR_NEW, string.Empty, project.ctrlhidNodeID.UiData.stringData);
+			Assert.AreEqual(2, project.ctrllstProjectInfoList.UiData.projectInfoList.Count);
+
+			project.ctrllstProjectInfoList.UiData.projectInfoList[0].IsSelected = true;
+			project = (ProjectScreen) Request(EnumScreens.ProjectScreen, EnumOperations.OPR_COPY, string.Empty, project.ctrlhidNodeID.UiData.stringData);
+			Assert.AreEqual(3, Params.currentProject.Designs.Count);
+
+			project.ctrllstProjectInfoList.UiData.projectInfoList[0].IsSelected = true;
+			project = (ProjectScreen) Request(EnumScreens.ProjectScreen, EnumOperations.OPR_DELETE, string.Empty, project.ctrlhidNodeID.UiData.stringData);
+			Assert.AreEqual(2, Params.currentProject.Designs.Count);
+			Assert.AreEqual(2, project.ctrllstProjectInfoList.UiData.projectInfoList.Count);
+		}
+	}
+}
