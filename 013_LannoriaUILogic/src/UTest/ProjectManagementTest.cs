@@ -53,7 +53,7 @@ namespace Lannoria.UILogic.UTest
 
 		private static string UniqueName(string what)
 		{
-			return "wt12-" + what + "-" + Guid.NewGuid().ToString().Substring(0, 8);
+			return "test-" + what + "-" + Guid.NewGuid().ToString().Substring(0, 8);
 		}
 
 		private static ProjectSummaryInfo Row(ManageProjectScreen screen, string name)
@@ -91,7 +91,7 @@ namespace Lannoria.UILogic.UTest
 		[TearDown]
 		public void RemoveProjects()
 		{
-			foreach (FileInfo file in new DirectoryInfo(ProjectFolder).GetFiles("wt12-*.xml"))
+			foreach (FileInfo file in new DirectoryInfo(ProjectFolder).GetFiles("test-*.xml"))
 			{
 				file.Delete();
 			}
@@ -130,7 +130,7 @@ namespace Lannoria.UILogic.UTest
 			Params.Mode = EnumAppMode.Interviewer;
 			Request(EnumScreens.ProjectSummaryScreen, EnumOperations.OPR_INTERVIEWER, string.Empty, string.Empty);
 			ServerScreen server = (ServerScreen) Request(EnumScreens.SystemScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
-			server.ctrlServerName.UiData.stringData = "wt12srv";
+			server.ctrlServerName.UiData.stringData = "TestServer";
 			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, server.ServerData.datactrNodeIDUiData.stringData);
 			string page = Params.currentProject.Interviewer.ActiveUIPage;
 			Save();
@@ -145,7 +145,7 @@ namespace Lannoria.UILogic.UTest
 			{
 				saved = each;
 			}
-			Assert.AreEqual("wt12srv", saved.Name);
+			Assert.AreEqual("TestServer", saved.Name);
 			Assert.AreEqual(page, Params.currentProject.Interviewer.ActiveUIPage);
 			Params.Mode = EnumAppMode.Interviewer;
 			Request(EnumScreens.SystemScreen, EnumOperations.OPR_CLICKED, string.Empty, string.Empty);
