@@ -22,7 +22,7 @@ PARTS="stubs/Stubs.csproj
 DLLS=""
 for p in $PARTS; do
   dotnet build "$p" -nologo -v q -clp:ErrorsOnly
-  case "$p" in stubs/*|014_WinForm/*) ;; *) DLLS="$DLLS $(basename "$p" .csproj).dll" ;; esac
+  case "$p" in stubs/*) ;; 014_WinForm/*) DLLS="$DLLS WinForm.exe" ;; *) DLLS="$DLLS $(basename "$p" .csproj).dll" ;; esac
 done
 cd bin
 export MONO_IOMAP=all
