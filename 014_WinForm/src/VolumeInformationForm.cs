@@ -535,9 +535,9 @@ namespace WinForm
 					txtCapacity.Text = volView.ctrltxtDriveCapacity.UiData.intData.ToString();
 				}
 
-				if (volView.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.DF_INT)
+				if (volView.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.DF_FLOAT)
 				{
-					spinGlobalAnnualGrowth.Value = volView.ctrltxtGblAnnGrowth.UiData.intData;
+					spinGlobalAnnualGrowth.Value = (decimal)volView.ctrltxtGblAnnGrowth.UiData.floatData;
 				}
 			
 				if (volView.ctrlddlWorkload.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
@@ -559,12 +559,12 @@ namespace WinForm
 					chkDiskShared.Checked = volView.ctrlchkDiskSharing.UiData.boolData;
 				}
 
-				if (volView.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.DF_INT)
+				if (volView.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.DF_FLOAT)
 				{
-					this.spinAveragePercentage.Text = volView.ctrltxtRmtUsrPrcntDiskBw.UiData.intData.ToString();
+					this.spinAveragePercentage.Text = volView.ctrltxtRmtUsrPrcntDiskBw.UiData.floatData.ToString();
 				}
-				this.spinAveragePercentage.Enabled = false;
-				this.spinAveragePercentage.Value = 0;
+				// The spinner is usable only while the disk is marked shared (chkDiskShared_CheckedChanged).
+				this.spinAveragePercentage.Enabled = chkDiskShared.Checked;
 
 				return; 
 			
@@ -600,9 +600,9 @@ namespace WinForm
 					volView.ctrltxtDriveCapacity.UiData.intData = Convert.ToInt32(txtCapacity.Text);
 				}
 
-				if (volView.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.DF_INT)
+				if (volView.ctrltxtGblAnnGrowth.UiData.format == EnumDataFormat.DF_FLOAT)
 				{
-					volView.ctrltxtGblAnnGrowth.UiData.intData = Convert.ToInt32(spinGlobalAnnualGrowth.Value);
+					volView.ctrltxtGblAnnGrowth.UiData.floatData = (float)spinGlobalAnnualGrowth.Value;
 				}
 			
 				if (volView.ctrlddlWorkload.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
@@ -626,9 +626,9 @@ namespace WinForm
 					volView.ctrlchkDiskSharing.UiData.boolData = chkDiskShared.Checked;
 				}
 
-				if (volView.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.DF_INT)
+				if (volView.ctrltxtRmtUsrPrcntDiskBw.UiData.format == EnumDataFormat.DF_FLOAT)
 				{
-					volView.ctrltxtRmtUsrPrcntDiskBw.UiData.intData = Convert.ToInt32(spinAveragePercentage.Value);
+					volView.ctrltxtRmtUsrPrcntDiskBw.UiData.floatData = (float)spinAveragePercentage.Value;
 				}
 
 			}

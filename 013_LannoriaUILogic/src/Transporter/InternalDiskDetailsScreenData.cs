@@ -136,8 +136,6 @@ namespace Lannoria.UILogic.Transporter
             {
                // FloatData
                internalDiskAnnualGrowthPageUiData.format = EnumDataFormat.DF_FLOAT;
-               // Growth is shown as floatData but the setter reads intData, so a fractional rate
-               // is lost unless the UI fills intData.
                internalDiskAnnualGrowthPageUiData.floatData = (float)volume.GrowthRateAnnual.Normalized;
             }
             catch (Exception e)
@@ -150,7 +148,7 @@ namespace Lannoria.UILogic.Transporter
          set
          {
             internalDiskAnnualGrowthPageUiData.Copy(value);
-            volume.GrowthRateAnnual = new Common.Quantity.Data((double)internalDiskAnnualGrowthPageUiData.intData);
+            volume.GrowthRateAnnual = new Common.Quantity.Data((double)internalDiskAnnualGrowthPageUiData.floatData);
          }
       }
       // workload context for each logical drive to generate IO operations
@@ -264,7 +262,6 @@ namespace Lannoria.UILogic.Transporter
             {
                // FloatData
                internalDiskBandwidthPageUiData.format = EnumDataFormat.DF_FLOAT;
-               // The bandwidth is shown as floatData, but the setter reads intData.
                internalDiskBandwidthPageUiData.floatData = (float)internaldisk.AverageUsage.Normalized;
             }
             catch (Exception e)
@@ -279,7 +276,7 @@ namespace Lannoria.UILogic.Transporter
          {
             internalDiskBandwidthPageUiData.Copy(value);
             // A bandwidth value is stored as the disk's average usage.
-            internaldisk.AverageUsage = new Bandwidth((double)internalDiskBandwidthPageUiData.intData);
+            internaldisk.AverageUsage = new Bandwidth((double)internalDiskBandwidthPageUiData.floatData);
          }
       }
 
