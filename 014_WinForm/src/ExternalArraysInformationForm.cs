@@ -802,8 +802,8 @@ namespace WinForm
 				{
 					spinAveragePercentage.Value = Convert.ToDecimal(objScreen.ctrltxtRmtUsrPrcntDiskBw.UiData.floatData.ToString());
 				}
-				spinAveragePercentage.Value = 0;
-				this.spinAveragePercentage.Enabled = false;
+				// The spinner is usable only while the disk is marked shared (chkDiskShared_CheckedChanged).
+				this.spinAveragePercentage.Enabled = chkDiskShared.Checked;
 
                 if (objScreen.ctrlddlConfiguration.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
                 {

@@ -1,6 +1,7 @@
 using System;
 using Lannoria.Network.Node.NetworkTopology;
 using Lannoria.Network.Node.Device.Storage;
+using Lannoria.Network.Node.Volume;
 using Lannoria.UILogic.Screens.Control;
 using Lannoria.UILogic.StateMachine.States.ExternalArray;
 using Lannoria.UILogic.Transporter;
@@ -101,10 +102,12 @@ namespace Lannoria.UILogic.Screens
         {
             data.Project = Params.currentProject;
             TopologyNode topology = Params.currentProject.Equipment.Node;
-            // An empty NodeID asks for a new array.
+            // An empty NodeID asks for a new array with one volume (as Network's Factory makes
+            // one), which the size, growth, workload and sharing controls edit.
             if (Params.NodeID == null || Params.NodeID == string.Empty)
             {
                 RAIDNode array = new RAIDNode("Array " + (topology.RAIDs.Count + 1).ToString(), topology);
+                array.Volumes.Add(new VolumeNode("Volume@" + array.Name, array));
                 topology.RAIDs.Add(array);
                 Params.NodeID = array.GUID.ToString();
             }

@@ -447,9 +447,8 @@ namespace Lannoria.UILogic.Transporter
 			set
 			{
 				externalArrayPageRmtUsrPrcntDiskBwUiData.Copy(value);
-                // The edited value is stored as a bandwidth in giga per second.
-                Bandwidth bw = new Bandwidth ((double)externalArrayPageRmtUsrPrcntDiskBwUiData.floatData, Multiplier.Giga,
-                                                    Multiplier.Second);
+                // The edited value is stored normalized, as the getter reads it back.
+                Bandwidth bw = new Bandwidth ((double)externalArrayPageRmtUsrPrcntDiskBwUiData.floatData);
                 this.externalArray.AverageUsage = bw;
 			}
 		}
