@@ -78,6 +78,8 @@ namespace Lannoria.UILogic.Screens
         /// </summary>
         public override void ExitScreen()
         {
+            // Leaving the page drops the message a refused connection left.
+            SetErrorMessage(string.Empty);
             if (!entered)
             {
                 return;
@@ -107,6 +109,8 @@ namespace Lannoria.UILogic.Screens
                     if (info.IsSelected) destination = info;
                 }
                 data.strErrorMessage = string.Empty;
+                // A connection made clears the message a refused one left.
+                SetErrorMessage(string.Empty);
                 if (source != null && destination != null && !data.AddNewConnection(source, destination))
                 {
                     SetErrorMessage(data.strErrorMessage);

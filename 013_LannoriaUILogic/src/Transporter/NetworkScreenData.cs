@@ -152,16 +152,16 @@ namespace Lannoria.UILogic.Transporter {
 				// properties, so InterfaceList must hold at least one entry.
 				string DeviceSpeed = networkObject.InterfaceList[0].NetworkConnectorType;
 
-				// Routers and switches offer only ETHERNET and FE; other device types get the full
+				// Routers and switches offer only Ethernet and Fibre Channel; other device types get the full
 				// list of link types.
 				if (networkObject.NetworkDeviceType.Equals(EnumCommData.NetworkDeviceType.Router.ToString()) || networkObject.NetworkDeviceType.Equals(EnumCommData.NetworkDeviceType.Switch.ToString())) {
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.Ethernet.ToString());
-					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.FE.ToString());
+					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.FC.ToString());
 					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.Ethernet.ToString());
-					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.FE.ToString());
+					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.FC.ToString());
 				} else {
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.Ethernet.ToString());
-					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.FE.ToString());
+					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.FC.ToString());
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.FDDI.ToString());
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.ATM_25Mb.ToString());
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.ATM_OC3.ToString());
@@ -176,7 +176,7 @@ namespace Lannoria.UILogic.Transporter {
 					networkPageTypeUiData.drpdwnLstData.Items.Add(EnumProtocol.TR16.ToString());
 	
 					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.Ethernet.ToString());
-					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.FE.ToString());
+					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.FC.ToString());
 					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.FDDI.ToString());
 					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.ATM_25Mb.ToString());
 					networkPageTypeUiData.drpdwnLstData.DataArray.Add(EnumProtocol.ATM_OC3.ToString());

@@ -5,7 +5,8 @@ namespace Lannoria.UILogic.Screens.Control.UIData.ComplexData
 {
     /// <summary>
     /// NodeInfo objects keyed by node GUID. The int indexer counts in the order foreach gives
-    /// them, so a list filled by foreach can be read back by row.
+    /// them, so a list filled by foreach can be read back by row; a row that is not there (a
+    /// list with nothing selected gives -1) reads as null, as ConnectionsForm expects.
     /// </summary>
     [Serializable]
     public class NodeInfoMap : DictionaryEventBase
@@ -33,7 +34,7 @@ namespace Lannoria.UILogic.Screens.Control.UIData.ComplexData
                     }
                     position++;
                 }
-                throw new ArgumentOutOfRangeException("index");
+                return null;
             }
         }
 
