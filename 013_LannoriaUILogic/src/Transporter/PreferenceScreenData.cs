@@ -200,8 +200,8 @@ namespace Lannoria.UILogic.Transporter
             }
         }
         /// <summary>
-        /// The region list is rebuilt on every read, and the selection is taken from the previously
-        /// selected item text rather than from requirement.Regions.
+        /// The region list is rebuilt on every read, and the selection is taken from
+        /// requirement.Regions, where the setter keeps it (so it comes back with the project).
         /// </summary>
         public UIData datactrddlRegion
         {
@@ -210,13 +210,15 @@ namespace Lannoria.UILogic.Transporter
             {
                 
                 preferenceScreenRegionUiData.format = EnumDataFormat.DF_DROPDOWNLIST;
-                // Items are cleared before the selection is looked up; the lookup reads
-                // SelectedItem, which is not cleared here.
                 preferenceScreenRegionUiData.drpdwnLstData.Items.Clear();
                 
                 //Set default value to US if region is not set.
                 int regionIndex=0;
-                string selectedRegion = preferenceScreenRegionUiData.drpdwnLstData.SelectedItem;
+                string selectedRegion = string.Empty;
+                foreach (Lannoria.Common.Geography.Country country in requirement.Regions)
+                {
+                    selectedRegion = country.Name;
+                }
                 // A null or empty selection falls back to US, so the first read selects index 0.
                 if (selectedRegion == null || string.Empty == selectedRegion) {
                     selectedRegion = EnumCommData.Region.US.ToString();
