@@ -1,0 +1,353 @@
+using System;
+using System.IO;
+using NUnit.Framework;
+using Lannoria.Network.Node.Device.Computer;
+using Lannoria.Network.Node.Device.Storage;
+using Lannoria.Network.Node.Volume;
+using Lannoria.UILogic.Screens;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
+
+namespace Lannoria.UILogic.UTest
+{
+	/// <summary>
+	/// The interview pages, one test each, driven through Handler.ProcessRequest as the forms
+	/// drive them; what a page takes in is checked in the project after it is saved and opened
+	/// again (ManagerProject's persistence, as File Save and Open use it).
+	/// </summary>
+	[TestFixture]
+	public class InterviewPagesTest
+	{
+		private Parameters Params;
+
+		private UIScreen Request(EnumScreens screen, EnumOperations operation, string parentNodeID, string nodeID)
+		{
+			Params.ParentNodeid = parentNodeID;
+			Params.NodeID = nodeID;
+			Params.CurrentScreen = screen;
+			Params.Operation = operation;
+			return new Handler().ProcessRequest(Params);
+		}
+
+		/// <summary>
+		/// What a form's UpdateProject writes for a combo box: its index and its text.
+		/// </summary>
+		private void Select(UIControl control, string item)
+		{
+			control.UiData.drpdwnLstData.SelectedIndex = control.UiData.drpdwnLstData.Items.IndexOf(item);
+			control.UiData.drpdwnLstData.SelectedItem = item;
+		}
+
+		/// <summary>
+		/// What UpdateProject writes for combo boxes left as they were shown.
+		/// </summary>
+		private void Shown(params UIControl[] controls)
+		{
+			foreach (UIControl control in controls)
+			{
+				DropDownList list = control.UiData.drpdwnLstData;
+				list.SelectedItem = list.SelectedIndex < 0 ? string.Empty : list.Items[list.SelectedIndex];
+			}
+		}
+
+		/// <summary>
+		/// A new project on the system page, as LannoriaForm starts one in the interviewer.
+		/// </summary>
+		private SystemScreen Start(bool arrays, bool network)
+		{
+			Params = new Parameters();
+			Params.currentProject = new Lannoria.Project.ManagerProject().Persistance.Create("TempPath", "InterviewPagesTest-" + Guid.NewGuid().ToString());
+			Params.Mode = EnumAppMode.Interviewer;
+			Request(EnumScreens.SplashScreen, EnumOperations.OPR_STARTSIZING, string.Empty, string.Empty);
+			ProjectScreen project = (ProjectScreen) Request(EnumScreens.ProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, Params.currentProject.Name);
+			SystemScreen system = (SystemScreen) Request(EnumScreens.ProjectScreen, EnumOperations.OPR_NEXT, string.Empty, project.ctrlhidNodeID.UiData.stringData);
+			system.ctrlchkExternalDiskArray.UiData.boolData = arrays;
+			system.ctrlchkNetworkComponent.UiData.boolData = network;
+			system.ctrlrbtnAutoScheduleCalc.UiData.boolData = false;
+			return system;
+		}
+
+		/// <summary>
+		/// The server page from the system page's Next: server "Mail", a DL3380.
+		/// </summary>
+		private ServerScreen NewServer()
+		{
+			ServerScreen server = (ServerScreen) Request(EnumScreens.SystemScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			server.ctrlServerName.UiData.stringData = "Mail";
+			Select(server.ctrlServerModel, "RackLine");
+			server = (ServerScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_REFRESH, string.Empty, Params.NodeID);
+			Select(server.ctrlModelName, "DL3380 2U rack server");
+			return (ServerScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_REFRESH, string.Empty, Params.NodeID);
+		}
+
+		/// <summary>
+		/// Saves the project where File Save puts it and opens it again, as File Open does.
+		/// </summary>
+		private Lannoria.Project.Project SaveAndOpen()
+		{
+			string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SWBST Project Files") + Path.DirectorySeparatorChar;
+			Lannoria.Project.ManagerProject manager = new Lannoria.Project.ManagerProject();
+			manager.Persistance.Save(path, Params.currentProject);
+			try
+			{
+				return manager.Persistance.Load(path, Params.currentProject.Name);
+			}
+			finally
+			{
+				File.Delete(path + Params.currentProject.Name + ".xml");
+			}
+		}
+
+		[Test]
+		public void SystemPage()
+		{
+			Start(true, true);
+			Assert.IsInstanceOf(typeof(ServerScreen), Request(EnumScreens.SystemScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty));
+			Lannoria.Project.Project opened = SaveAndOpen();
+			Assert.IsTrue(opened.System.ExternalDiskArray);
+			Assert.IsTrue(opened.System.NetworkComponent);
+			Assert.IsFalse(opened.System.AutoscheduleCalculation);
+		}
+
+		[Test]
+		public void ServerPage()
+		{
+			Start(false, false);
+			ServerScreen server = NewServer();
+			// The model picked offers its operating systems and its integrated disk controller.
+			Assert.Contains("WinServer 2003 (32-bit)", server.ctrlOS.UiData.drpdwnLstData.Items);
+			Assert.Contains("Array controller 640", server.ctrlDiskController.UiData.drpdwnLstData.Items);
+			Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			foreach (ServerNode node in SaveAndOpen().Equipment.Node.Servers)
+			{
+				Assert.AreEqual("Mail", node.Name);
+				Assert.AreEqual("Server_DL3380", node.DeviceDefinition.ProductType.Name);
+				Assert.AreEqual("DiskDriveController_SA640", node.Motherboard.StorageController.DeviceDefinition.ProductType.Name);
+				return;
+			}
+			Assert.Fail("no server");
+		}
+
+		[Test]
+		public void InternalDiskPages()
+		{
+			Start(false, false);
+			NewServer();
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			disk.ctrltxtVolumeName.UiData.stringData = "Mailstore";
+			disk.ctrltxtDriveCapacity.UiData.intData = 120;
+			disk.ctrltxtGblAnnGrowth.UiData.floatData = 7.5f;
+			Select(disk.ctrlddlWorkload, "Database (2:1 compression)");
+			disk.ctrlchkDiskSharing.UiData.boolData = true;
+			disk.ctrltxtRmtUsrPrcntDiskBw.UiData.floatData = 25;
+			string server = disk.ctrlhidParentNodeID.UiData.stringData;
+			string volume = disk.ctrlhidNodeID.UiData.stringData;
+			InternalDiskSummaryScreen disks = (InternalDiskSummaryScreen) Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, volume);
+			Assert.AreEqual(1, disks.Count);
+
+			// The volume page opened again from the tree shows the decimals it was given.
+			disk = (InternalDiskDetailsScreen) Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_CLICKED, server, volume);
+			Assert.AreEqual(7.5f, disk.ctrltxtGblAnnGrowth.UiData.floatData);
+			Assert.AreEqual(25f, disk.ctrltxtRmtUsrPrcntDiskBw.UiData.floatData);
+
+			HardDiskNode saved = SaveAndOpen().Equipment.Node.Servers[new Guid(server)].HardDiskInternal[new Guid(volume)];
+			Assert.AreEqual(25, saved.AverageUsage.Normalized);
+			foreach (VolumeNode node in saved.Volumes)
+			{
+				Assert.AreEqual("Mailstore", node.Name);
+				Assert.AreEqual(7.5, node.GrowthRateAnnual.Normalized);
+				Assert.AreEqual(Lannoria.Network.Node.Workload.EnumWorkload.Database, node.WorkLoad.Type);
+				Assert.IsTrue(node.Shared);
+			}
+		}
+
+		[Test]
+		public void ExternalArrayPages()
+		{
+			Start(true, false);
+			Request(EnumScreens.SystemScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			ExternalArrayScreen array = (ExternalArrayScreen) Request(EnumScreens.ExternalArraySummaryScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
+			array.ctrltxtArrayName.UiData.stringData = "ArrayA";
+			array.ctrltxtArrayCapacity.UiData.floatData = 500;
+			array.ctrltxtGblAnnGrowth.UiData.floatData = 5;
+			Select(array.ctrlddlWorkload, "Images (1:1 compression)");
+			array.ctrlchkDiskSharing.UiData.boolData = true;
+			array.ctrltxtRmtUsrPrcntDiskBw.UiData.floatData = 10;
+			string node = array.ctrlhiDNodeID.UiData.stringData;
+			ExternalArraySummaryScreen arrays = (ExternalArraySummaryScreen) Request(EnumScreens.ExternalArrayScreen, EnumOperations.OPR_NEXT, string.Empty, node);
+			Assert.AreEqual(1, arrays.Count);
+
+			array = (ExternalArrayScreen) Request(EnumScreens.ExternalArrayScreen, EnumOperations.OPR_CLICKED, string.Empty, node);
+			Assert.AreEqual(500f, array.ctrltxtArrayCapacity.UiData.floatData);
+			Assert.AreEqual(10f, array.ctrltxtRmtUsrPrcntDiskBw.UiData.floatData);
+
+			RAIDNode saved = SaveAndOpen().Equipment.Node.RAIDs[new Guid(node)];
+			Assert.AreEqual("ArrayA", saved.Name);
+			Assert.IsTrue(saved.IsShared);
+			foreach (VolumeNode volume in saved.Volumes)
+			{
+				Assert.AreEqual(new Lannoria.Common.Quantity.Data(500, Lannoria.Common.Quantity.Multiplier.Giga).Normalized, volume.UsedSize.Normalized);
+				Assert.AreEqual(5, volume.GrowthRateAnnual.Normalized);
+				Assert.AreEqual(Lannoria.Network.Node.Workload.EnumWorkload.Image, volume.WorkLoad.Type);
+				return;
+			}
+			Assert.Fail("the array has no volume");
+		}
+
+		/// <summary>
+		/// Network page: a Fibre Channel switch from the catalogue; Connection page: the switch
+		/// connects to an array, an Ethernet switch is refused with the code's message, and a
+		/// connection is deleted.
+		/// </summary>
+		[Test]
+		public void NetworkAndConnectionPages()
+		{
+			Start(true, true);
+			Request(EnumScreens.SystemScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			ExternalArrayScreen array = (ExternalArrayScreen) Request(EnumScreens.ExternalArraySummaryScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
+			Select(array.ctrlddlDiskConfig, array.ctrlddlDiskConfig.UiData.drpdwnLstData.Items[0]);
+			array.ctrltxtArrayName.UiData.stringData = "ArrayA";
+			Request(EnumScreens.ExternalArrayScreen, EnumOperations.OPR_NEXT, string.Empty, array.ctrlhiDNodeID.UiData.stringData);
+
+			NetworkScreen network = (NetworkScreen) Request(EnumScreens.ExternalArraySummaryScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			network.ctrltxtNetworkName.UiData.stringData = "LAN1";
+			Shown(network.ctrlddlDeviceType, network.ctrlddlNetworkType, network.ctrlddlNetworkModel);
+			network = (NetworkScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
+			Select(network.ctrlddlNetworkType, "FC");
+			network = (NetworkScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_REFRESH, string.Empty, string.Empty);
+			Assert.Contains("16-port 2Gb Fibre Channel switch", network.ctrlddlNetworkModel.UiData.drpdwnLstData.Items);
+			network.ctrltxtNetworkName.UiData.stringData = "SAN1";
+			Shown(network.ctrlddlDeviceType, network.ctrlddlNetworkType, network.ctrlddlNetworkModel);
+			network = (NetworkScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
+			Assert.AreEqual(2, network.ctrllstNetworkInfoList.UiData.networkInfoList.Count);
+
+			ConnectionScreen connection = (ConnectionScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			Assert.IsNull(connection.ctrllstInfrastructure.UiData.NodeInfoMap[-1]);
+			Assert.IsFalse(Connect(connection, "LAN1", "ArrayA"));
+			StringAssert.StartsWith("Failed to establish a connection", connection.ctrlstrErrorMessage.UiData.stringData);
+			Assert.IsTrue(Connect(connection, "SAN1", "ArrayA"));
+			Assert.AreEqual(string.Empty, connection.ctrlstrErrorMessage.UiData.stringData);
+			Assert.AreEqual(1, connection.ctrllstConnection.UiData.ConnectionMap.Count);
+			Assert.AreEqual(1, SaveAndOpen().Equipment.Node.Edges.Count);
+
+			foreach (Connection each in connection.ctrllstConnection.UiData.ConnectionMap)
+			{
+				each.IsSelected = true;
+			}
+			connection = (ConnectionScreen) Request(EnumScreens.ConnectionScreen, EnumOperations.OPR_DELETE, string.Empty, string.Empty);
+			Assert.AreEqual(0, connection.ctrllstConnection.UiData.ConnectionMap.Count);
+		}
+
+		/// <summary>
+		/// With the automatic schedule, the server list leads to Parameters; its priorities and
+		/// device kinds, and the Preferences page's tape technologies, region and backup
+		/// application, come back with the project.
+		/// </summary>
+		[Test]
+		public void ParameterAndPreferencePages()
+		{
+			Start(false, false).ctrlrbtnAutoScheduleCalc.UiData.boolData = true;
+			NewServer();
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			string server = disk.ctrlhidParentNodeID.UiData.stringData;
+			Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, disk.ctrlhidNodeID.UiData.stringData);
+			Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			ParameterScreen parameter = (ParameterScreen) Request(EnumScreens.ServerSummaryScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			Shown(parameter.ctrlddlCapacity, parameter.ctrlddlManageability, parameter.ctrlddlReliability, parameter.ctrlddlScalability, parameter.ctrlddlAvaialibilty, parameter.ctrlddlMediaRetention);
+			Select(parameter.ctrlddlCost, "Low");
+			Select(parameter.ctrlddlPerformance, "High");
+			parameter.ctrlchkTapeAutomation.UiData.boolData = false;
+			string design = Params.ParentNodeid;
+
+			PreferenceScreen preference = (PreferenceScreen) Request(EnumScreens.ParameterScreen, EnumOperations.OPR_NEXT, design, string.Empty);
+			preference.ctrlchkDAT.UiData.boolData = true;
+			Select(preference.ctrlddlRegion, "Europe");
+			Select(preference.ctrlddlDataProtectionSW, "Backup Suite");
+			Shown(preference.ctrlddlSolnQualBasedonISV);
+			Request(EnumScreens.PreferenceScreen, EnumOperations.OPR_BACK, design, string.Empty);
+
+			Lannoria.Project.Project opened = SaveAndOpen();
+			// The page is left once more with another region before the opened project is shown.
+			preference = (PreferenceScreen) Request(EnumScreens.ParameterScreen, EnumOperations.OPR_NEXT, design, string.Empty);
+			Select(preference.ctrlddlRegion, "US");
+			Request(EnumScreens.PreferenceScreen, EnumOperations.OPR_BACK, design, string.Empty);
+			Params.currentProject = opened;
+			Lannoria.Project.PreferencesParameters saved = Params.currentProject.Designs[design].PreferencesParameters;
+			Assert.AreEqual(Lannoria.Project.EnumLevel.Low, saved.DesiredLevelCost);
+			Assert.AreEqual(Lannoria.Project.EnumLevel.High, saved.DesiredLevelPerformance);
+			Assert.IsFalse(saved.ModifyTapeAutomation);
+			Assert.IsTrue(saved.TapeTechnologies.Contains(Lannoria.Product.Definition.Storage.EnumTapeTechnology.DAT));
+
+			// The opened project's Preferences page shows what was chosen.
+			preference = (PreferenceScreen) Request(EnumScreens.ParameterScreen, EnumOperations.OPR_NEXT, design, string.Empty);
+			DropDownList region = preference.ctrlddlRegion.UiData.drpdwnLstData;
+			Assert.AreEqual("Europe", region.Items[region.SelectedIndex]);
+			DropDownList software = preference.ctrlddlDataProtectionSW.UiData.drpdwnLstData;
+			Assert.AreEqual("Backup Suite", software.Items[software.SelectedIndex]);
+		}
+
+		/// <summary>
+		/// Backup schedules: a new schedule with its server, strategy, type, days and backup sets,
+		/// then a volume assigned to it on the assignment page.
+		/// </summary>
+		[Test]
+		public void SchedulePages()
+		{
+			Start(false, false);
+			NewServer();
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			disk.ctrltxtVolumeName.UiData.stringData = "Mailstore";
+			string server = disk.ctrlhidParentNodeID.UiData.stringData;
+			Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, disk.ctrlhidNodeID.UiData.stringData);
+			Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			ScheduleScreen schedule = (ScheduleScreen) Request(EnumScreens.ServerSummaryScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			schedule.ctrltxtJobName.UiData.stringData = "Nightly";
+			Select(schedule.ctrlddlServers, "Mail");
+			Select(schedule.ctrlddlServerType, "SAN");
+			Select(schedule.ctrlddlBackupStrategy, schedule.ctrlddlBackupStrategy.UiData.drpdwnLstData.Items[0]);
+			schedule.ctrltxtBackupSetsCount.UiData.intData = 3;
+			AssignScheduleScreen assign = (AssignScheduleScreen) Request(EnumScreens.ScheduleScreen, EnumOperations.OPR_NEXT, string.Empty, "Nightly");
+			Select(assign.ctrlddlBackupJobs, "Nightly");
+			Select(assign.ctrlddlVolumes, "Mail\\Mailstore");
+			assign = (AssignScheduleScreen) Request(EnumScreens.AssignScheduleScreen, EnumOperations.OPR_SELECT, string.Empty, string.Empty);
+			Assert.AreEqual(1, assign.ctrllstJobAssignInfoList.UiData.jobAssignInfoList.Count);
+			ScheduleSummaryScreen schedules = (ScheduleSummaryScreen) Request(EnumScreens.AssignScheduleScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			Assert.AreEqual(1, schedules.Count);
+
+			ServerNode saved = SaveAndOpen().Equipment.Node.Servers[new Guid(server)];
+			foreach (Lannoria.Network.Node.Application.ISV.ISVNode isv in saved.ISV)
+			{
+				foreach (Lannoria.Network.Node.Application.ISV.Job job in isv.Jobs)
+				{
+					Assert.AreEqual("Nightly", job.Name);
+					Assert.AreEqual(Lannoria.Network.EnumEnvironmentType.SAN, job.EnumEnvironmentType);
+					Assert.AreEqual(1, job.Paths.Count);
+					return;
+				}
+			}
+			Assert.Fail("no job");
+		}
+
+		/// <summary>
+		/// ConnectionsForm's Connect: both devices marked, automatic ports, OPR_NEW.
+		/// </summary>
+		private bool Connect(ConnectionScreen connection, string source, string destination)
+		{
+			int before = connection.ctrllstConnection.UiData.ConnectionMap.Count;
+			foreach (NodeInfo info in connection.ctrllstInfrastructure.UiData.NodeInfoMap)
+			{
+				info.IsSelected = info.nodeName == source;
+				info.selectedPort = -1;
+			}
+			foreach (NodeInfo info in connection.ctrllstDevice.UiData.NodeInfoMap)
+			{
+				info.IsSelected = info.nodeName == destination;
+				info.selectedPort = -1;
+			}
+			ConnectionScreen after = (ConnectionScreen) Request(EnumScreens.ConnectionScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
+			return after.ctrllstConnection.UiData.ConnectionMap.Count > before;
+		}
+	}
+}
