@@ -106,7 +106,7 @@ namespace WinForm
 			this.lblInfo.Name = "lblInfo";
 			this.lblInfo.Size = new System.Drawing.Size(576, 32);
 			this.lblInfo.TabIndex = 12;
-			this.lblInfo.Text = "The network diagram of this solution has been exported to Visio.";
+			this.lblInfo.Text = "The network diagram of this solution is handed to the Visio drawing component.";
 			//
 			// VisioForm
 			//

@@ -102,6 +102,7 @@ namespace Lannoria.UILogic.Screens
             ctrllstAccessoryInfo.Load(data.datactrAccessoryInfo, null);
             ctrlhidNodeID.Load(data.datactrNodeIDUiData, null);
             ctrlhidParentNodeID.Load(data.datactrParentNodeIDUiData, null);
+            ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
         private void SaveControls()

@@ -718,8 +718,8 @@ namespace Lannoria.UILogic.Transporter
             foreach (Solution solution in dsgn.Solutions)
             {
                 // Each solution gets its pages in a fixed order: Summary, BOM, Visio, Excel,
-                // Customize, Proposal. All of them share the solution GUID as NodeID, so they
-                // differ only by NodeType in the visited key.
+                // Schedule, Audit, Bottleneck, Customize, Proposal. All of them share the solution
+                // GUID as NodeID, so they differ only by NodeType in the visited key.
                 TreeData treeData = CreateSolutionNode(solutionsEnabled, solution, dsgn);
                 trdata.TreeDataList.Add(treeData);
 
@@ -734,6 +734,10 @@ namespace Lannoria.UILogic.Transporter
 
                 TreeData excelTree = CreateExcelNode(solutionsEnabled, solution, dsgn);
                 treeData.TreeDataList.Add(excelTree);
+
+                treeData.TreeDataList.Add(CreateScheduleViewNode(solutionsEnabled, solution, dsgn));
+                treeData.TreeDataList.Add(CreateScheduleAuditNode(solutionsEnabled, solution, dsgn));
+                treeData.TreeDataList.Add(CreateBottleneckNode(solutionsEnabled, solution, dsgn));
 
 
                 TreeData customizeTree = CreateCustomizeNode(solutionsEnabled, solution, dsgn);

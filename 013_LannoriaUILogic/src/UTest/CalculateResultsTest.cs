@@ -261,6 +261,24 @@ namespace Lannoria.UILogic.UTest
 			}
 		}
 
+		[Test]
+		public void SolutionPagesInTheTreeAndExcelTitle()
+		{
+			// Each solution's node leads to its schedule, audit and bottleneck pages too.
+			Open(0);
+			System.Collections.Specialized.StringCollection pages = new System.Collections.Specialized.StringCollection();
+			foreach (TreeData page in Find(UIScreen.ctrltrTreeData.UiData.treeData, EnumCommData.NodeType.Solution.ToString()).TreeDataList)
+			{
+				pages.Add(page.NodeType);
+			}
+			Assert.Contains(EnumCommData.NodeType.ScheduleView.ToString(), pages);
+			Assert.Contains(EnumCommData.NodeType.Audit.ToString(), pages);
+			Assert.Contains(EnumCommData.NodeType.Bottleneck.ToString(), pages);
+
+			ExcelScreen excel = (ExcelScreen) Request(EnumScreens.ExcelScreen, EnumOperations.OPR_CLICKED);
+			StringAssert.EndsWith("Solution 0: Excel", excel.ctrltxtScreenTitle.UiData.stringData);
+		}
+
 		private uint Quantity(Solution solution, string description)
 		{
 			foreach (Lannoria.BillOfMaterial.BOM._BOMType row in solution.BillOfMaterial.BOMList)
