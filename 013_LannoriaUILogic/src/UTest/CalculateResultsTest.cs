@@ -118,7 +118,7 @@ namespace Lannoria.UILogic.UTest
 		{
 			// LannoriaForm's constructor looks for the Office programs the exports use.
 			new ExportData().testProgram();
-			Assert.IsInstanceOf(typeof(SolutionSummaryScreen), Calculate("wt14-CalculateResults"));
+			Assert.IsInstanceOf(typeof(SolutionSummaryScreen), Calculate("CalculateResults"));
 		}
 
 		private Solution SolutionAt(int index)
