@@ -1,5 +1,6 @@
 using System;
 using Lannoria.Network.Node.NetworkTopology;
+using Lannoria.Network.Node.Device.Storage;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 using Lannoria.UILogic.Screens.Control;
 using Lannoria.UILogic.StateMachine.States.ExternalArraySummary;
@@ -91,13 +92,17 @@ namespace Lannoria.UILogic.Screens
                 return;
             }
             SaveControls();
-            // Delete acts on the arrays the form marked selected.
+            // Copy and Delete act on the arrays the form marked selected.
             TopologyNode topology = Params.currentProject.Equipment.Node;
             foreach (ExternalArrayInfo info in ctrllstExternalArrayInfoList.UiData.extArrayInfoList)
             {
                 if (info.IsSelected && Params.Operation == EnumOperations.OPR_DELETE)
                 {
                     topology.RAIDs.Remove(new Guid(info.NodeId));
+                }
+                else if (info.IsSelected && Params.Operation == EnumOperations.OPR_COPY)
+                {
+                    topology.RAIDs.Add((RAIDNode) new CloneObject().Copy(topology.RAIDs[new Guid(info.NodeId)]));
                 }
             }
             LoadControls();

@@ -96,16 +96,20 @@ namespace Lannoria.UILogic.Screens
                 return;
             }
             SaveControls();
-            // Delete acts on the tape devices the form marked selected.
+            // Copy and Delete act on the tape devices the form marked selected.
             TopologyNode topology = Params.currentProject.Equipment.Node;
             foreach (ExternalTapeInfo info in ctrllstExternalTapeInfoList.UiData.extTapeInfoList)
             {
-                if (info.IsSelected && Params.Operation == EnumOperations.OPR_DELETE)
+                if (info.IsSelected && (Params.Operation == EnumOperations.OPR_DELETE || Params.Operation == EnumOperations.OPR_COPY))
                 {
                     IDeviceNode device = Params.currentProject.GetNodeByGUID(topology, info.NodeId) as IDeviceNode;
-                    if (device != null)
+                    if (device != null && Params.Operation == EnumOperations.OPR_DELETE)
                     {
                         topology.Devices.Remove(device);
+                    }
+                    else if (device != null)
+                    {
+                        topology.Devices.Add((IDeviceNode) new CloneObject().Copy((Lannoria.Network.Node.Node) device));
                     }
                 }
             }

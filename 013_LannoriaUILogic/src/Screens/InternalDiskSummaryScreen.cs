@@ -93,7 +93,7 @@ namespace Lannoria.UILogic.Screens
                 return;
             }
             SaveControls();
-            // Delete acts on the disks the form marked selected.
+            // Copy and Delete act on the disks the form marked selected.
             ServerNode server = data.computer;
             foreach (InternalDiskInfo info in ctrllstInternalDiskInfoList.UiData.internalDiskInfoList)
             {
@@ -109,6 +109,10 @@ namespace Lannoria.UILogic.Screens
                 if (Params.Operation == EnumOperations.OPR_DELETE)
                 {
                     server.HardDiskInternal.Remove(disk.GUID);
+                }
+                else if (Params.Operation == EnumOperations.OPR_COPY)
+                {
+                    server.HardDiskInternal.Add((HardDiskNode) new CloneObject().Copy(disk));
                 }
             }
             LoadControls();

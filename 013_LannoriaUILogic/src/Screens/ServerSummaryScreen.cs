@@ -84,7 +84,7 @@ namespace Lannoria.UILogic.Screens
                 return;
             }
             SaveControls();
-            // Delete acts on the servers the form marked selected.
+            // Copy and Delete act on the servers the form marked selected.
             TopologyNode topology = Params.currentProject.Equipment.Node;
             foreach (ServerInfo info in ctrllstServerInfoList.UiData.servrInfoList)
             {
@@ -100,6 +100,10 @@ namespace Lannoria.UILogic.Screens
                 if (Params.Operation == EnumOperations.OPR_DELETE)
                 {
                     topology.Servers.Remove(server.GUID);
+                }
+                else if (Params.Operation == EnumOperations.OPR_COPY)
+                {
+                    topology.Servers.Add((ServerNode) new CloneObject().Copy(server));
                 }
             }
             LoadControls();

@@ -331,6 +331,51 @@ namespace Lannoria.UILogic.UTest
 		}
 
 		/// <summary>
+		/// Copy on the server list: a new server in the same project with the same model and
+		/// volume under new GUIDs; the original keeps its own.
+		/// </summary>
+		[Test]
+		public void CopyServer()
+		{
+			Start(false, false);
+			NewServer();
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			disk.ctrltxtVolumeName.UiData.stringData = "Mailstore";
+			string server = disk.ctrlhidParentNodeID.UiData.stringData;
+			Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, disk.ctrlhidNodeID.UiData.stringData);
+			Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			ServerSummaryScreen servers = (ServerSummaryScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			((ServerInfo) servers.ctrllstServerInfoList.UiData.servrInfoList[0]).IsSelected = true;
+			servers = (ServerSummaryScreen) Request(EnumScreens.ServerSummaryScreen, EnumOperations.OPR_COPY, string.Empty, string.Empty);
+			Assert.AreEqual(2, servers.ctrllstServerInfoList.UiData.servrInfoList.Count);
+
+			Lannoria.Network.Node.NetworkTopology.TopologyNode topology = SaveAndOpen().Equipment.Node;
+			Assert.AreEqual(2, topology.Servers.Count);
+			ServerNode original = topology.Servers[new Guid(server)];
+			foreach (ServerNode copy in topology.Servers)
+			{
+				if (copy == original)
+				{
+					continue;
+				}
+				Assert.AreEqual("Copy of Mail", copy.Name);
+				Assert.AreSame(topology, copy.Parent);
+				Assert.AreEqual("Server_DL3380", copy.DeviceDefinition.ProductType.Name);
+				foreach (HardDiskNode copyDisk in copy.HardDiskInternal)
+				{
+					Assert.IsFalse(original.HardDiskInternal.Contains(copyDisk.GUID));
+					foreach (VolumeNode volume in copyDisk.Volumes)
+					{
+						Assert.AreEqual("Mailstore", volume.Name);
+						Assert.IsNull(Params.currentProject.GetNodeByGUID(topology, volume.GUID.ToString()));
+						return;
+					}
+				}
+			}
+			Assert.Fail("no copy with a volume");
+		}
+
+		/// <summary>
 		/// ConnectionsForm's Connect: both devices marked, automatic ports, OPR_NEW.
 		/// </summary>
 		private bool Connect(ConnectionScreen connection, string source, string destination)
