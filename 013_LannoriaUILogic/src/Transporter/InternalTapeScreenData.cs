@@ -107,7 +107,7 @@ namespace Lannoria.UILogic.Transporter
                         }
 					int CurrentSelection = 0;
                     string strFamily = string.Empty;
-                    MediaDefinition media = null;
+                    MediaDefinition media = null == internalTape.DeviceDefinition ? null : internalTape.DeviceDefinition.DefaultMedia;
 
 					if (null != media)
 						strFamily = media.Family;
@@ -145,6 +145,19 @@ namespace Lannoria.UILogic.Transporter
 			set
 			{
 				this.internalTapeTechnologyScreenUiData.Copy(value);	
+				// Another technology than the drive's takes the first drive for a media of it.
+				string family = this.internalTapeTechnologyScreenUiData.drpdwnLstData.SelectedItem;
+				MediaDefinition current = null == internalTape.DeviceDefinition ? null : internalTape.DeviceDefinition.DefaultMedia;
+				if (null != family && (null == current || !current.Family.Equals(family)))
+				{
+					foreach (MediaGroup group in ManagerDevice.Instance().ManagerAccessories.ManagerMediaGroup)
+						foreach (MediaDefinition tape in group.arrTapeMedia)
+							if (tape.Family.Equals(family) && (current == null || !current.Family.Equals(family)))
+							{
+								internalTape.DeviceDefinition = DriveFor(tape);
+								current = null == internalTape.DeviceDefinition ? null : internalTape.DeviceDefinition.DefaultMedia;
+							}
+				}
 			}
 		}
 
@@ -158,7 +171,7 @@ namespace Lannoria.UILogic.Transporter
 					this.internalTapeModelScreenUiData.drpdwnLstData.Items.Clear();
 					this.internalTapeModelScreenUiData.drpdwnLstData.DataArray.Clear();
 
-                    MediaDefinition media = null;
+                    MediaDefinition media = null == internalTape.DeviceDefinition ? null : internalTape.DeviceDefinition.DefaultMedia;
 
 					String strProductName = string.Empty;
 
@@ -199,7 +212,7 @@ namespace Lannoria.UILogic.Transporter
                     // Reading this property also sets the drive's definition to the selected
                     // model. If no model matches, the indexer throws. The exception is traced, and
                     // the cleared list is returned with the definition left unchanged.
-                    internalTape.DeviceDefinition = (TapeDrive)this.internalTapeModelScreenUiData.drpdwnLstData.DataArray[CurrentSelection];
+                    internalTape.DeviceDefinition = DriveFor((MediaDefinition)this.internalTapeModelScreenUiData.drpdwnLstData.DataArray[CurrentSelection]);
                 }
 				catch(Exception exception)
 				{
@@ -217,12 +230,26 @@ namespace Lannoria.UILogic.Transporter
 				// empty, the drive's definition is left as it was.
 				if(-1 != selected && 0 < this.internalTapeModelScreenUiData.drpdwnLstData.DataArray.Count)
 				{
-                    // DataArray holds the catalogue objects in the same order as Items, so the
-                    // selected index picks the matching model.
-                    TapeDrive tape = (TapeDrive)this.internalTapeModelScreenUiData.drpdwnLstData.DataArray[this.internalTapeModelScreenUiData.drpdwnLstData.SelectedIndex];
-                    internalTape.DeviceDefinition = tape;
+                    // DataArray holds the media in the same order as Items; a media of another
+                    // technology than the one picked is left to the technology's drive.
+                    MediaDefinition tape = (MediaDefinition)this.internalTapeModelScreenUiData.drpdwnLstData.DataArray[this.internalTapeModelScreenUiData.drpdwnLstData.SelectedIndex];
+                    if (tape.Family.Equals(this.internalTapeTechnologyScreenUiData.drpdwnLstData.SelectedItem))
+                        internalTape.DeviceDefinition = DriveFor(tape);
 				}
 			}
+		}
+
+		/// <summary>
+		/// The drive for a media: the page's drive when it takes the media, else the first
+		/// catalogue drive that does.
+		/// </summary>
+		private TapeDrive DriveFor(MediaDefinition media)
+		{
+			if (null != internalTape.DeviceDefinition && internalTape.DeviceDefinition.SupportedMedias.Contains(media.ProductName))
+				return internalTape.DeviceDefinition;
+			foreach (TapeDrive drive in ManagerDevice.Instance().ManagerStorage.ManagerTapeDrive.Query.FindAll(new MediaTapeDriveComparator(media.ProductName)))
+				return drive;
+			return internalTape.DeviceDefinition;
 		}
 
 		public UIData.UIData datactrtxtNativeCapacity
@@ -235,7 +262,7 @@ namespace Lannoria.UILogic.Transporter
 					// This value of 500 stays when no product name is found or no catalogue entry
 					// matches.
 					this.internalTapeNatCapScreenUiData.intData = 500;
-                    MediaDefinition media = null;
+                    MediaDefinition media = null == internalTape.DeviceDefinition ? null : internalTape.DeviceDefinition.DefaultMedia;
 
 					String ProductName = string.Empty;
 
@@ -294,7 +321,7 @@ namespace Lannoria.UILogic.Transporter
 				this.internalTapeInterfaceScreenUiData.drpdwnLstData.Items.Clear();
 				this.internalTapeInterfaceScreenUiData.drpdwnLstData.DataArray.Clear();
 
-                MediaDefinition media = null;
+                MediaDefinition media = null == internalTape.DeviceDefinition ? null : internalTape.DeviceDefinition.DefaultMedia;
 
 				if(null != media)
 				{

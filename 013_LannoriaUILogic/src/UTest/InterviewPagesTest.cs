@@ -46,6 +46,7 @@ namespace Lannoria.UILogic.UTest
 			foreach (UIControl control in controls)
 			{
 				DropDownList list = control.UiData.drpdwnLstData;
+				list.SelectedIndex = list.Items.Count == 0 ? -1 : list.SelectedIndex;
 				list.SelectedItem = list.SelectedIndex < 0 ? string.Empty : list.Items[list.SelectedIndex];
 			}
 		}
@@ -373,6 +374,68 @@ namespace Lannoria.UILogic.UTest
 				}
 			}
 			Assert.Fail("no copy with a volume");
+		}
+
+		/// <summary>
+		/// Internal tape (reached when the project asks for internal tape devices): the technology
+		/// picked gives the media models and a drive that takes them, kept with the project.
+		/// </summary>
+		[Test]
+		public void InternalTapePage()
+		{
+			Start(false, false);
+			Params.currentProject.System.InternalTapeDevice = true;
+			NewServer();
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			string server = disk.ctrlhidParentNodeID.UiData.stringData;
+			Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, disk.ctrlhidNodeID.UiData.stringData);
+			Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			InternalTapeScreen tape = (InternalTapeScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			tape.ctrltxtTapeName.UiData.stringData = "Tape1";
+			Select(tape.ctrlddlTapeTechnology, "LTO");
+			Shown(tape.ctrlddlModel, tape.ctrlddlMountLocation, tape.ctrlddlInterface);
+			tape = (InternalTapeScreen) Request(EnumScreens.InternalTapeScreen, EnumOperations.OPR_REFRESH, server, tape.ctrlhidNodeID.UiData.stringData);
+			Assert.Contains("LTO-2 200GB data cartridge", tape.ctrlddlModel.UiData.drpdwnLstData.Items);
+			Shown(tape.ctrlddlTapeTechnology, tape.ctrlddlModel, tape.ctrlddlMountLocation, tape.ctrlddlInterface);
+			Assert.IsInstanceOf(typeof(ServerSummaryScreen), Request(EnumScreens.InternalTapeScreen, EnumOperations.OPR_NEXT, server, tape.ctrlhidNodeID.UiData.stringData));
+
+			foreach (Lannoria.Network.Node.Device.Storage.TapeDriveNode saved in SaveAndOpen().Equipment.Node.Servers[new Guid(server)].TapeDriveInternal)
+			{
+				Assert.AreEqual("Tape1", saved.Name);
+				Assert.AreEqual("LTO", saved.DeviceDefinition.DefaultMedia.Family);
+				return;
+			}
+			Assert.Fail("no internal tape");
+		}
+
+		/// <summary>
+		/// External tape list and page: a new tape library of a media from the catalogue, listed
+		/// with its model, copied, and kept with the project.
+		/// </summary>
+		[Test]
+		public void ExternalTapePages()
+		{
+			Start(false, false);
+			Params.currentProject.System.ExternalTapeDevice = true;
+			Request(EnumScreens.ExternalTapeSummaryScreen, EnumOperations.OPR_CLICKED, string.Empty, string.Empty);
+			ExternalTapeScreen tape = (ExternalTapeScreen) Request(EnumScreens.ExternalTapeSummaryScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
+			tape.ctrltxtTapeName.UiData.stringData = "Library1";
+			Select(tape.ctrlddlTapeType, "TapeAutomation");
+			Select(tape.ctrlddlTapeTechnology, "LTO-2 200GB data cartridge");
+			Shown(tape.ctrlddlTapeModel);
+			tape = (ExternalTapeScreen) Request(EnumScreens.ExternalTapeScreen, EnumOperations.OPR_REFRESH, string.Empty, tape.ctrlhidNodeID.UiData.stringData);
+			Select(tape.ctrlddlTapeModel, "Mid-range 2-drive 30-slot LTO-2 tape library");
+			Shown(tape.ctrlddlTapeType, tape.ctrlddlTapeTechnology);
+			ExternalTapeSummaryScreen tapes = (ExternalTapeSummaryScreen) Request(EnumScreens.ExternalTapeScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			ExternalTapeInfo row = (ExternalTapeInfo) tapes.ctrllstExternalTapeInfoList.UiData.extTapeInfoList[0];
+			Assert.AreEqual("Mid-range 2-drive 30-slot LTO-2 tape library", row.Model);
+			row.IsSelected = true;
+			tapes = (ExternalTapeSummaryScreen) Request(EnumScreens.ExternalTapeSummaryScreen, EnumOperations.OPR_COPY, string.Empty, string.Empty);
+			Assert.AreEqual(2, tapes.ctrllstExternalTapeInfoList.UiData.extTapeInfoList.Count);
+
+			Lannoria.Network.Node.Device.Storage.AutomationNode saved = (Lannoria.Network.Node.Device.Storage.AutomationNode) Params.currentProject.GetNodeByGUID(SaveAndOpen().Equipment.Node, row.NodeId);
+			Assert.AreEqual("Library1", saved.Name);
+			Assert.AreEqual("Mid-range 2-drive 30-slot LTO-2 tape library", saved.DeviceDefinition.ProductType.DisplayName);
 		}
 
 		/// <summary>
