@@ -439,6 +439,47 @@ namespace Lannoria.UILogic.UTest
 		}
 
 		/// <summary>
+		/// HBA page: a Fibre Channel adapter from the catalogue is offered for the server's
+		/// model; New adds it, Copy copies it and Delete removes the original.
+		/// </summary>
+		[Test]
+		public void HBAPage()
+		{
+			Start(false, false);
+			NewServer();
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			string server = disk.ctrlhidParentNodeID.UiData.stringData;
+			Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, disk.ctrlhidNodeID.UiData.stringData);
+			HBAScreen hba = (HBAScreen) Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			hba.ctrltxtHBAName.UiData.stringData = "SAN card";
+			Select(hba.ctrlddlHBA, "FibreChannel");
+			Shown(hba.ctrlddlHBAModel);
+			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_REFRESH, server, string.Empty);
+			Select(hba.ctrlddlHBAModel, "2Gb Fibre Channel host bus adapter");
+			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEW, server, string.Empty);
+			Assert.AreEqual(1, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
+			HBAInfo first = (HBAInfo) hba.ctrllstHBAInfoList.UiData.hbaInfoList[0];
+			first.IsSelected = true;
+			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_COPY, server, string.Empty);
+			Assert.AreEqual(2, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
+			foreach (HBAInfo info in hba.ctrllstHBAInfoList.UiData.hbaInfoList)
+			{
+				info.IsSelected = info.NodeId == first.NodeId;
+			}
+			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_DELETE, server, string.Empty);
+			Assert.AreEqual(1, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
+
+			foreach (Lannoria.Network.Node.Device.HostBusAdapter.StorageControllerCard card in SaveAndOpen().Equipment.Node.Servers[new Guid(server)].StorageControllerCards)
+			{
+				Assert.AreEqual("Copy of SAN card", card.Name);
+				Assert.AreEqual("HBA_FC_2Gb", card.DeviceDefinition.ProductType.Name);
+				Assert.AreEqual("FibreChannel", card.DeviceDefinition.HbaType);
+				return;
+			}
+			Assert.Fail("no adapter");
+		}
+
+		/// <summary>
 		/// ConnectionsForm's Connect: both devices marked, automatic ports, OPR_NEW.
 		/// </summary>
 		private bool Connect(ConnectionScreen connection, string source, string destination)
