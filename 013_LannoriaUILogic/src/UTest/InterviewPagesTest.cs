@@ -480,6 +480,23 @@ namespace Lannoria.UILogic.UTest
 		}
 
 		/// <summary>
+		/// Design page, opened from the design's tree node: it shows the design's criteria and
+		/// leads on to its Parameters page.
+		/// </summary>
+		[Test]
+		public void DesignPage()
+		{
+			Start(false, false);
+			string design = Params.currentProject.Designs[0].Name;
+			Params.currentProject.Designs[0].PreferencesParameters.DesiredLevelCost = Lannoria.Project.EnumLevel.Low;
+			DesignScreen page = (DesignScreen) Request(EnumScreens.DesignScreen, EnumOperations.OPR_CLICKED, string.Empty, design);
+			Assert.AreEqual("Low", page.ctrllblCost.UiData.stringData);
+			Assert.AreEqual(0, page.ctrllstDesignInfoList.UiData.designInfoList.Count);
+			Assert.IsInstanceOf(typeof(ParameterScreen), Request(EnumScreens.DesignScreen, EnumOperations.OPR_NEXT, string.Empty, design));
+			Assert.AreEqual(design, Params.ParentNodeid);
+		}
+
+		/// <summary>
 		/// ConnectionsForm's Connect: both devices marked, automatic ports, OPR_NEW.
 		/// </summary>
 		private bool Connect(ConnectionScreen connection, string source, string destination)
