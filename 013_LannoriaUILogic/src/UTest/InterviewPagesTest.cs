@@ -46,6 +46,7 @@ namespace Lannoria.UILogic.UTest
 			foreach (UIControl control in controls)
 			{
 				DropDownList list = control.UiData.drpdwnLstData;
+				list.SelectedIndex = list.Items.Count == 0 ? -1 : list.SelectedIndex;
 				list.SelectedItem = list.SelectedIndex < 0 ? string.Empty : list.Items[list.SelectedIndex];
 			}
 		}
@@ -328,6 +329,171 @@ namespace Lannoria.UILogic.UTest
 				}
 			}
 			Assert.Fail("no job");
+		}
+
+		/// <summary>
+		/// Copy on the server list: a new server in the same project with the same model and
+		/// volume under new GUIDs; the original keeps its own.
+		/// </summary>
+		[Test]
+		public void CopyServer()
+		{
+			Start(false, false);
+			NewServer();
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			disk.ctrltxtVolumeName.UiData.stringData = "Mailstore";
+			string server = disk.ctrlhidParentNodeID.UiData.stringData;
+			Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, disk.ctrlhidNodeID.UiData.stringData);
+			Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			ServerSummaryScreen servers = (ServerSummaryScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			((ServerInfo) servers.ctrllstServerInfoList.UiData.servrInfoList[0]).IsSelected = true;
+			servers = (ServerSummaryScreen) Request(EnumScreens.ServerSummaryScreen, EnumOperations.OPR_COPY, string.Empty, string.Empty);
+			Assert.AreEqual(2, servers.ctrllstServerInfoList.UiData.servrInfoList.Count);
+
+			Lannoria.Network.Node.NetworkTopology.TopologyNode topology = SaveAndOpen().Equipment.Node;
+			Assert.AreEqual(2, topology.Servers.Count);
+			ServerNode original = topology.Servers[new Guid(server)];
+			foreach (ServerNode copy in topology.Servers)
+			{
+				if (copy == original)
+				{
+					continue;
+				}
+				Assert.AreEqual("Copy of Mail", copy.Name);
+				Assert.AreSame(topology, copy.Parent);
+				Assert.AreEqual("Server_DL3380", copy.DeviceDefinition.ProductType.Name);
+				foreach (HardDiskNode copyDisk in copy.HardDiskInternal)
+				{
+					Assert.IsFalse(original.HardDiskInternal.Contains(copyDisk.GUID));
+					foreach (VolumeNode volume in copyDisk.Volumes)
+					{
+						Assert.AreEqual("Mailstore", volume.Name);
+						Assert.IsNull(Params.currentProject.GetNodeByGUID(topology, volume.GUID.ToString()));
+						return;
+					}
+				}
+			}
+			Assert.Fail("no copy with a volume");
+		}
+
+		/// <summary>
+		/// Internal tape (reached when the project asks for internal tape devices): the technology
+		/// picked gives the media models and a drive that takes them, kept with the project.
+		/// </summary>
+		[Test]
+		public void InternalTapePage()
+		{
+			Start(false, false);
+			Params.currentProject.System.InternalTapeDevice = true;
+			NewServer();
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			string server = disk.ctrlhidParentNodeID.UiData.stringData;
+			Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, disk.ctrlhidNodeID.UiData.stringData);
+			Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			InternalTapeScreen tape = (InternalTapeScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			tape.ctrltxtTapeName.UiData.stringData = "Tape1";
+			Select(tape.ctrlddlTapeTechnology, "LTO");
+			Shown(tape.ctrlddlModel, tape.ctrlddlMountLocation, tape.ctrlddlInterface);
+			tape = (InternalTapeScreen) Request(EnumScreens.InternalTapeScreen, EnumOperations.OPR_REFRESH, server, tape.ctrlhidNodeID.UiData.stringData);
+			Assert.Contains("LTO-2 200GB data cartridge", tape.ctrlddlModel.UiData.drpdwnLstData.Items);
+			Shown(tape.ctrlddlTapeTechnology, tape.ctrlddlModel, tape.ctrlddlMountLocation, tape.ctrlddlInterface);
+			Assert.IsInstanceOf(typeof(ServerSummaryScreen), Request(EnumScreens.InternalTapeScreen, EnumOperations.OPR_NEXT, server, tape.ctrlhidNodeID.UiData.stringData));
+
+			foreach (Lannoria.Network.Node.Device.Storage.TapeDriveNode saved in SaveAndOpen().Equipment.Node.Servers[new Guid(server)].TapeDriveInternal)
+			{
+				Assert.AreEqual("Tape1", saved.Name);
+				Assert.AreEqual("LTO", saved.DeviceDefinition.DefaultMedia.Family);
+				return;
+			}
+			Assert.Fail("no internal tape");
+		}
+
+		/// <summary>
+		/// External tape list and page: a new tape library of a media from the catalogue, listed
+		/// with its model, copied, and kept with the project.
+		/// </summary>
+		[Test]
+		public void ExternalTapePages()
+		{
+			Start(false, false);
+			Params.currentProject.System.ExternalTapeDevice = true;
+			Request(EnumScreens.ExternalTapeSummaryScreen, EnumOperations.OPR_CLICKED, string.Empty, string.Empty);
+			ExternalTapeScreen tape = (ExternalTapeScreen) Request(EnumScreens.ExternalTapeSummaryScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
+			tape.ctrltxtTapeName.UiData.stringData = "Library1";
+			Select(tape.ctrlddlTapeType, "TapeAutomation");
+			Select(tape.ctrlddlTapeTechnology, "LTO-2 200GB data cartridge");
+			Shown(tape.ctrlddlTapeModel);
+			tape = (ExternalTapeScreen) Request(EnumScreens.ExternalTapeScreen, EnumOperations.OPR_REFRESH, string.Empty, tape.ctrlhidNodeID.UiData.stringData);
+			Select(tape.ctrlddlTapeModel, "Mid-range 2-drive 30-slot LTO-2 tape library");
+			Shown(tape.ctrlddlTapeType, tape.ctrlddlTapeTechnology);
+			ExternalTapeSummaryScreen tapes = (ExternalTapeSummaryScreen) Request(EnumScreens.ExternalTapeScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			ExternalTapeInfo row = (ExternalTapeInfo) tapes.ctrllstExternalTapeInfoList.UiData.extTapeInfoList[0];
+			Assert.AreEqual("Mid-range 2-drive 30-slot LTO-2 tape library", row.Model);
+			row.IsSelected = true;
+			tapes = (ExternalTapeSummaryScreen) Request(EnumScreens.ExternalTapeSummaryScreen, EnumOperations.OPR_COPY, string.Empty, string.Empty);
+			Assert.AreEqual(2, tapes.ctrllstExternalTapeInfoList.UiData.extTapeInfoList.Count);
+
+			Lannoria.Network.Node.Device.Storage.AutomationNode saved = (Lannoria.Network.Node.Device.Storage.AutomationNode) Params.currentProject.GetNodeByGUID(SaveAndOpen().Equipment.Node, row.NodeId);
+			Assert.AreEqual("Library1", saved.Name);
+			Assert.AreEqual("Mid-range 2-drive 30-slot LTO-2 tape library", saved.DeviceDefinition.ProductType.DisplayName);
+		}
+
+		/// <summary>
+		/// HBA page: a Fibre Channel adapter from the catalogue is offered for the server's
+		/// model; New adds it, Copy copies it and Delete removes the original.
+		/// </summary>
+		[Test]
+		public void HBAPage()
+		{
+			Start(false, false);
+			NewServer();
+			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			string server = disk.ctrlhidParentNodeID.UiData.stringData;
+			Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, disk.ctrlhidNodeID.UiData.stringData);
+			HBAScreen hba = (HBAScreen) Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			hba.ctrltxtHBAName.UiData.stringData = "SAN card";
+			Select(hba.ctrlddlHBA, "FibreChannel");
+			Shown(hba.ctrlddlHBAModel);
+			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_REFRESH, server, string.Empty);
+			Select(hba.ctrlddlHBAModel, "2Gb Fibre Channel host bus adapter");
+			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEW, server, string.Empty);
+			Assert.AreEqual(1, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
+			HBAInfo first = (HBAInfo) hba.ctrllstHBAInfoList.UiData.hbaInfoList[0];
+			first.IsSelected = true;
+			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_COPY, server, string.Empty);
+			Assert.AreEqual(2, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
+			foreach (HBAInfo info in hba.ctrllstHBAInfoList.UiData.hbaInfoList)
+			{
+				info.IsSelected = info.NodeId == first.NodeId;
+			}
+			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_DELETE, server, string.Empty);
+			Assert.AreEqual(1, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
+
+			foreach (Lannoria.Network.Node.Device.HostBusAdapter.StorageControllerCard card in SaveAndOpen().Equipment.Node.Servers[new Guid(server)].StorageControllerCards)
+			{
+				Assert.AreEqual("Copy of SAN card", card.Name);
+				Assert.AreEqual("HBA_FC_2Gb", card.DeviceDefinition.ProductType.Name);
+				Assert.AreEqual("FibreChannel", card.DeviceDefinition.HbaType);
+				return;
+			}
+			Assert.Fail("no adapter");
+		}
+
+		/// <summary>
+		/// Design page, opened from the design's tree node: it shows the design's criteria and
+		/// leads on to its Parameters page.
+		/// </summary>
+		[Test]
+		public void DesignPage()
+		{
+			Start(false, false);
+			string design = Params.currentProject.Designs[0].Name;
+			Params.currentProject.Designs[0].PreferencesParameters.DesiredLevelCost = Lannoria.Project.EnumLevel.Low;
+			DesignScreen page = (DesignScreen) Request(EnumScreens.DesignScreen, EnumOperations.OPR_CLICKED, string.Empty, design);
+			Assert.AreEqual("Low", page.ctrllblCost.UiData.stringData);
+			Assert.AreEqual(0, page.ctrllstDesignInfoList.UiData.designInfoList.Count);
+			Assert.IsInstanceOf(typeof(ParameterScreen), Request(EnumScreens.DesignScreen, EnumOperations.OPR_NEXT, string.Empty, design));
+			Assert.AreEqual(design, Params.ParentNodeid);
 		}
 
 		/// <summary>
