@@ -300,6 +300,7 @@ namespace Lannoria.UILogic.UTest
 			Select(customize.ctrlddlMediaType, "LTO");
 			customize = (CustomizeScreen) Request(EnumScreens.CustomizeScreen, EnumOperations.OPR_REFRESH);
 			Assert.AreEqual("LTO", customize.ctrlddlMediaType.UiData.drpdwnLstData.SelectedItem);
+			Assert.Greater(customize.ctrlddlTapeDrives.UiData.drpdwnLstData.Items.Count, 0, "drives offered");
 
 			// Copy the solution's tape device, then delete the copy: the bill follows.
 			TapeDeviceInfoList devices = customize.ctrllstTapeDevice.UiData.tapedevInfoList;
@@ -314,6 +315,11 @@ namespace Lannoria.UILogic.UTest
 			customize = (CustomizeScreen) Request(EnumScreens.CustomizeScreen, EnumOperations.OPR_DELETE);
 			Assert.AreEqual(1, customize.ctrllstTapeDevice.UiData.tapedevInfoList.Count, "devices after Delete");
 			Assert.AreEqual(quantity, Quantity(SolutionAt(0), partNumber), "bill after Delete");
+
+			// Add the first drive offered.
+			Select(customize.ctrlddlTapeDrives, (string) customize.ctrlddlTapeDrives.UiData.drpdwnLstData.Items[0]);
+			customize = (CustomizeScreen) Request(EnumScreens.CustomizeScreen, EnumOperations.OPR_NEW);
+			Assert.AreEqual(2, customize.ctrllstTapeDevice.UiData.tapedevInfoList.Count, "devices after Add");
 		}
 
 		[Test]
