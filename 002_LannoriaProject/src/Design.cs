@@ -26,6 +26,8 @@ namespace Lannoria.Project {
 			constraints = new ConstraintMap();
 			solutionList = new SolutionList(this);
 			summary = new Summary_(this);
+			dateModified = DateTime.Now;
+			dateCreated = DateTime.Now;
 		}
 		
 		#region Properties
