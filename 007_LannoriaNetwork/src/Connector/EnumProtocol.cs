@@ -39,7 +39,7 @@ namespace Lannoria.Network.Connector
 		IP, TCP, UDP,
 
 		// LAN link types offered on the network page
-		FE, GigE, FDDI, TR4, TR16, ATM_25Mb, ATM_OC3, ATM_OC12, DS1_T1, DS3_T3,
+		GigE, FDDI, TR4, TR16, ATM_25Mb, ATM_OC3, ATM_OC12, DS1_T1, DS3_T3,
 		OC_3_SONET, OC_12_SONET, OC_24_SONET,
 
 		// No type chosen yet
