@@ -9,7 +9,8 @@ namespace WinForm
 	using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 
 	/// <summary>
-	/// Summary of one solution: data protection software, servers, volumes and bill of material.
+	/// Summary of one solution: data protection software, servers, volumes, schedules and bill of
+	/// material.
 	/// </summary>
 	public class SummaryForm : LannoriaBaseForm
 	{
@@ -30,6 +31,12 @@ namespace WinForm
 		private System.Windows.Forms.ColumnHeader columnVolumeName;
 		private System.Windows.Forms.ColumnHeader columnVolumeCapacity;
 		private System.Windows.Forms.ColumnHeader columnVolumeController;
+		private System.Windows.Forms.ListView lstSchedules;
+		private System.Windows.Forms.ColumnHeader columnScheduleVolume;
+		private System.Windows.Forms.ColumnHeader columnScheduleDay;
+		private System.Windows.Forms.ColumnHeader columnScheduleStart;
+		private System.Windows.Forms.ColumnHeader columnScheduleElapsed;
+		private System.Windows.Forms.ColumnHeader columnScheduleType;
 		private System.Windows.Forms.ListView lstBOM;
 		private System.Windows.Forms.ColumnHeader columnPartNumber;
 		private System.Windows.Forms.ColumnHeader columnDescription;
@@ -80,6 +87,12 @@ namespace WinForm
 			this.columnVolumeName = new System.Windows.Forms.ColumnHeader();
 			this.columnVolumeCapacity = new System.Windows.Forms.ColumnHeader();
 			this.columnVolumeController = new System.Windows.Forms.ColumnHeader();
+			this.lstSchedules = new System.Windows.Forms.ListView();
+			this.columnScheduleVolume = new System.Windows.Forms.ColumnHeader();
+			this.columnScheduleDay = new System.Windows.Forms.ColumnHeader();
+			this.columnScheduleStart = new System.Windows.Forms.ColumnHeader();
+			this.columnScheduleElapsed = new System.Windows.Forms.ColumnHeader();
+			this.columnScheduleType = new System.Windows.Forms.ColumnHeader();
 			this.lstBOM = new System.Windows.Forms.ListView();
 			this.columnPartNumber = new System.Windows.Forms.ColumnHeader();
 			this.columnDescription = new System.Windows.Forms.ColumnHeader();
@@ -160,7 +173,7 @@ namespace WinForm
 			this.columnServerHBAs});
 			this.lstServers.Location = new System.Drawing.Point(8, 104);
 			this.lstServers.Name = "lstServers";
-			this.lstServers.Size = new System.Drawing.Size(576, 104);
+			this.lstServers.Size = new System.Drawing.Size(576, 80);
 			this.lstServers.TabIndex = 2;
 			this.lstServers.View = System.Windows.Forms.View.Details;
 			this.columnServerName.Text = "Server";
@@ -181,9 +194,9 @@ namespace WinForm
 			this.columnVolumeName,
 			this.columnVolumeCapacity,
 			this.columnVolumeController});
-			this.lstVolumes.Location = new System.Drawing.Point(8, 216);
+			this.lstVolumes.Location = new System.Drawing.Point(8, 192);
 			this.lstVolumes.Name = "lstVolumes";
-			this.lstVolumes.Size = new System.Drawing.Size(576, 104);
+			this.lstVolumes.Size = new System.Drawing.Size(576, 80);
 			this.lstVolumes.TabIndex = 3;
 			this.lstVolumes.View = System.Windows.Forms.View.Details;
 			this.columnVolumeServer.Text = "Server";
@@ -195,6 +208,30 @@ namespace WinForm
 			this.columnVolumeController.Text = "Controller";
 			this.columnVolumeController.Width = 200;
 			//
+			// lstSchedules
+			//
+			this.lstSchedules.Anchor = System.Windows.Forms.AnchorStyles.None;
+			this.lstSchedules.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+			this.columnScheduleVolume,
+			this.columnScheduleDay,
+			this.columnScheduleStart,
+			this.columnScheduleElapsed,
+			this.columnScheduleType});
+			this.lstSchedules.Location = new System.Drawing.Point(8, 280);
+			this.lstSchedules.Name = "lstSchedules";
+			this.lstSchedules.Size = new System.Drawing.Size(576, 80);
+			this.lstSchedules.TabIndex = 5;
+			this.lstSchedules.View = System.Windows.Forms.View.Details;
+			this.columnScheduleVolume.Text = "Volume";
+			this.columnScheduleVolume.Width = 150;
+			this.columnScheduleDay.Text = "Day";
+			this.columnScheduleDay.Width = 100;
+			this.columnScheduleStart.Text = "Start Time";
+			this.columnScheduleStart.Width = 80;
+			this.columnScheduleElapsed.Text = "Estimated Elapsed Time";
+			this.columnScheduleElapsed.Width = 130;
+			this.columnScheduleType.Text = "Type";
+			//
 			// lstBOM
 			//
 			this.lstBOM.Anchor = System.Windows.Forms.AnchorStyles.None;
@@ -202,9 +239,9 @@ namespace WinForm
 			this.columnPartNumber,
 			this.columnDescription,
 			this.columnQuantity});
-			this.lstBOM.Location = new System.Drawing.Point(8, 328);
+			this.lstBOM.Location = new System.Drawing.Point(8, 368);
 			this.lstBOM.Name = "lstBOM";
-			this.lstBOM.Size = new System.Drawing.Size(576, 112);
+			this.lstBOM.Size = new System.Drawing.Size(576, 80);
 			this.lstBOM.TabIndex = 4;
 			this.lstBOM.View = System.Windows.Forms.View.Details;
 			this.columnPartNumber.Text = "Part Number";
@@ -221,6 +258,7 @@ namespace WinForm
 			this.ClientSize = new System.Drawing.Size(592, 492);
 			this.ControlBox = false;
 			this.Controls.Add(this.lstBOM);
+			this.Controls.Add(this.lstSchedules);
 			this.Controls.Add(this.lstVolumes);
 			this.Controls.Add(this.lstServers);
 			this.Controls.Add(this.lblServerCount);
@@ -294,6 +332,7 @@ namespace WinForm
 				}
 				this.EnableState(lstServers, screen.ctrllstServerSummary.uiState.state);
 				this.EnableState(lstVolumes, screen.ctrllstVolumeSummary.uiState.state);
+				this.EnableState(lstSchedules, screen.ctrllstScheduleSummary.uiState.state);
 				this.EnableState(lstBOM, screen.ctrllstBOMSummary.uiState.state);
 			}
 			catch(Exception  exp)
@@ -337,6 +376,14 @@ namespace WinForm
 					foreach(VolumeInfo info in screen.ctrllstVolumeSummary.UiData.summaryInfo.volumeInfoList)
 					{
 						lstVolumes.Items.Add(new ListViewItem(new string[] {info.ServerName, info.VolumeName, info.Capacity.ToString(), info.ControllerName}));
+					}
+				}
+				if(screen.ctrllstScheduleSummary.UiData.format == EnumDataFormat.DF_SERVERINFO)
+				{
+					lstSchedules.Items.Clear();
+					foreach(ScheduleViewInfo info in screen.ctrllstScheduleSummary.UiData.summaryInfo.scheduleViewInfoList)
+					{
+						lstSchedules.Items.Add(new ListViewItem(new string[] {info.VolumeName, info.Day, info.StartTime, info.EstimatedElapsedTime, info.Type}));
 					}
 				}
 				if(screen.ctrllstBOMSummary.UiData.format == EnumDataFormat.DF_BOM)

@@ -90,6 +90,7 @@ namespace Lannoria.UILogic.Screens
         private void Bind()
         {
             data.Project = Params.currentProject;
+            data.Network = SimulatedSolution();
         }
 
         private void LoadControls()

@@ -91,9 +91,8 @@ namespace Lannoria.UILogic.Screens
             data.Project = Params.currentProject;
             // The bottlenecks are the slowest links of the solution's data paths, which the
             // engine's simulation lays on a working copy of the solution.
-            Lannoria.Project.Design design = Params.currentProject.Designs[Params.ParentNodeid];
             DataPathBottleNeckAnalyzer analyzer = new DataPathBottleNeckAnalyzer();
-            analyzer.Execute(new Lannoria.Engine.DefaultEngine(Params.currentProject, design).Simulate(design.Solutions[new Guid(Params.NodeID)]));
+            analyzer.Execute(SimulatedSolution());
             data.Bottlenecks = analyzer.Bottlenecks;
         }
 

@@ -99,6 +99,7 @@ namespace Lannoria.UILogic.Screens
             data.design = Params.currentProject.Designs[Params.ParentNodeid];
             data.solution = Params.currentProject.Designs[Params.ParentNodeid].Solutions[new Guid(Params.NodeID)];
             data.Bom = data.solution.BillOfMaterial;
+            data.Network = SimulatedSolution();
         }
 
         private void LoadControls()

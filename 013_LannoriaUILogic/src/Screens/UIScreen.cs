@@ -104,5 +104,15 @@ namespace Lannoria.UILogic.Screens
                 Params.currentProject.Interviewer.InterviewerMode = (Params.Mode == EnumAppMode.Interviewer);
             }
         }
+
+        /// <summary>
+        /// The chosen solution (NodeID, in the design ParentNodeid) as the engine simulates it: a
+        /// working copy whose jobs hold the sessions that ran.
+        /// </summary>
+        protected Lannoria.Network.Network SimulatedSolution()
+        {
+            Lannoria.Project.Design design = Params.currentProject.Designs[Params.ParentNodeid];
+            return new Lannoria.Engine.DefaultEngine(Params.currentProject, design).Simulate(design.Solutions[new Guid(Params.NodeID)]);
+        }
     }
 }

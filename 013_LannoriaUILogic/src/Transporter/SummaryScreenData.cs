@@ -34,6 +34,8 @@ namespace Lannoria.UILogic.Transporter
 		public BOM Bom = null;
 		public Design design = null;
 		public Solution solution = null;
+		/// <summary>The solution as the engine simulated it.</summary>
+		public Network.Network Network = null;
 		#endregion member data
 
 		#region Public member methods
@@ -183,8 +185,9 @@ namespace Lannoria.UILogic.Transporter
 		public UIData datactrScheduleSumamry
 		{
 			get{ 
-				// Returns only a format with no schedule rows filled in.
 				summaryScheduleSumamryUiData.format = EnumDataFormat.DF_SERVERINFO;
+				summaryScheduleSumamryUiData.summaryInfo.scheduleViewInfoList.Clear();
+				ScheduleViewScreenData.AddSessions(summaryScheduleSumamryUiData.summaryInfo.scheduleViewInfoList, Project, Network);
 				return summaryScheduleSumamryUiData; 
 			}
 		}

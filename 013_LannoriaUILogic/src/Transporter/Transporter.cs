@@ -316,14 +316,14 @@ namespace Lannoria.UILogic.Transporter
 		public UIData auditScreenEstimatedValueUiData= new UIData();
 		public UIData auditScreenAuditInfoUiData= new UIData();
 
+		/// <summary>The chosen solution as the engine simulated it.</summary>
+		public Network.Network Network= null;
 
 		public UIData datactrtxtAnnualGrowth
 		{
 			get
 			{
 				auditScreenAnnualGrwthUiData.format= EnumDataFormat.DF_INT;
-				// Each read resets the value to 0, so a value set earlier is not returned.
-				auditScreenAnnualGrwthUiData.intData= 0;
 				return auditScreenAnnualGrwthUiData;
 			}
 
@@ -347,8 +347,18 @@ namespace Lannoria.UILogic.Transporter
 			get
 			{
 				auditScreenEstimatedValueUiData.format= EnumDataFormat.DF_INT;
-				// Each read resets the value to 0.
+				// The years until the busiest tape device's backups no longer fit their windows,
+				// when the data grows by the annual growth percentage; 0 without growth or usage.
 				auditScreenEstimatedValueUiData.intData=0;
+				double usage= 0;
+				foreach (Node device in TapeDevices)
+				{
+					usage= System.Math.Max(usage, Usage(device));
+				}
+				if (auditScreenAnnualGrwthUiData.intData > 0 && usage > 0)
+				{
+					auditScreenEstimatedValueUiData.intData= System.Math.Max(0, (int)System.Math.Floor(System.Math.Log(1 / usage) / System.Math.Log(1 + auditScreenAnnualGrwthUiData.intData / 100.0)));
+				}
 				return auditScreenEstimatedValueUiData;
 			}
 		}
@@ -360,8 +370,48 @@ namespace Lannoria.UILogic.Transporter
 				try
 				{
 					auditScreenAuditInfoUiData.format= EnumDataFormat.DF_AUDITINFO;
-					// Each read leaves the list empty.
 					auditScreenAuditInfoUiData.auditInfoList.Clear();
+					// One row for each tape device of the solution, numbered from 1.
+					foreach (Node device in TapeDevices)
+					{
+						AuditInfo info= new AuditInfo();
+						info.CompNum= auditScreenAuditInfoUiData.auditInfoList.Count + 1;
+						info.Type= ((IDeviceNode)device).DeviceDefinition.ProductType.Description;
+						foreach (Lannoria.Network.Connector.Connector port in ((ConnectedNode)device).Connectors)
+						{
+							info.MaxPorts++;
+							if (!port.IsConnected)
+							{
+								info.AvailablePorts++;
+							}
+						}
+						info.MaxDrives= 1;
+						info.AvailableDrives= 0;
+						if (device is AutoLoaderNode)
+						{
+							info.MaxDrives= ((AutoLoaderNode)device).DeviceDefinition.Drive.Max;
+							info.AvailableDrives= info.MaxDrives - ((AutoLoaderNode)device).TapeDrives.Count;
+						}
+						else if (device is AutomationNode)
+						{
+							info.MaxDrives= ((AutomationNode)device).DeviceDefinition.DriveInfo.MaximumDriveCount;
+							info.AvailableDrives= info.MaxDrives - ((AutomationNode)device).TapeDrives.Count;
+						}
+						// The media the retention policies of the jobs writing to the device keep.
+						foreach (Job job in Jobs)
+						{
+							foreach (Path path in job.Paths)
+							{
+								if (WritesTo(path, device))
+								{
+									info.TapesAssigned+= job.MediaRetentionManager.Execute();
+									break;
+								}
+							}
+						}
+						info.PercentUsage= (int)System.Math.Ceiling(Usage(device) * 100);
+						auditScreenAuditInfoUiData.auditInfoList.Add(info);
+					}
 				}
 
 				catch(System.Exception ex)
@@ -372,6 +422,71 @@ namespace Lannoria.UILogic.Transporter
 
 				return auditScreenAuditInfoUiData;
 			}
+		}
+
+		/// <summary>
+		/// The tape drives, autoloaders and libraries that stand in the network itself.
+		/// </summary>
+		private System.Collections.ArrayList TapeDevices
+		{
+			get
+			{
+				System.Collections.ArrayList devices= new System.Collections.ArrayList();
+				foreach (Node node in ((CompoundConnectedNode)Network.Node).SubNodes)
+				{
+					if (node is TapeDriveNode || node is AutoLoaderNode || node is AutomationNode)
+					{
+						devices.Add(node);
+					}
+				}
+				return devices;
+			}
+		}
+
+		private System.Collections.ArrayList Jobs
+		{
+			get
+			{
+				System.Collections.ArrayList jobs= new System.Collections.ArrayList();
+				foreach (ComputerNode server in Project.GetNodes(EnumNetworkNodeNames.ServerNode, Network.Node))
+				{
+					foreach (ISVNode isv in server.ISV)
+					{
+						foreach (Job job in isv.Jobs)
+						{
+							jobs.Add(job);
+						}
+					}
+				}
+				return jobs;
+			}
+		}
+
+		/// <summary>
+		/// A path writes to the device when its target volume is on the device or on one of its drives.
+		/// </summary>
+		private static bool WritesTo(Path path, Node device)
+		{
+			return path.ToVolume.Parent == device || path.ToVolume.Parent.Parent == device;
+		}
+
+		/// <summary>
+		/// The largest share of its job's backup window that a session writing to the device took.
+		/// </summary>
+		private double Usage(Node device)
+		{
+			double usage= 0;
+			foreach (Job job in Jobs)
+			{
+				foreach (Session session in job.Sessions)
+				{
+					if (WritesTo(session.Path, device) && job.BackupWindowDesired.TotalSeconds > 0)
+					{
+						usage= System.Math.Max(usage, session.BackupWindow.TotalSeconds / job.BackupWindowDesired.TotalSeconds);
+					}
+				}
+			}
+			return usage;
 		}
 	}
 

@@ -199,6 +199,9 @@ namespace Lannoria.UILogic.UTest
 			Assert.AreEqual(2, summary.ctrllblServerCount.UiData.summaryInfo.ServerCount);
 			Assert.AreEqual(2, summary.ctrllstServerSummary.UiData.summaryInfo.servrInfoList.Count);
 			Assert.AreEqual(2, summary.ctrllstVolumeSummary.UiData.summaryInfo.volumeInfoList.Count);
+			// The simulated sessions of the nightly job, which backs up the mail store.
+			Assert.Greater(summary.ctrllstScheduleSummary.UiData.summaryInfo.scheduleViewInfoList.Count, 0);
+			Assert.AreEqual("Mailstore", summary.ctrllstScheduleSummary.UiData.summaryInfo.scheduleViewInfoList[0].VolumeName);
 			Assert.AreEqual(SolutionAt(0).BillOfMaterial.BOMList.Count + SolutionAt(0).BillOfMaterial.AccessoriesList.Count,
 				summary.ctrllstBOMSummary.UiData.summaryInfo.bomInfoList.Count);
 		}
@@ -306,12 +309,16 @@ namespace Lannoria.UILogic.UTest
 			TapeDeviceInfoList devices = customize.ctrllstTapeDevice.UiData.tapedevInfoList;
 			Assert.AreEqual(1, devices.Count);
 			string partNumber = ((TapeDeviceInfo) devices[0]).TapeDevice;
+			string original = ((TapeDeviceInfo) devices[0]).NodeId;
 			uint quantity = Quantity(SolutionAt(0), partNumber);
 			((TapeDeviceInfo) devices[0]).IsSelected = true;
 			customize = (CustomizeScreen) Request(EnumScreens.CustomizeScreen, EnumOperations.OPR_COPY);
 			Assert.AreEqual(2, customize.ctrllstTapeDevice.UiData.tapedevInfoList.Count, "devices after Copy");
 			Assert.AreEqual(quantity + 1, Quantity(SolutionAt(0), partNumber), "bill after Copy");
-			((TapeDeviceInfo) customize.ctrllstTapeDevice.UiData.tapedevInfoList[1]).IsSelected = true;
+			foreach (TapeDeviceInfo device in customize.ctrllstTapeDevice.UiData.tapedevInfoList)
+			{
+				device.IsSelected = device.NodeId != original;
+			}
 			customize = (CustomizeScreen) Request(EnumScreens.CustomizeScreen, EnumOperations.OPR_DELETE);
 			Assert.AreEqual(1, customize.ctrllstTapeDevice.UiData.tapedevInfoList.Count, "devices after Delete");
 			Assert.AreEqual(quantity, Quantity(SolutionAt(0), partNumber), "bill after Delete");
@@ -343,8 +350,34 @@ namespace Lannoria.UILogic.UTest
 		public void ScheduleViewAuditAndBottleneckPages()
 		{
 			Open(0);
-			Assert.IsInstanceOf(typeof(ScheduleViewScreen), Request(EnumScreens.ScheduleViewScreen, EnumOperations.OPR_CLICKED));
-			Assert.IsInstanceOf(typeof(AuditScreen), Request(EnumScreens.ScheduleViewScreen, EnumOperations.OPR_NEXT));
+			ScheduleViewScreen schedule = (ScheduleViewScreen) Request(EnumScreens.ScheduleViewScreen, EnumOperations.OPR_CLICKED);
+			Assert.Greater(schedule.ctrllstSchedule.UiData.summaryInfo.scheduleViewInfoList.Count, 0);
+			foreach (ScheduleViewInfo row in schedule.ctrllstSchedule.UiData.summaryInfo.scheduleViewInfoList)
+			{
+				Assert.AreEqual("Mailstore", row.VolumeName);
+				Assert.AreEqual("Full", row.Type);
+				Assert.Greater(TimeSpan.Parse(row.EstimatedElapsedTime), TimeSpan.Zero);
+			}
+
+			// The tape devices hold the media the engine counted, and the nightly backup takes
+			// under a third of its six-hour window.
+			AuditScreen audit = (AuditScreen) Request(EnumScreens.ScheduleViewScreen, EnumOperations.OPR_NEXT);
+			int tapes = 0;
+			int usage = 0;
+			foreach (AuditInfo device in audit.ctrllstAuditInfo.UiData.auditInfoList)
+			{
+				tapes += device.TapesAssigned;
+				usage = Math.Max(usage, device.PercentUsage);
+			}
+			Assert.AreEqual(SolutionAt(0).Summary.TapeMediaCount, tapes);
+			Assert.That(usage, Is.InRange(1, 33));
+			Assert.AreEqual(0, audit.ctrltxtEstimatedValue.UiData.intData);
+			// At 50% a year it fits for two more years: 1.5 * 1.5 * 31% < 100% < 1.5^3 * 31%.
+			audit.ctrltxtAnnualGrowth.UiData.intData = 50;
+			audit = (AuditScreen) Request(EnumScreens.AuditScreen, EnumOperations.OPR_CLICKED);
+			Assert.AreEqual(50, audit.ctrltxtAnnualGrowth.UiData.intData);
+			Assert.AreEqual(2, audit.ctrltxtEstimatedValue.UiData.intData);
+
 			BottleneckScreen bottleneck = (BottleneckScreen) Request(EnumScreens.AuditScreen, EnumOperations.OPR_NEXT);
 			Assert.Greater(bottleneck.ctrllstBottleneckInfo.UiData.bottleneckInfoList.Count, 0);
 			foreach (BottleneckInfo row in bottleneck.ctrllstBottleneckInfo.UiData.bottleneckInfoList)
