@@ -331,12 +331,12 @@ namespace WinForm
 						
 						items[0] = String.Empty;
 						items[1] = info.VolumeName;
-						items[2] = info.TapeRotation;
-						items[3] = info.Day;
-						items[4] = info.StartTime;
-						items[5] = info.EstimatedElapsedTime;
-						items[6] = info.Type;
-						items[7] = info.VolumeSize.ToString();
+						items[2] = info.VolumeSize.ToString();
+						items[3] = info.TapeRotation;
+						items[4] = info.Type;
+						items[5] = info.Day;
+						items[6] = info.StartTime;
+						items[7] = info.EstimatedElapsedTime;
 
 						// Every row uses image index 0.
 						lstSchedule.Items.Add(new ListViewItem(items,0));
