@@ -309,7 +309,7 @@ namespace WinForm
 			this.MinimizeBox = false;
 			this.Name = "ExternalTapeInformationForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Load += new System.EventHandler(this.ExternalTapeInformationForm_Load);
+			this.Load += new System.EventHandler(this.LannoriaBaseForm_Load);
 			this.ButtonPanel.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
@@ -364,20 +364,6 @@ namespace WinForm
 				parent.Params.NodeID = objScreen.ctrlhidNodeID.UiData.stringData;
 
 				parent.CallUILogic();
-			}
-			catch(Exception ex)
-			{
-				MessageBox.Show("Error Message : " + ex.Message, "Error Message");
-			}
-		}
-
-		private void ExternalTapeInformationForm_Load(object sender, System.EventArgs e)
-		{
-			try
-			{
-				this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-				this.MaximizeBox = false;
-				this.MinimizeBox = false;
 			}
 			catch(Exception ex)
 			{

@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 
+using Lannoria.UILogic;
+using Lannoria.UILogic.Screens;
 using Lannoria.UILogic.Screens.Control;
 
 namespace WinForm
@@ -88,6 +90,48 @@ namespace WinForm
 			LoadControlState();
 			LoadControlData();
 			invalid_event = false;
+		}
+
+		/// <summary>
+		/// Load handler of forms that fill their MDI parent.
+		/// </summary>
+		protected void LannoriaBaseForm_Load(object sender, System.EventArgs e)
+		{
+			try
+			{
+				this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+				this.MaximizeBox = false;
+				this.MinimizeBox = false;
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("Error Message : " + exp.Message,"Error Message");
+			}
+		}
+
+		/// <summary>
+		/// Hands the operation on the current screen, of type TScreen, to the UI logic. The
+		/// message is shown when no screen is loaded.
+		/// </summary>
+		internal void CallScreen<TScreen>(EnumScreens currentScreen, EnumOperations operation, string missingScreenMessage) where TScreen : UIScreen
+		{
+			try
+			{
+				LannoriaForm parent =(LannoriaForm)(this.MdiParent);
+				parent.Params.CurrentScreen = currentScreen;
+				parent.Params.Operation = operation;
+				TScreen screen =(TScreen)Helper.uiScreen;
+				if(screen == null)
+				{
+					MessageBox.Show(missingScreenMessage);
+					return;
+				}
+				parent.CallUILogic();
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("Error Message : " + exp.Message,"Error Message");
+			}
 		}
 
 		#region Layout

@@ -189,25 +189,11 @@ namespace WinForm
 			this.MinimizeBox = false;
 			this.Name = "ManageProjectsForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Load += new System.EventHandler(this.ManageProjectsForm_Load);
+			this.Load += new System.EventHandler(this.LannoriaBaseForm_Load);
 			this.ButtonPanel.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 		#endregion
-
-		private void ManageProjectsForm_Load(object sender, System.EventArgs e)
-		{
-			try
-			{
-				this.WindowState = FormWindowState.Maximized;
-				this.MaximizeBox = false;
-				this.MinimizeBox = false;
-			}
-			catch(Exception ex)
-			{
-				MessageBox.Show("Error Message : " + ex.Message,"Error Message");
-			}
-		}
 
 		/// <summary>
 		/// Starts a new project on the project screen.

@@ -269,55 +269,20 @@ namespace WinForm
 			this.MinimizeBox = false;
 			this.Name = "SummaryForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Load += new System.EventHandler(this.SummaryForm_Load);
+			this.Load += new System.EventHandler(this.LannoriaBaseForm_Load);
 			this.ButtonPanel.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 		#endregion
 
-		private void SummaryForm_Load(object sender, System.EventArgs e)
-		{
-			try
-			{
-				this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-				this.MaximizeBox = false;
-				this.MinimizeBox = false;
-			}
-			catch(Exception  exp)
-			{
-				MessageBox.Show("Error Message : " + exp.Message,"Error Message");
-			}
-		}
-
 		private void Back_Click(object sender, System.EventArgs e)
 		{
-			this.CallScreen(EnumOperations.OPR_BACK);
+			this.CallScreen<SummaryScreen>(EnumScreens.SummaryScreen, EnumOperations.OPR_BACK, GlobalDefinition.ERR_MESSAGE25);
 		}
 
 		private void Next_Click(object sender, System.EventArgs e)
 		{
-			this.CallScreen(EnumOperations.OPR_NEXT);
-		}
-
-		private void CallScreen(EnumOperations operation)
-		{
-			try
-			{
-				LannoriaForm parent =(LannoriaForm)(this.MdiParent);
-				parent.Params.CurrentScreen = EnumScreens.SummaryScreen;
-				parent.Params.Operation = operation;
-				SummaryScreen screen =(SummaryScreen)Helper.uiScreen;
-				if(screen == null)
-				{
-					MessageBox.Show(GlobalDefinition.ERR_MESSAGE25);
-					return;
-				}
-				parent.CallUILogic();
-			}
-			catch(Exception  exp)
-			{
-				MessageBox.Show("Error Message : " + exp.Message,"Error Message");
-			}
+			this.CallScreen<SummaryScreen>(EnumScreens.SummaryScreen, EnumOperations.OPR_NEXT, GlobalDefinition.ERR_MESSAGE25);
 		}
 
 		internal override void LoadControlState()

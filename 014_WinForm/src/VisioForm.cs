@@ -122,55 +122,20 @@ namespace WinForm
 			this.MinimizeBox = false;
 			this.Name = "VisioForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Load += new System.EventHandler(this.VisioForm_Load);
+			this.Load += new System.EventHandler(this.LannoriaBaseForm_Load);
 			this.ButtonPanel.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 		#endregion
 
-		private void VisioForm_Load(object sender, System.EventArgs e)
-		{
-			try
-			{
-				this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-				this.MaximizeBox = false;
-				this.MinimizeBox = false;
-			}
-			catch(Exception  exp)
-			{
-				MessageBox.Show("Error Message : " + exp.Message,"Error Message");
-			}
-		}
-
 		private void Back_Click(object sender, System.EventArgs e)
 		{
-			this.CallScreen(EnumOperations.OPR_BACK);
+			this.CallScreen<VisioScreen>(EnumScreens.VisioScreen, EnumOperations.OPR_BACK, GlobalDefinition.ERR_MESSAGE33);
 		}
 
 		private void Next_Click(object sender, System.EventArgs e)
 		{
-			this.CallScreen(EnumOperations.OPR_NEXT);
-		}
-
-		private void CallScreen(EnumOperations operation)
-		{
-			try
-			{
-				LannoriaForm parent =(LannoriaForm)(this.MdiParent);
-				parent.Params.CurrentScreen = EnumScreens.VisioScreen;
-				parent.Params.Operation = operation;
-				VisioScreen screen =(VisioScreen)Helper.uiScreen;
-				if(screen == null)
-				{
-					MessageBox.Show(GlobalDefinition.ERR_MESSAGE33);
-					return;
-				}
-				parent.CallUILogic();
-			}
-			catch(Exception  exp)
-			{
-				MessageBox.Show("Error Message : " + exp.Message,"Error Message");
-			}
+			this.CallScreen<VisioScreen>(EnumScreens.VisioScreen, EnumOperations.OPR_NEXT, GlobalDefinition.ERR_MESSAGE33);
 		}
 
 		internal override void LoadControlData()
