@@ -17,19 +17,13 @@ namespace WinForm
 		{
 		}
 		/// <summary>
-		/// The getter gives null for a name with no form. The setter adds the key or overwrites
-		/// its value.
+		/// Gives null for a name with no form.
 		/// </summary>
 		public Form this[String key]
 		{
 			get
 			{
 				return (Form) this.Dictionary[key];
-			}
-
-			set
-			{
-				this.Dictionary[key] = value;
 			}
 		}
 
@@ -41,16 +35,6 @@ namespace WinForm
 			{
 				this.Dictionary.Add(key,obj);  
 			}
-		}
-
-		public void Remove(string key)
-		{
-            this.Dictionary.Remove(key);
-		}
-
-		public bool Contains(string key)
-		{
-			return this.Dictionary.Contains(key);
 		}
 	}
 
