@@ -4,11 +4,6 @@ namespace NUnit.Framework
 {
 	public class Assertion
 	{
-		public static void AssertEquals(object expected, object actual)
-		{
-			Assert.AreEqual(expected, actual);
-		}
-
 		public static void AssertEquals(string message, object expected, object actual)
 		{
 			Assert.AreEqual(expected, actual, message);

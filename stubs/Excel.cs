@@ -1,7 +1,8 @@
 // Stand-in for Microsoft Excel's automation interface (Excel.Application, COM; Office interop): only the members
 // that part 011 calls (ExportData.ExportExcel). A worksheet keeps the values written to its cells; formatting is
-// accepted and kept on the range. Once the application is visible, each workbook's active sheet is written after
-// each change to TEMP_PATH (the program's setting) as BookN.txt, one line per row and cells separated by tabs.
+// accepted and kept on the range, and a range's value goes to its top-left cell (the values set on ranges are the
+// titles of merged ranges). Once the application is visible, each workbook's active sheet is written after each
+// change to TEMP_PATH (the program's setting) as BookN.txt, one line per row and cells separated by tabs.
 using System;
 using System.Collections;
 using System.Configuration;
@@ -31,7 +32,7 @@ namespace Excel
 		public bool Visible
 		{
 			get { return visible; }
-			set { visible = value; workbooks.Show(); }
+			set { visible = value; }
 		}
 
 		public Workbooks Workbooks
@@ -43,7 +44,7 @@ namespace Excel
 	public class Workbooks
 	{
 		private Application application;
-		private ArrayList workbooks = new ArrayList();
+		private int count;
 
 		internal Workbooks(Application application)
 		{
@@ -52,18 +53,9 @@ namespace Excel
 
 		public _Workbook Add(object Template)
 		{
-			_Workbook workbook = new _Workbook(application, "Book" + (workbooks.Count + 1));
-			workbooks.Add(workbook);
+			_Workbook workbook = new _Workbook(application, "Book" + (++count));
 			workbook.Sheet.Show();
 			return workbook;
-		}
-
-		internal void Show()
-		{
-			foreach (_Workbook workbook in workbooks)
-			{
-				workbook.Sheet.Show();
-			}
 		}
 	}
 
@@ -86,9 +78,8 @@ namespace Excel
 	{
 		private Application application;
 		private string name;
-		// Cell values keyed "row,column", and the merged areas (top-left cells) of the sheet.
+		// Cell values keyed "row,column".
 		internal Hashtable Values = new Hashtable();
-		internal ArrayList Merged = new ArrayList();
 		internal int Rows;
 		internal int Columns;
 
@@ -100,18 +91,18 @@ namespace Excel
 
 		public Range Cells
 		{
-			get { return new Range(this, 1, 1, 65536, 256); }
+			get { return new Range(this, 1, 1); }
 		}
 
 		/// <summary>
-		/// The range between two cells given as "B4" (either order, any case).
+		/// The range between two cells given as "B4" (either order, any case), held by its top-left cell.
 		/// </summary>
 		public Range get_Range(object Cell1, object Cell2)
 		{
 			int row1, column1, row2, column2;
 			Parse((string)Cell1, out row1, out column1);
 			Parse((string)Cell2, out row2, out column2);
-			return new Range(this, Math.Min(row1, row2), Math.Min(column1, column2), Math.Max(row1, row2), Math.Max(column1, column2));
+			return new Range(this, Math.Min(row1, row2), Math.Min(column1, column2));
 		}
 
 		private static void Parse(string cell, out int row, out int column)
@@ -161,18 +152,16 @@ namespace Excel
 	public class Range
 	{
 		private _Worksheet sheet;
-		private int row1, column1, row2, column2;
+		private int row1, column1;
 		private Font font = new Font();
 		private Interior interior = new Interior();
 		private Borders borders = new Borders();
 
-		internal Range(_Worksheet sheet, int row1, int column1, int row2, int column2)
+		internal Range(_Worksheet sheet, int row1, int column1)
 		{
 			this.sheet = sheet;
 			this.row1 = row1;
 			this.column1 = column1;
-			this.row2 = row2;
-			this.column2 = column2;
 		}
 
 		/// <summary>
@@ -180,30 +169,15 @@ namespace Excel
 		/// </summary>
 		public object this[object RowIndex, object ColumnIndex]
 		{
-			get { return sheet.Values[(row1 + Convert.ToInt32(RowIndex) - 1) + "," + (column1 + Convert.ToInt32(ColumnIndex) - 1)]; }
 			set { sheet.Set(row1 + Convert.ToInt32(RowIndex) - 1, column1 + Convert.ToInt32(ColumnIndex) - 1, value); }
 		}
 
 		/// <summary>
-		/// Setting a value fills every cell of the range, or only the top-left cell of a merged range.
+		/// The value of a merged range, which its top-left cell holds.
 		/// </summary>
 		public object Value2
 		{
-			get { return this[1, 1]; }
-			set
-			{
-				bool merged = sheet.Merged.Contains(row1 + "," + column1);
-				for (int row = row1; row <= row2; row++)
-				{
-					for (int column = column1; column <= column2; column++)
-					{
-						if (!merged || (row == row1 && column == column1))
-						{
-							sheet.Set(row, column, value);
-						}
-					}
-				}
-			}
+			set { sheet.Set(row1, column1, value); }
 		}
 
 		public Range Cells
@@ -213,7 +187,7 @@ namespace Excel
 
 		public Range EntireColumn
 		{
-			get { return new Range(sheet, 1, column1, 65536, column2); }
+			get { return new Range(sheet, 1, column1); }
 		}
 
 		public Font Font
@@ -243,7 +217,6 @@ namespace Excel
 
 		public void Merge(object Across)
 		{
-			sheet.Merged.Add(row1 + "," + column1);
 		}
 
 		public object AutoFit()
@@ -253,8 +226,6 @@ namespace Excel
 
 		public object BorderAround(object LineStyle, XlBorderWeight Weight, XlColorIndex ColorIndex, object Color)
 		{
-			borders.LineStyle = LineStyle;
-			borders.Weight = Weight;
 			return true;
 		}
 	}

@@ -11,7 +11,7 @@ using System.Text;
 
 namespace Word
 {
-	public enum WdReplace { wdReplaceNone = 0, wdReplaceOne = 1, wdReplaceAll = 2 }
+	public enum WdReplace { wdReplaceOne = 1, wdReplaceAll = 2 }
 
 	public class _Application
 	{
@@ -22,13 +22,13 @@ namespace Word
 		public _Application()
 		{
 			documents = new Documents(this);
-			selection = new Selection(this);
+			selection = new Selection();
 		}
 
 		public bool Visible
 		{
 			get { return visible; }
-			set { visible = value; documents.Show(); }
+			set { visible = value; }
 		}
 
 		public Documents Documents
@@ -49,7 +49,6 @@ namespace Word
 	public class Documents
 	{
 		private _Application application;
-		private ArrayList documents = new ArrayList();
 
 		internal Documents(_Application application)
 		{
@@ -58,19 +57,10 @@ namespace Word
 
 		public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible)
 		{
-			Document document = new Document(application, Template as string);
-			documents.Add(document);
+			Document document = new Document(application, (string)Template);
 			application.Selection.Place(document, (StringBuilder)document.Parts[0], 0, 0);
 			document.Show();
 			return document;
-		}
-
-		internal void Show()
-		{
-			foreach (Document document in documents)
-			{
-				document.Show();
-			}
 		}
 	}
 
@@ -86,13 +76,8 @@ namespace Word
 		{
 			this.application = application;
 			this.tables = new Tables(this);
-			name = (template == null) ? "Document" : Path.GetFileNameWithoutExtension(template);
-			StringBuilder text = new StringBuilder();
-			Parts.Add(text);
-			if (template == null)
-			{
-				return;
-			}
+			name = Path.GetFileNameWithoutExtension(template);
+			Parts.Add(new StringBuilder());
 			foreach (string line in File.ReadAllLines(template))
 			{
 				if (line.StartsWith("|"))
@@ -117,10 +102,6 @@ namespace Word
 					}
 					((StringBuilder)Parts[Parts.Count - 1]).Append(line).Append(Environment.NewLine);
 				}
-			}
-			if (!(Parts[Parts.Count - 1] is StringBuilder))
-			{
-				Parts.Add(new StringBuilder());
 			}
 		}
 
@@ -150,7 +131,7 @@ namespace Word
 				}
 				if (start <= text.Length)
 				{
-					return new Range(application, this, text, start, Math.Min(end, text.Length));
+					return new Range(this, text, start, Math.Min(end, text.Length));
 				}
 				start -= text.Length;
 				end -= text.Length;
@@ -279,20 +260,13 @@ namespace Word
 		}
 
 		/// <summary>
-		/// Adds an empty row before the given row, or at the end when none is given.
+		/// Adds an empty row before the given row.
 		/// </summary>
 		public Row Add(ref object BeforeRow)
 		{
-			Row before = BeforeRow as Row;
-			Row row = new Row(table, (before != null) ? before.CellList.Count : ((Row)List[List.Count - 1]).CellList.Count);
-			if (before != null)
-			{
-				List.Insert(List.IndexOf(before), row);
-			}
-			else
-			{
-				List.Add(row);
-			}
+			Row before = (Row)BeforeRow;
+			Row row = new Row(table, before.CellList.Count);
+			List.Insert(List.IndexOf(before), row);
 			table.Document.Show();
 			return row;
 		}
@@ -356,15 +330,13 @@ namespace Word
 
 	public class Range
 	{
-		private _Application application;
 		internal Document Document;
 		internal StringBuilder Text;
 		internal int Start;
 		internal int End;
 
-		internal Range(_Application application, Document document, StringBuilder text, int start, int end)
+		internal Range(Document document, StringBuilder text, int start, int end)
 		{
-			this.application = application;
 			this.Document = document;
 			this.Text = text;
 			this.Start = start;
@@ -373,7 +345,7 @@ namespace Word
 
 		public void Select()
 		{
-			application.Selection.Place(Document, Text, Start, End);
+			Document.App.Selection.Place(Document, Text, Start, End);
 		}
 	}
 
@@ -382,7 +354,6 @@ namespace Word
 	/// </summary>
 	public class Selection
 	{
-		private _Application application;
 		private Find find;
 		private Document document;
 		private StringBuilder text;
@@ -390,9 +361,8 @@ namespace Word
 		private int end;
 		private Cell cell;
 
-		internal Selection(_Application application)
+		internal Selection()
 		{
-			this.application = application;
 			this.find = new Find(this);
 		}
 
@@ -424,7 +394,7 @@ namespace Word
 
 		public Range Range
 		{
-			get { return new Range(application, document, text, start, end); }
+			get { return new Range(document, text, start, end); }
 		}
 
 		public void Select()
@@ -450,19 +420,11 @@ namespace Word
 		}
 
 		/// <summary>
-		/// Replaces the selected text (or the selected cell's text) and leaves the insertion point after it.
+		/// Replaces the selected cell's text.
 		/// </summary>
 		public void TypeText(string Text)
 		{
-			if (cell != null)
-			{
-				cell.Text = Text;
-			}
-			else
-			{
-				text.Remove(start, end - start).Insert(start, Text);
-				start = end = start + Text.Length;
-			}
+			cell.Text = Text;
 			document.Show();
 		}
 
