@@ -8,17 +8,6 @@ namespace Lannoria.SolutionFeeder.Collection
 	/// </summary>
 	public class DriveMap : DictionaryEventBase
 	{
-		#region Accessors
-
-        /// <summary>
-        /// Follows the dictionary's own order; an index out of range gives null.
-        /// </summary>
-        public Drive this[int index] 
-        {
-			get{ return (Drive) getItem(index); }
-		}
-        #endregion Accessors
-
 		#region MethodDefinition
 
         /// <summary>

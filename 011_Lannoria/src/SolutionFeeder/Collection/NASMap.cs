@@ -8,17 +8,6 @@ namespace Lannoria.SolutionFeeder.Collection
 	/// </summary>
 	public class NASMap : DictionaryEventBase
 	{
-		#region Accessors
-
-        /// <summary>
-        /// Follows the dictionary's own order; an index out of range gives null.
-        /// </summary>
-        public NAS this[int index] 
-        {
-			get{ return (NAS) getItem(index); }
-		}
-        #endregion Accessors
-
 		#region MethodDefinition
 
         /// <summary>

@@ -9,17 +9,6 @@ namespace Lannoria.SolutionFeeder.Collection
 	/// </summary>
 	public class TapeMap : DictionaryEventBase
 	{
-		#region Accessors
-
-        /// <summary>
-        /// Follows the dictionary's own order; an index out of range gives null.
-        /// </summary>
-        public Tape this[int index] 
-        {
-			get{ return (Tape) getItem(index); }
-		}
-        #endregion Accessors
-
 		#region MethodDefinition
 
         /// <summary>
