@@ -9,7 +9,7 @@ namespace Lannoria.Engine.Analyzer
 	/// <summary>
 	/// Compares, on every link of every data path, the rate the sending end offers with the rate
 	/// the receiving end takes: where less is taken than sent, the receiving node throttles the
-	/// flow. The nodes are kept in Throttling and traced; SummaryNetwork holds no such figure.
+	/// flow. The nodes are traced; SummaryNetwork holds no such figure.
 	/// </summary>
 	public class AffinityAnalyzer : DataPathParser, IAnalyzer
 	{
@@ -48,11 +48,6 @@ namespace Lannoria.Engine.Analyzer
 		}
 
 		#endregion
-
-		public NodeMap Throttling
-		{
-			get { return throttling; }
-		}
 
 		/// <summary>
 		/// SummaryNetwork has no figure for affinities; nothing is written.

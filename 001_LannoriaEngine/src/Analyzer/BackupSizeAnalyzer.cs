@@ -29,14 +29,7 @@ namespace Lannoria.Engine.Analyzer
 
 		protected override void OnJob(Job job)
 		{
-			double size = 0;
-			foreach (Path path in job.Paths)
-			{
-				if (path.ToVolume.Parent is TapeDriveNode)
-				{
-					size += path.FromVolume.UsedSize.Normalized;
-				}
-			}
+			double size = Size(job);
 
 			if (jobCount == 0 || size < minPerJob.Normalized)
 				minPerJob.Normalized = size;
@@ -55,6 +48,22 @@ namespace Lannoria.Engine.Analyzer
 		}
 
 		#endregion
+
+		/// <summary>
+		/// The used data of the source volumes of the job's paths that end on tape.
+		/// </summary>
+		internal static double Size(Job job)
+		{
+			double size = 0;
+			foreach (Path path in job.Paths)
+			{
+				if (path.ToVolume.Parent is TapeDriveNode)
+				{
+					size += path.FromVolume.UsedSize.Normalized;
+				}
+			}
+			return size;
+		}
 
 		public void Update(SummaryNetwork summary)
 		{

@@ -8,7 +8,7 @@ namespace Lannoria.Engine.Analyzer
 	/// <summary>
 	/// Finds connectors that are slower than the connector at the other end of their link: a link
 	/// runs at its slower end, so the node of that connector holds the link back. SummaryNetwork
-	/// holds no bottleneck figure, so the findings are kept in Bottlenecks and traced.
+	/// holds no bottleneck figure, so the findings are traced.
 	/// </summary>
 	public class ConnectorBottleNeckAnalyzer : NodeParser, IAnalyzer
 	{
@@ -50,11 +50,6 @@ namespace Lannoria.Engine.Analyzer
 		}
 
 		#endregion
-
-		public NodeMap Bottlenecks
-		{
-			get { return bottlenecks; }
-		}
 
 		/// <summary>
 		/// SummaryNetwork has no figure for bottlenecks; nothing is written.

@@ -56,7 +56,7 @@ namespace Lannoria.Engine.Analyzer
 		}
 
 		/// <summary>
-		/// Each path of a backup job that ends on tape sends the used data of its source volume.
+		/// Each backup job sends its full backup size (BackupSizeAnalyzer.Size) to tape.
 		/// </summary>
 		protected override void OnPostExecute(Lannoria.Network.Network network)
 		{
@@ -65,13 +65,7 @@ namespace Lannoria.Engine.Analyzer
 			{
 				foreach (Job job in isv.Jobs)
 				{
-					foreach (Path path in job.Paths)
-					{
-						if (path.ToVolume.Parent is TapeDriveNode)
-						{
-							nearlineUsed.Normalized += path.FromVolume.UsedSize.Normalized;
-						}
-					}
+					nearlineUsed.Normalized += BackupSizeAnalyzer.Size(job);
 				}
 			}
 		}

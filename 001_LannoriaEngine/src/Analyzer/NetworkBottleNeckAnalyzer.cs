@@ -9,7 +9,7 @@ namespace Lannoria.Engine.Analyzer
 	/// <summary>
 	/// Finds links shared by data paths whose transfer rates add up to more than the link carries:
 	/// backups running at once over such a link slow each other down. The nodes at its ends are
-	/// kept in Bottlenecks and traced, since SummaryNetwork holds no bottleneck figure.
+	/// traced, since SummaryNetwork holds no bottleneck figure.
 	/// </summary>
 	public class NetworkBottleNeckAnalyzer : EdgeParser, IAnalyzer
 	{
@@ -53,11 +53,6 @@ namespace Lannoria.Engine.Analyzer
 		{
 			if (node != null && !bottlenecks.Contains(node.GUID))
 				bottlenecks.Add(node);
-		}
-
-		public NodeMap Bottlenecks
-		{
-			get { return bottlenecks; }
 		}
 
 		/// <summary>
