@@ -3,7 +3,6 @@ namespace Lannoria.Network.Connector
   using System;
   using System.Xml;
 
-  using Lannoria.Common.Configuration;
   using Lannoria.Common.Quantity;
   using Lannoria.Network.Node;
   using Lannoria.Network.Connector.Family;
@@ -186,13 +185,6 @@ namespace Lannoria.Network.Connector
 
     internal XmlElement StateSnapshot(XmlDocument xmlDoc, DateTime t)
     {
-      if (ConfigManager.Instance().XmlLogging == false)
-      {
-        XmlElement xmlLogging = xmlDoc.CreateElement(@"XmlLogging");
-        xmlLogging.InnerText = @"Off";
-        return xmlLogging;
-      }
-
       XmlElement xmlElement = xmlDoc.CreateElement(this.GetType().Name);
       AddAttribute(xmlElement, @"Type", this.Type.ToString());
       AddAttribute(xmlElement, @"Gender", this.Gender.ToString());

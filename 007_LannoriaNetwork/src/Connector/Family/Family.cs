@@ -32,11 +32,6 @@ namespace Lannoria.Network.Connector.Family
 			}
 		}
 
-		public override string ToString()
-		{
-			return this.Name.ToString() + " (" + this.SubFamilies.Count + " sub-families)";
-		}
-
 		private EnumConnectorFamily name;
 		private SubFamilyMap subFamilies;
 	}

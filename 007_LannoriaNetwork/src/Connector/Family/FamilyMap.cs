@@ -29,11 +29,6 @@ namespace Lannoria.Network.Connector.Family
 			}
 		}
 
-		public bool Contains(EnumConnectorFamily name)
-		{
-			return Dictionary.Contains(name);
-		}
-
 		public override Type KeyType
 		{
 			get

@@ -99,11 +99,6 @@ namespace Lannoria.Network.Connector.Family
 			return connectors.ToArray();
 		}
 
-		public override string ToString()
-		{
-			return this.Name.ToString() + " (" + this.Count + " connectors)";
-		}
-
 		/// <summary>
 		/// Orders connectors by their normalized top bandwidth.
 		/// </summary>

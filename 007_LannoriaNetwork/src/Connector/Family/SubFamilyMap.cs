@@ -31,11 +31,6 @@ namespace Lannoria.Network.Connector.Family
 			}
 		}
 
-		public bool Contains(EnumConnectorSubFamily name)
-		{
-			return Dictionary.Contains(name);
-		}
-
 		public override Type KeyType
 		{
 			get
