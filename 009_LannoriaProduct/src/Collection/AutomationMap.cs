@@ -1,38 +1,12 @@
 using System;                   
 
-using Lannoria.Product.Definition;
-using Lannoria.Collection;
-
 namespace Lannoria.Product.Collection
 {
 	/// <summary>
-	/// Keyed map of automation devices. Add keeps the first entry per key, while the indexer setter
-	/// replaces it.
+	/// Keyed map of automation devices.
 	/// </summary>
 	[Serializable]
 	public class AutomationMap : DeviceMap
 	{
-		public AutomationMap()
-		{}
-
-		public new Lannoria.Product.Definition.Storage.Automation this [string key]
-		{
-			get { return (Lannoria.Product.Definition.Storage.Automation)Dictionary[key]; }
-			set { Dictionary[key] = value; }
-		}
-
-		/// <summary>
-		/// A null key or device, or a key already present, is ignored without error.
-		/// </summary>
-		public void Add( string key, Lannoria.Product.Definition.Storage.Automation obj )
-		{
-			if ( key == null || obj == null )
-				return;
-
-			if ( Dictionary.Contains(key))
-				return;
-
-			Dictionary.Add(key,obj);
-		}
 	}
 }

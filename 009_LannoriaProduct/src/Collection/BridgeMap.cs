@@ -1,38 +1,12 @@
 using System;                   
 
-using Lannoria.Product.Definition;
-using Lannoria.Collection;
-
 namespace Lannoria.Product.Collection
 {
 	/// <summary>
-	/// Keyed map of bridges. Add keeps the first entry per key, while the indexer setter
-	/// replaces it.
+	/// Keyed map of bridges.
 	/// </summary>
 	[Serializable]
 	public class BridgeMap : DeviceMap
 	{
-		public BridgeMap()
-		{}
-
-		public new Lannoria.Product.Definition.Network.Bridge this [string key]
-		{
-			get { return (Lannoria.Product.Definition.Network.Bridge)Dictionary[key]; }
-			set { Dictionary[key] = value; }
-		}
-
-		/// <summary>
-		/// A null key or device, or a key already present, is ignored without error.
-		/// </summary>
-		public void Add( string key, Lannoria.Product.Definition.Network.Bridge obj )
-		{
-			if ( key == null || obj == null )
-				return;
-
-			if ( Dictionary.Contains(key))
-				return;
-
-			Dictionary.Add(key,obj);
-		}
 	}
 }

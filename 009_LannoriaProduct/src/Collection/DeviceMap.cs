@@ -6,8 +6,7 @@ using Lannoria.Collection;
 namespace Lannoria.Product.Collection
 {
 	/// <summary>
-	/// Keyed map of devices, the base of the typed device maps. Add keeps the first entry per
-	/// key, while the indexer setter replaces it.
+	/// Keyed map of devices, the base of the typed device maps. Add keeps the first entry per key.
 	/// </summary>
 	[Serializable]
 	public class DeviceMap : DictionaryEventBase
@@ -18,7 +17,6 @@ namespace Lannoria.Product.Collection
 		public Device this [string key]
 		{
 			get { return (Device)Dictionary[key]; }
-			set { Dictionary[key] = value; }
 		}
 
 		/// <summary>

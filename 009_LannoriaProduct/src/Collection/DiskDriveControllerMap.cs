@@ -1,38 +1,12 @@
 using System;                   
 
-using Lannoria.Product.Definition;
-using Lannoria.Collection;
-
 namespace Lannoria.Product.Collection
 {
 	/// <summary>
-	/// Keyed map of disk drive controllers. Add keeps the first entry per key, while the indexer setter
-	/// replaces it.
+	/// Keyed map of disk drive controllers.
 	/// </summary>
 	[Serializable]
 	public class DiskDriveControllerMap : DeviceMap
 	{
-		public DiskDriveControllerMap()
-		{}
-
-		public new Lannoria.Product.Definition.Computer.DiskDriveController this [string key]
-		{
-			get { return (Lannoria.Product.Definition.Computer.DiskDriveController)Dictionary[key]; }
-			set { Dictionary[key] = value; }
-		}
-
-		/// <summary>
-		/// A null key or device, or a key already present, is ignored without error.
-		/// </summary>
-		public void Add( string key, Lannoria.Product.Definition.Computer.DiskDriveController obj )
-		{
-			if ( key == null || obj == null )
-				return;
-
-			if ( Dictionary.Contains(key))
-				return;
-
-			Dictionary.Add(key,obj);
-		}
 	}
 }

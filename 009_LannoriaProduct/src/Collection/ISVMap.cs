@@ -1,38 +1,16 @@
 using System;                   
 
-using Lannoria.Product.Definition;
-using Lannoria.Collection;
-
 namespace Lannoria.Product.Collection
 {
 	/// <summary>
-	/// Keyed map of ISV applications. Add keeps the first entry per key, while the indexer setter
-	/// replaces it.
+	/// Keyed map of ISV applications.
 	/// </summary>
 	[Serializable]
 	public class ISVMap : DeviceMap
 	{
-		public ISVMap()
-		{}
-
 		public new Lannoria.Product.Definition.Application.ISV this [string key]
 		{
 			get { return (Lannoria.Product.Definition.Application.ISV)Dictionary[key]; }
-			set { Dictionary[key] = value; }
-		}
-
-		/// <summary>
-		/// A null key or device, or a key already present, is ignored without error.
-		/// </summary>
-		public void Add( string key, Lannoria.Product.Definition.Application.ISV obj )
-		{
-			if ( key == null || obj == null )
-				return;
-
-			if ( Dictionary.Contains(key))
-				return;
-
-			Dictionary.Add(key,obj);
 		}
 	}
 }

@@ -11,11 +11,6 @@ namespace Lannoria.Product.Collection
 	[Serializable]
 	public class OBDR_OSCollection : CollectionEventBase
 	{
-		public Lannoria.Product.Definition.Application.OBDR._OS this [int index]
-		{
-			get { return (Lannoria.Product.Definition.Application.OBDR._OS)List[index]; }
-		}
-
 		public void Add( Lannoria.Product.Definition.Application.OBDR._OS obj )
 		{
 			List.Add(obj);

@@ -1,38 +1,12 @@
 using System;                   
 
-using Lannoria.Product.Definition;
-using Lannoria.Collection;
-
 namespace Lannoria.Product.Collection
 {
 	/// <summary>
-	/// Keyed map of optical drives. Add keeps the first entry per key, while the indexer setter
-	/// replaces it.
+	/// Keyed map of optical drives.
 	/// </summary>
 	[Serializable]
 	public class OpticalMap : DeviceMap
 	{
-		public OpticalMap()
-		{}
-
-		public new Lannoria.Product.Definition.Storage.Optical this [string key]
-		{
-			get { return (Lannoria.Product.Definition.Storage.Optical)Dictionary[key]; }
-			set { Dictionary[key] = value; }
-		}
-
-		/// <summary>
-		/// A null key or device, or a key already present, is ignored without error.
-		/// </summary>
-		public void Add( string key, Lannoria.Product.Definition.Storage.Optical obj )
-		{
-			if ( key == null || obj == null )
-				return;
-
-			if ( Dictionary.Contains(key))
-				return;
-
-			Dictionary.Add(key,obj);
-		}
 	}
 }

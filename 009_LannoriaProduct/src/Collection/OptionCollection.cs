@@ -11,11 +11,6 @@ namespace Lannoria.Product.Collection
 	[Serializable]
 	public class OptionCollection : CollectionEventBase
 	{
-		public Lannoria.Product.Definition.Storage.Options.Option this [int index]
-		{
-			get { return (Lannoria.Product.Definition.Storage.Options.Option)List[index]; }
-		}
-
 		public void Add( Lannoria.Product.Definition.Storage.Options.Option obj )
 		{
 			List.Add(obj);
