@@ -7,7 +7,7 @@ namespace Lannoria.Project
 	/// rather than the names, inserting or reordering members shifts every value after that point,
 	/// so new names belong at the end.
 	/// </summary>
-	public enum NodeNames
+	internal enum NodeNames
 	{
 		//	Lannoria-specified names
 		Project = 0,
