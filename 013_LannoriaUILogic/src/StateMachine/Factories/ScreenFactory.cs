@@ -268,10 +268,6 @@ namespace Lannoria.UILogic.StateMachine.Factories
                 case EnumScreens.ProposalScreen :
                     NextScreen = GetNextScreenFromProposalScreen();
                     break;
-
-                case EnumScreens.ExternalScreen :
-                    NextScreen = GetNextScreenFromExternalScreen();
-                    break;
             }
             return NextScreen;
         }
