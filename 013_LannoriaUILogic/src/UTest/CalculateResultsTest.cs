@@ -2,7 +2,6 @@ using System;
 using NUnit.Framework;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.UILogic.Screens;
-using Lannoria.UILogic.Screens.Control;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 using Lannoria.Project;
 using Lannoria.Report.UnderConstruction;
@@ -16,47 +15,9 @@ namespace Lannoria.UILogic.UTest
 	/// customize, proposal and the analysis pages.
 	/// </summary>
 	[TestFixture]
-	public class CalculateResultsTest
+	public class CalculateResultsTest : HandlerRequests
 	{
-		private Parameters Params;
 		private string designID;
-
-		private UIScreen Request(EnumScreens screen, EnumOperations operation)
-		{
-			Params.CurrentScreen = screen;
-			Params.Operation = operation;
-			return new Handler().ProcessRequest(Params);
-		}
-
-		private UIScreen Request(EnumScreens screen, EnumOperations operation, string parentNodeID, string nodeID)
-		{
-			Params.ParentNodeid = parentNodeID;
-			Params.NodeID = nodeID;
-			return Request(screen, operation);
-		}
-
-		private void Select(UIControl control, string item)
-		{
-			control.UiData.drpdwnLstData.SelectedIndex = control.UiData.drpdwnLstData.Items.IndexOf(item);
-			control.UiData.drpdwnLstData.SelectedItem = item;
-		}
-
-		private TreeData Find(TreeData tree, string nodeType)
-		{
-			if (tree.NodeType == nodeType)
-			{
-				return tree;
-			}
-			foreach (TreeData child in tree.TreeDataList)
-			{
-				TreeData found = Find(child, nodeType);
-				if (found != null)
-				{
-					return found;
-				}
-			}
-			return null;
-		}
 
 		/// <summary>
 		/// ServerInformationForm, VolumeInformationForm, VolumeForm and HBAForm for one server.

@@ -4,7 +4,6 @@ using Lannoria.Common.Quantity;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Application.ISV;
 using Lannoria.UILogic.Screens;
-using Lannoria.UILogic.Screens.Control;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 
 namespace Lannoria.UILogic.UTest
@@ -15,54 +14,8 @@ namespace Lannoria.UILogic.UTest
 	/// Handler.ProcessRequest, from the project screen to Calculate.
 	/// </summary>
 	[TestFixture]
-	public class HandlerTest
+	public class HandlerTest : HandlerRequests
 	{
-		private Parameters Params;
-
-		/// <summary>
-		/// A request that keeps the node ids of the previous one, as DesignForm and
-		/// RequirementsForm1/2 send it.
-		/// </summary>
-		private UIScreen Request(EnumScreens screen, EnumOperations operation)
-		{
-			Params.CurrentScreen = screen;
-			Params.Operation = operation;
-			return new Handler().ProcessRequest(Params);
-		}
-
-		private UIScreen Request(EnumScreens screen, EnumOperations operation, string parentNodeID, string nodeID)
-		{
-			Params.ParentNodeid = parentNodeID;
-			Params.NodeID = nodeID;
-			return Request(screen, operation);
-		}
-
-		/// <summary>
-		/// What a form's UpdateProject writes for a combo box: its index and its text.
-		/// </summary>
-		private void Select(UIControl control, string item)
-		{
-			control.UiData.drpdwnLstData.SelectedIndex = control.UiData.drpdwnLstData.Items.IndexOf(item);
-			control.UiData.drpdwnLstData.SelectedItem = item;
-		}
-
-		private TreeData Find(TreeData tree, string nodeType)
-		{
-			if (tree.NodeType == nodeType)
-			{
-				return tree;
-			}
-			foreach (TreeData child in tree.TreeDataList)
-			{
-				TreeData found = Find(child, nodeType);
-				if (found != null)
-				{
-					return found;
-				}
-			}
-			return null;
-		}
-
 		[Test]
 		public void InterviewerToCalculate()
 		{

@@ -16,28 +16,8 @@ namespace Lannoria.UILogic.UTest
 	/// again (ManagerProject's persistence, as File Save and Open use it).
 	/// </summary>
 	[TestFixture]
-	public class InterviewPagesTest
+	public class InterviewPagesTest : HandlerRequests
 	{
-		private Parameters Params;
-
-		private UIScreen Request(EnumScreens screen, EnumOperations operation, string parentNodeID, string nodeID)
-		{
-			Params.ParentNodeid = parentNodeID;
-			Params.NodeID = nodeID;
-			Params.CurrentScreen = screen;
-			Params.Operation = operation;
-			return new Handler().ProcessRequest(Params);
-		}
-
-		/// <summary>
-		/// What a form's UpdateProject writes for a combo box: its index and its text.
-		/// </summary>
-		private void Select(UIControl control, string item)
-		{
-			control.UiData.drpdwnLstData.SelectedIndex = control.UiData.drpdwnLstData.Items.IndexOf(item);
-			control.UiData.drpdwnLstData.SelectedItem = item;
-		}
-
 		/// <summary>
 		/// What UpdateProject writes for combo boxes left as they were shown.
 		/// </summary>
@@ -86,16 +66,15 @@ namespace Lannoria.UILogic.UTest
 		/// </summary>
 		private Lannoria.Project.Project SaveAndOpen()
 		{
-			string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SWBST Project Files") + Path.DirectorySeparatorChar;
 			Lannoria.Project.ManagerProject manager = new Lannoria.Project.ManagerProject();
-			manager.Persistance.Save(path, Params.currentProject);
+			manager.Persistance.Save(ProjectFolder, Params.currentProject);
 			try
 			{
-				return manager.Persistance.Load(path, Params.currentProject.Name);
+				return manager.Persistance.Load(ProjectFolder, Params.currentProject.Name);
 			}
 			finally
 			{
-				File.Delete(path + Params.currentProject.Name + ".xml");
+				File.Delete(ProjectFolder + Params.currentProject.Name + ".xml");
 			}
 		}
 

@@ -14,24 +14,8 @@ namespace Lannoria.UILogic.UTest
 	/// Projects are saved in the per-user project folder under unique names and removed again.
 	/// </summary>
 	[TestFixture]
-	public class ProjectManagementTest
+	public class ProjectManagementTest : HandlerRequests
 	{
-		private Parameters Params;
-
-		/// <summary>
-		/// The folder LannoriaForm.SaveProject writes to (Support.Utilities.getCurrentMyDocumentsPath).
-		/// </summary>
-		private static readonly string ProjectFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SWBST Project Files") + System.IO.Path.DirectorySeparatorChar;
-
-		private UIScreen Request(EnumScreens screen, EnumOperations operation, string parentNodeID, string nodeID)
-		{
-			Params.CurrentScreen = screen;
-			Params.Operation = operation;
-			Params.ParentNodeid = parentNodeID;
-			Params.NodeID = nodeID;
-			return new Handler().ProcessRequest(Params);
-		}
-
 		/// <summary>
 		/// LannoriaForm.NewProject after the dialog's OK.
 		/// </summary>
