@@ -148,16 +148,13 @@ namespace Lannoria.UILogic.Transporter
 				// Another technology than the drive's takes the first drive for a media of it.
 				string family = this.internalTapeTechnologyScreenUiData.drpdwnLstData.SelectedItem;
 				MediaDefinition current = null == internalTape.DeviceDefinition ? null : internalTape.DeviceDefinition.DefaultMedia;
-				if (null != family && (null == current || !current.Family.Equals(family)))
-				{
-					foreach (MediaGroup group in ManagerDevice.Instance().ManagerAccessories.ManagerMediaGroup)
-						foreach (MediaDefinition tape in group.arrTapeMedia)
-							if (tape.Family.Equals(family) && (current == null || !current.Family.Equals(family)))
-							{
-								internalTape.DeviceDefinition = DriveFor(tape);
-								current = null == internalTape.DeviceDefinition ? null : internalTape.DeviceDefinition.DefaultMedia;
-							}
-				}
+				foreach (MediaGroup group in ManagerDevice.Instance().ManagerAccessories.ManagerMediaGroup)
+					foreach (MediaDefinition tape in group.arrTapeMedia)
+						if (tape.Family.Equals(family) && (current == null || !current.Family.Equals(family)))
+						{
+							internalTape.DeviceDefinition = DriveFor(tape);
+							current = null == internalTape.DeviceDefinition ? null : internalTape.DeviceDefinition.DefaultMedia;
+						}
 			}
 		}
 
