@@ -22,7 +22,6 @@ namespace Lannoria.UILogic.Screens
 
         private AssignScheduleScreenData data = new AssignScheduleScreenData();
         private AssignScheduleRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrlddlBackupJobs = new UIControl();
         public UIControl ctrlddlVolumes = new UIControl();
@@ -124,36 +123,8 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             if (Params.Operation == EnumOperations.OPR_SELECT)
             {
                 // Backs up the chosen volume with the chosen job.
@@ -181,16 +152,15 @@ namespace Lannoria.UILogic.Screens
                     }
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.Network = Params.currentProject.Equipment;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrlddlBackupJobs.Load(data.datactrddlBackupJobs, state.UiStateControlBackupJob);
             ctrlddlVolumes.Load(data.datactrddlVolumes, state.UiStateControlVolume);
@@ -198,7 +168,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrddlBackupJobs = ctrlddlBackupJobs.UiData;
             data.datactrddlVolumes = ctrlddlVolumes.UiData;

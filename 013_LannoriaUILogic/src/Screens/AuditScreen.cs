@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private AuditScreenData data = new AuditScreenData();
         private AuditRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrltxtAnnualGrowth = new UIControl();
         public UIControl ctrltxtEstimatedValue = new UIControl();
@@ -53,54 +52,20 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.Network = SimulatedSolution();
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrltxtAnnualGrowth.Load(data.datactrtxtAnnualGrowth, state.UiStateControltxtAnlGrowth);
             ctrltxtEstimatedValue.Load(data.datactrlblEstimatedValue, state.UiStateControlEstimateValue);
             ctrllstAuditInfo.Load(data.datactrAuditInfo, state.UiStateControlAuditInfo);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrtxtAnnualGrowth = ctrltxtAnnualGrowth.UiData;
         }

@@ -16,7 +16,6 @@ namespace Lannoria.UILogic.Screens
 
         private BOMScreenData data = new BOMScreenData();
         private BOMRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstBOMInfo = new UIControl();
         public UIControl ctrllstAccessoryInfo = new UIControl();
@@ -56,36 +55,8 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             if (Params.Operation == EnumOperations.OPR_COPY)
             {
                 // Adds the accessories the form marked selected to the bill of material.
@@ -108,10 +79,9 @@ namespace Lannoria.UILogic.Screens
                     }
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.design = Params.currentProject.Designs[Params.ParentNodeid];
@@ -119,7 +89,7 @@ namespace Lannoria.UILogic.Screens
             data.Bom = data.solution.BillOfMaterial;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstBOMInfo.Load(data.datactrBOMInfo, state.UiStateControlBOM);
             ctrllstAccessoryInfo.Load(data.datactrAccessoryInfo, state.UiStateControlAccessory);
@@ -129,7 +99,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrBOMInfo = ctrllstBOMInfo.UiData;
             data.datactrAccessoryInfo = ctrllstAccessoryInfo.UiData;

@@ -16,7 +16,6 @@ namespace Lannoria.UILogic.Screens
 
         private BottleneckScreenData data = new BottleneckScreenData();
         private BottleneckRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstBottleneckInfo = new UIControl();
 
@@ -52,41 +51,7 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             // The bottlenecks are the slowest links of the solution's data paths, which the
@@ -96,13 +61,9 @@ namespace Lannoria.UILogic.Screens
             data.Bottlenecks = analyzer.Bottlenecks;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstBottleneckInfo.Load(data.datactrListBottleneckInfo, state.UiStateControlBottleneckInfo);
-        }
-
-        private void SaveControls()
-        {
         }
     }
 }

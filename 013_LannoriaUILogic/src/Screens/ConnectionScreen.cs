@@ -16,7 +16,6 @@ namespace Lannoria.UILogic.Screens
 
         private ConnectionScreenData data = new ConnectionScreenData();
         private ConnectionRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstInfrastructure = new UIControl();
         public UIControl ctrllstDevice = new UIControl();
@@ -64,37 +63,15 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
         public override void ExitScreen()
         {
             // Leaving the page drops the message a refused connection left.
             SetErrorMessage(string.Empty);
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
+            base.ExitScreen();
         }
 
-        public override void RefreshScreen()
+        protected override void ApplyOperation()
         {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
             if (Params.Operation == EnumOperations.OPR_NEW)
             {
                 // Connects the devices the form marked selected on each side.
@@ -129,25 +106,20 @@ namespace Lannoria.UILogic.Screens
                 }
                 data.DeleteConnection();
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.Network = Params.currentProject.Equipment;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstInfrastructure.Load(data.datactrListInfrastructureInfo, state.UiStateControlInfrastructureList);
             ctrllstDevice.Load(data.datactrListDeviceInfo, state.UiStateControlDeviceList);
             ctrllstConnection.Load(data.datactrListConnection, state.UiStateControlConnectionList);
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
-        }
-
-        private void SaveControls()
-        {
         }
     }
 }

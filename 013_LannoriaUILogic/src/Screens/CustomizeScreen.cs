@@ -21,7 +21,6 @@ namespace Lannoria.UILogic.Screens
 
         private CustomizeScreenData data = new CustomizeScreenData();
         private CustomizeRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrlddlMediaType = new UIControl();
         public UIControl ctrllstTapeDevice = new UIControl();
@@ -62,36 +61,8 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             TopologyNode solutionNode = data.SolutionNode;
             Factory factory = new Factory();
             if (Params.Operation == EnumOperations.OPR_NEW)
@@ -123,10 +94,9 @@ namespace Lannoria.UILogic.Screens
                     }
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.design = Params.currentProject.Designs[Params.ParentNodeid];
@@ -134,7 +104,7 @@ namespace Lannoria.UILogic.Screens
             data.SolutionNode = data.solution.Node;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrlddlMediaType.Load(data.datactrddlMediaType, state.UiStateControlMediaType);
             ctrllstTapeDevice.Load(data.datactrListTapeDevice, state.UiStateControlTapeDeviceList);
@@ -145,7 +115,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrddlMediaType = ctrlddlMediaType.UiData;
             data.datactrListTapeDevice = ctrllstTapeDevice.UiData;

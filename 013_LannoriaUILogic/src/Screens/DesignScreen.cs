@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private DesignScreenData data = new DesignScreenData();
         private DesignRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllblCost = new UIControl();
         public UIControl ctrllblPerformance = new UIControl();
@@ -59,41 +58,7 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             Lannoria.Project.Design design = Params.currentProject.Designs.FindByName(Params.NodeID).Count > 0 ? Params.currentProject.Designs[Params.NodeID] : null;
@@ -107,7 +72,7 @@ namespace Lannoria.UILogic.Screens
             data.requirement = design.PreferencesParameters;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllblCost.Load(data.datactrlblCost, state.UiStateControlCost);
             ctrllblPerformance.Load(data.datactrlblPerformance, state.UiStateControlPerformance);
@@ -121,7 +86,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrlblCost = ctrllblCost.UiData;
             data.datactrlblPerformance = ctrllblPerformance.UiData;

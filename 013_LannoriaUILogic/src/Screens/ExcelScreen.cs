@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private ExcelScreenData data = new ExcelScreenData();
         private ExcelRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstBOMInfo = new UIControl();
         public UIControl ctrllstAccessoryInfo = new UIControl();
@@ -54,41 +53,7 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.design = Params.currentProject.Designs[Params.ParentNodeid];
@@ -96,17 +61,13 @@ namespace Lannoria.UILogic.Screens
             data.Bom = data.solution.BillOfMaterial;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstBOMInfo.Load(data.datactrBOMInfo, null);
             ctrllstAccessoryInfo.Load(data.datactrAccessoryInfo, null);
             ctrlhidNodeID.Load(data.datactrNodeIDUiData, null);
             ctrlhidParentNodeID.Load(data.datactrParentNodeIDUiData, null);
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
-        }
-
-        private void SaveControls()
-        {
         }
     }
 }

@@ -18,7 +18,6 @@ namespace Lannoria.UILogic.Screens
 
         private ExternalArrayScreenData data = new ExternalArrayScreenData();
         private ExternalArrayRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrltxtArrayName = new UIControl();
         public UIControl ctrlddlDiskConfig = new UIControl();
@@ -64,41 +63,7 @@ namespace Lannoria.UILogic.Screens
             get { return data.externalArray.GUID.ToString(); }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             TopologyNode topology = Params.currentProject.Equipment.Node;
@@ -114,7 +79,7 @@ namespace Lannoria.UILogic.Screens
             data.externalArray = topology.RAIDs[new Guid(Params.NodeID)];
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrltxtArrayName.Load(data.datactrtxtArrayName, state.UiStateControlArrayName);
             ctrlddlDiskConfig.Load(data.datactrddlDiskConfig, state.UiStateControlDiskConfig);
@@ -130,7 +95,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrtxtArrayName = ctrltxtArrayName.UiData;
             data.datactrddlDiskConfig = ctrlddlDiskConfig.UiData;

@@ -18,7 +18,6 @@ namespace Lannoria.UILogic.Screens
 
         private ExternalArraySummaryScreenData data = new ExternalArraySummaryScreenData();
         private ExternalArraySummaryRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstExternalArrayInfoList = new UIControl();
 
@@ -62,36 +61,8 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             // Copy and Delete act on the arrays the form marked selected.
             TopologyNode topology = Params.currentProject.Equipment.Node;
             foreach (ExternalArrayInfo info in ctrllstExternalArrayInfoList.UiData.extArrayInfoList)
@@ -105,22 +76,21 @@ namespace Lannoria.UILogic.Screens
                     topology.RAIDs.Add((RAIDNode) new CloneObject().Copy(topology.RAIDs[new Guid(info.NodeId)]));
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.network = Params.currentProject.Equipment;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstExternalArrayInfoList.Load(data.datactrListExternalArrayInfo, state.UiStateControlExternalArraySummaryInfo);
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrListExternalArrayInfo = ctrllstExternalArrayInfoList.UiData;
         }

@@ -23,17 +23,5 @@ namespace Lannoria.UILogic.Screens
         {
             get { return EnumCommData.NodeType.External.ToString(); }
         }
-
-        public override void EnterScreen()
-        {
-        }
-
-        public override void ExitScreen()
-        {
-        }
-
-        public override void RefreshScreen()
-        {
-        }
     }
 }

@@ -23,7 +23,6 @@ namespace Lannoria.UILogic.Screens
 
         private ExternalTapeScreenData data = new ExternalTapeScreenData();
         private ExternalTapeRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrltxtTapeName = new UIControl();
         public UIControl ctrlddlTapeType = new UIControl();
@@ -123,41 +122,7 @@ namespace Lannoria.UILogic.Screens
             get { return data.externalTape.NodeID; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             // The transporter edits a Storage record; the record of a tape device is kept while
@@ -190,7 +155,7 @@ namespace Lannoria.UILogic.Screens
             data.externalTape = tape;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrltxtTapeName.Load(data.datactrtxtTapeName, state.UiStateControlTapeName);
             ctrlddlTapeType.Load(data.datactrddlTapeType, state.UiStateControlTapeType);
@@ -202,7 +167,7 @@ namespace Lannoria.UILogic.Screens
             ctrlhidNodeID.Load(data.datactrhidNodeID, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrtxtTapeName = ctrltxtTapeName.UiData;
             data.datactrddlTapeType = ctrlddlTapeType.UiData;

@@ -18,7 +18,6 @@ namespace Lannoria.UILogic.Screens
 
         private ExternalTapeSummaryScreenData data = new ExternalTapeSummaryScreenData();
         private ExternalTapeSummaryRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstExternalTapeInfoList = new UIControl();
 
@@ -66,36 +65,8 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             // Copy and Delete act on the tape devices the form marked selected.
             TopologyNode topology = Params.currentProject.Equipment.Node;
             foreach (ExternalTapeInfo info in ctrllstExternalTapeInfoList.UiData.extTapeInfoList)
@@ -113,21 +84,20 @@ namespace Lannoria.UILogic.Screens
                     }
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.network = Params.currentProject.Equipment;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstExternalTapeInfoList.Load(data.datactrListExternalTapeInfo, state.UiStateControlExternalTapeSummaryInfo);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrListExternalTapeInfo = ctrllstExternalTapeInfoList.UiData;
         }

@@ -18,7 +18,6 @@ namespace Lannoria.UILogic.Screens
 
         private HBAScreenData data = new HBAScreenData();
         private HBARootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrltxtHBAName = new UIControl();
         public UIControl ctrlddlHBA = new UIControl();
@@ -59,36 +58,8 @@ namespace Lannoria.UILogic.Screens
             get { return Params.ParentNodeid; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             ServerNode server = data.computer;
             if (Params.Operation == EnumOperations.OPR_NEW)
             {
@@ -115,10 +86,9 @@ namespace Lannoria.UILogic.Screens
                     }
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.computer = Params.currentProject.Equipment.Node.Servers[new Guid(Params.ParentNodeid)];
@@ -126,7 +96,7 @@ namespace Lannoria.UILogic.Screens
             data.hbaNode = new StorageControllerCard(string.Empty, data.computer);
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrltxtHBAName.Load(data.datactrtxtHBAName, state.UiStateControlHBAName);
             ctrlddlHBA.Load(data.datactrddlHBA, state.UiStateControlHBA);
@@ -137,7 +107,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrtxtHBAName = ctrltxtHBAName.UiData;
             data.datactrddlHBA = ctrlddlHBA.UiData;

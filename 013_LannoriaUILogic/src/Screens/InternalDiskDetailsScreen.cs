@@ -18,7 +18,6 @@ namespace Lannoria.UILogic.Screens
 
         private InternalDiskDetailsScreenData data = new InternalDiskDetailsScreenData();
         private InternalDiskDetailsRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrltxtVolumeName = new UIControl();
         public UIControl ctrltxtDriveCapacity = new UIControl();
@@ -61,41 +60,7 @@ namespace Lannoria.UILogic.Screens
             get { return data.internaldisk.GUID.ToString(); }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             ServerNode server = Params.currentProject.Equipment.Node.Servers[new Guid(Params.ParentNodeid)];
@@ -118,7 +83,7 @@ namespace Lannoria.UILogic.Screens
             }
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrltxtVolumeName.Load(data.datactrtxtVolumeName, state.UiStateControlVolName);
             ctrltxtDriveCapacity.Load(data.datactrtxtDriveCapacity, state.UiStateControlDriveCapacity);
@@ -131,7 +96,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrtxtVolumeName = ctrltxtVolumeName.UiData;
             data.datactrtxtDriveCapacity = ctrltxtDriveCapacity.UiData;

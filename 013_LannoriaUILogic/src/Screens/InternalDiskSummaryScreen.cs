@@ -18,7 +18,6 @@ namespace Lannoria.UILogic.Screens
 
         private InternalDiskSummaryScreenData data = new InternalDiskSummaryScreenData();
         private InternalDiskSummaryRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstInternalDiskInfoList = new UIControl();
         public UIControl ctrlhidParentNodeID = new UIControl();
@@ -63,36 +62,8 @@ namespace Lannoria.UILogic.Screens
             get { return Params.ParentNodeid; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             // Copy and Delete act on the disks the form marked selected.
             ServerNode server = data.computer;
             foreach (InternalDiskInfo info in ctrllstInternalDiskInfoList.UiData.internalDiskInfoList)
@@ -115,24 +86,23 @@ namespace Lannoria.UILogic.Screens
                     server.HardDiskInternal.Add((HardDiskNode) new CloneObject().Copy(disk));
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.strParentNodeID = Params.ParentNodeid;
             data.computer = Params.currentProject.Equipment.Node.Servers[new Guid(Params.ParentNodeid)];
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstInternalDiskInfoList.Load(data.datactrListInternalDiskSummaryInfo, state.UiStateControlInternalDiskSummary);
             ctrlhidParentNodeID.Load(data.datactrParentNodeID, null);
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrListInternalDiskSummaryInfo = ctrllstInternalDiskInfoList.UiData;
         }

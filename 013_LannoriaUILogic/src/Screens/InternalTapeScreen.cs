@@ -17,7 +17,6 @@ namespace Lannoria.UILogic.Screens
 
         private InternalTapeScreenData data = new InternalTapeScreenData();
         private InternalTapeRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrltxtTapeName = new UIControl();
         public UIControl ctrlddlTapeTechnology = new UIControl();
@@ -68,41 +67,7 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             ServerNode server = Params.currentProject.Equipment.Node.Servers[new Guid(Params.ParentNodeid)];
@@ -130,7 +95,7 @@ namespace Lannoria.UILogic.Screens
             data.internalTape = tape;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrltxtTapeName.Load(data.datactrtxtTapeName, state.UiStateControlTapeName);
             ctrlddlTapeTechnology.Load(data.datactrddlTapeTechnology, state.UiStateControlTapeTechnology);
@@ -142,7 +107,7 @@ namespace Lannoria.UILogic.Screens
             ctrlhidParentNodeID.Load(data.datactrhidParentNodeID, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrtxtTapeName = ctrltxtTapeName.UiData;
             data.datactrddlTapeTechnology = ctrlddlTapeTechnology.UiData;

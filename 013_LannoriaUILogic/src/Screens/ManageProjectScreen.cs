@@ -17,7 +17,6 @@ namespace Lannoria.UILogic.Screens
 
         private ManageProjectScreenData data = new ManageProjectScreenData();
         private ManageProjectRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstProjectSummaryInfo = new UIControl();
 
@@ -53,36 +52,8 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             // Delete acts on the projects the form marked selected: the default user's project
             // files, or a signed-in user's projects in the database.
             foreach (ProjectSummaryInfo info in ctrllstProjectSummaryInfo.UiData.projectSummaryInfoList)
@@ -100,22 +71,21 @@ namespace Lannoria.UILogic.Screens
                 }
             }
             Bind();
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.strUserID = Params.UserID;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstProjectSummaryInfo.Load(data.datactrListProjectSummaryInfo, state.UiStateControlProjectSummaryInfo);
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrListProjectSummaryInfo = ctrllstProjectSummaryInfo.UiData;
         }

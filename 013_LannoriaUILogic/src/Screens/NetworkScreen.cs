@@ -18,7 +18,6 @@ namespace Lannoria.UILogic.Screens
 
         private NetworkScreenData data = new NetworkScreenData();
         private NetworkRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrltxtNetworkName = new UIControl();
         public UIControl ctrlddlDeviceType = new UIControl();
@@ -72,36 +71,8 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             TopologyNode topology = Params.currentProject.Equipment.Node;
             if (Params.Operation == EnumOperations.OPR_NEW)
             {
@@ -139,17 +110,16 @@ namespace Lannoria.UILogic.Screens
                     }
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.Network = Params.currentProject.Equipment;
             NewNetworkDevice();
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrltxtNetworkName.Load(data.datactrtxtNetworkName, state.UiStateControlNetworkName);
             ctrlddlDeviceType.Load(data.datactrddlNetworkDeviceType, state.UiStateControlNetworkType);
@@ -162,7 +132,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrtxtNetworkName = ctrltxtNetworkName.UiData;
             data.datactrddlNetworkDeviceType = ctrlddlDeviceType.UiData;

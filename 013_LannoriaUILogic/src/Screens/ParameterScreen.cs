@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private ParameterScreenData data = new ParameterScreenData();
         private ParameterRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrlddlCost = new UIControl();
         public UIControl ctrlddlPerformance = new UIControl();
@@ -72,41 +71,7 @@ namespace Lannoria.UILogic.Screens
             get { return Params.ParentNodeid; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             Lannoria.Project.Design design = Params.currentProject.Designs.FindByName(Params.ParentNodeid).Count > 0 ? Params.currentProject.Designs[Params.ParentNodeid] : null;
@@ -120,7 +85,7 @@ namespace Lannoria.UILogic.Screens
             data.strDesignDescription = design.Description;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrlddlCost.Load(data.datactrddlCost, state.UiStateControlCost);
             ctrlddlPerformance.Load(data.datactrddlPerformance, state.UiStateControlPerformance);
@@ -139,7 +104,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrddlCost = ctrlddlCost.UiData;
             data.datactrddlPerformance = ctrlddlPerformance.UiData;

@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private PreferenceScreenData data = new PreferenceScreenData();
         private PreferenceRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrlchkLTO = new UIControl();
         public UIControl ctrlchkSDLT = new UIControl();
@@ -60,41 +59,7 @@ namespace Lannoria.UILogic.Screens
             get { return Params.ParentNodeid; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             Lannoria.Project.Design design = Params.currentProject.Designs.FindByName(Params.ParentNodeid).Count > 0 ? Params.currentProject.Designs[Params.ParentNodeid] : null;
@@ -108,7 +73,7 @@ namespace Lannoria.UILogic.Screens
             data.strDesignDescription = design.Description;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrlchkLTO.Load(data.datactrchkLTO, state.UiStateControlLTO);
             ctrlchkSDLT.Load(data.datactrchkSDLT, state.UiStateControlSDLT);
@@ -123,7 +88,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrchkLTO = ctrlchkLTO.UiData;
             data.datactrchkSDLT = ctrlchkSDLT.UiData;

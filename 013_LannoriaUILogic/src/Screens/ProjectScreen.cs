@@ -17,7 +17,6 @@ namespace Lannoria.UILogic.Screens
 
         private ProjectScreenData data = new ProjectScreenData();
         private ProjectRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllblCreationDate = new UIControl();
         public UIControl ctrllblModifiedDate = new UIControl();
@@ -76,36 +75,8 @@ namespace Lannoria.UILogic.Screens
             get { return Params.currentProject.Guid.ToString(); }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             DesignList designs = Params.currentProject.Designs;
             if (Params.Operation == EnumOperations.OPR_NEW)
             {
@@ -135,16 +106,15 @@ namespace Lannoria.UILogic.Screens
                     }
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.network = Params.currentProject.Equipment;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllblCreationDate.Load(data.datactrlblCreationDate, state.UiStateControlCreationDate);
             ctrllblModifiedDate.Load(data.datactrlblModifiedDate, state.UiStateControlModifiedDate);
@@ -160,7 +130,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrlblSANInfrastructure = ctrllblSANInfrastructure.UiData;
             data.datactrListProjectInfo = ctrllstProjectInfoList.UiData;

@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private ProjectSummaryScreenData data = new ProjectSummaryScreenData();
         private ProjectSummaryRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllblTotalProjects = new UIControl();
         public UIControl ctrllblTotalDesigns = new UIControl();
@@ -56,48 +55,14 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.currentProject = Params.currentProject;
             data.strUserID = Params.UserID;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllblTotalProjects.Load(data.datactrlblTotalProjects, state.UiStateControlTotalProjects);
             ctrllblTotalDesigns.Load(data.datactrlblTotalDeisgns, state.UiStateControlTotalDesigns);
@@ -105,10 +70,6 @@ namespace Lannoria.UILogic.Screens
             ctrllblProjectSingleServerData.Load(data.datactrProjectSingleServerUiData, null);
             ctrllblProjectSanClientTapeAutomationData.Load(data.datactrProjectSanClientTapeAutomationUiData, null);
             ctrllblProjectLANClientSingleServerData.Load(data.datactrProjectLANClientSingleServerUiData, null);
-        }
-
-        private void SaveControls()
-        {
         }
     }
 }

@@ -16,7 +16,6 @@ namespace Lannoria.UILogic.Screens
 
         private ProposalScreenData data = new ProposalScreenData();
         private ProposalRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrltxtRecipientName = new UIControl();
         public UIControl ctrltxtRecipientTitle = new UIControl();
@@ -67,41 +66,7 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.design = Params.currentProject.Designs[Params.ParentNodeid];
@@ -111,7 +76,7 @@ namespace Lannoria.UILogic.Screens
             data.proposalGenerator = new ProposalGenerator();
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrltxtRecipientName.Load(data.datactrtxtRecipientName, state.UiStateControlRecipientName);
             ctrltxtRecipientTitle.Load(data.datactrtxtRecipientTitle, state.UiStateControlRecipientTitle);
@@ -132,7 +97,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrtxtRecipientName = ctrltxtRecipientName.UiData;
             data.datactrtxtRecipientTitle = ctrltxtRecipientTitle.UiData;

@@ -17,7 +17,6 @@ namespace Lannoria.UILogic.Screens
 
         private ScheduleScreenData data = new ScheduleScreenData();
         private ScheduleRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrltxtJobName = new UIControl();
         public UIControl ctrlddlBackupStrategy = new UIControl();
@@ -98,41 +97,7 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.network = Params.currentProject.Equipment;
@@ -153,7 +118,7 @@ namespace Lannoria.UILogic.Screens
             }
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrltxtJobName.Load(data.BackupJobName, state.UiStateControlJobName);
             ctrlddlBackupStrategy.Load(data.BackupStrategy, state.UiStateControlBkupStrategy);
@@ -167,7 +132,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.BackupJobName = ctrltxtJobName.UiData;
             data.BackupStrategy = ctrlddlBackupStrategy.UiData;

@@ -18,7 +18,6 @@ namespace Lannoria.UILogic.Screens
 
         private ScheduleSummaryScreenData data = new ScheduleSummaryScreenData();
         private ScheduleSummaryRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstScheduleInfoList = new UIControl();
 
@@ -73,36 +72,8 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             // Delete acts on the jobs the form marked selected.
             foreach (ScheduleInfo info in ctrllstScheduleInfoList.UiData.scheduleInfoList)
             {
@@ -121,22 +92,21 @@ namespace Lannoria.UILogic.Screens
                     }
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.Network = Params.currentProject.Equipment;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstScheduleInfoList.Load(data.datactrListScheduleInfo, state.UiStateControlScheduleSummaryInfo);
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrListScheduleInfo = ctrllstScheduleInfoList.UiData;
         }

@@ -17,7 +17,6 @@ namespace Lannoria.UILogic.Screens
 
         public ServerScreenData ServerData = new ServerScreenData();
         private ServerRootState state = new StateNonProLiantServer();
-        private bool entered = false;
 
         public UIControl ctrlServerName = new UIControl();
         public UIControl ctrlServerModel = new UIControl();
@@ -61,41 +60,7 @@ namespace Lannoria.UILogic.Screens
             get { return ServerData.computerNode.GUID.ToString(); }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             ServerData.Project = Params.currentProject;
             TopologyNode topology = Params.currentProject.Equipment.Node;
@@ -110,7 +75,7 @@ namespace Lannoria.UILogic.Screens
             ServerData.iCmpCnt = topology.Servers.Count;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrlServerName.Load(ServerData.datactrServerName, state.UiStateControlServerName);
             ctrlServerModel.Load(ServerData.datactrServerModel, state.UiStateControlServerModelName);
@@ -124,7 +89,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(ServerData.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             ServerData.datactrServerName = ctrlServerName.UiData;
             ServerData.datactrServerModel = ctrlServerModel.UiData;

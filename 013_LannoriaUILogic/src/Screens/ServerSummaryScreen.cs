@@ -18,7 +18,6 @@ namespace Lannoria.UILogic.Screens
 
         private ServerSummaryScreenData data = new ServerSummaryScreenData();
         private ServerSummaryRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstServerInfoList = new UIControl();
 
@@ -54,36 +53,8 @@ namespace Lannoria.UILogic.Screens
             get { return ""; }
         }
 
-        public override void EnterScreen()
+        protected override void ApplyOperation()
         {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             // Copy and Delete act on the servers the form marked selected.
             TopologyNode topology = Params.currentProject.Equipment.Node;
             foreach (ServerInfo info in ctrllstServerInfoList.UiData.servrInfoList)
@@ -106,22 +77,21 @@ namespace Lannoria.UILogic.Screens
                     topology.Servers.Add((ServerNode) new CloneObject().Copy(server));
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.network = Params.currentProject.Equipment;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstServerInfoList.Load(data.datactrListServerInfo, state.UiStateControlServerSummaryInfo);
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrListServerInfo = ctrllstServerInfoList.UiData;
         }

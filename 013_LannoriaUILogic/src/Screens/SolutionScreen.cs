@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private SolutionScreenData data = new SolutionScreenData();
         private SolutionRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllblSolutionName = new UIControl();
         public UIControl ctrllblSolutionDescription = new UIControl();
@@ -59,48 +58,14 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.solution = Params.currentProject.Designs[Params.ParentNodeid].Solutions[new Guid(Params.NodeID)];
             data.strDesignDescription = Params.currentProject.Designs[Params.ParentNodeid].Description;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllblSolutionName.Load(data.datactrSolutionName, state.UiStateControlSolutionName);
             ctrllblSolutionDescription.Load(data.datactrSolutionDescription, state.UiStateControlSolutionDescription);
@@ -114,7 +79,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrSolutionName = ctrllblSolutionName.UiData;
             data.datactrSolutionDescription = ctrllblSolutionDescription.UiData;

@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private SolutionSummaryScreenData data = new SolutionSummaryScreenData();
         private SolutionSummaryRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllstSolutionInfoList = new UIControl();
 
@@ -51,41 +50,7 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             Lannoria.Project.Design design = Params.currentProject.Designs.FindByName(Params.NodeID).Count > 0 ? Params.currentProject.Designs[Params.NodeID] : null;
@@ -98,13 +63,13 @@ namespace Lannoria.UILogic.Screens
             data.dsgn = design;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllstSolutionInfoList.Load(data.datactrListSolutionInfo, state.UiStateControlSolutionSummaryInfo);
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrListSolutionInfo = ctrllstSolutionInfoList.UiData;
         }

@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private SummaryScreenData data = new SummaryScreenData();
         private SummaryRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrllblDataProtectionSW = new UIControl();
         public UIControl ctrllstSupportedDataProtectionSW = new UIControl();
@@ -59,41 +58,7 @@ namespace Lannoria.UILogic.Screens
             get { return Params.NodeID; }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.design = Params.currentProject.Designs[Params.ParentNodeid];
@@ -102,7 +67,7 @@ namespace Lannoria.UILogic.Screens
             data.Network = SimulatedSolution();
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrllblDataProtectionSW.Load(data.datactrUiDataProtectionSWName, state.UiStateControlDataProtectionSw);
             ctrllstSupportedDataProtectionSW.Load(data.datactrSupportedUiDataProtectionSW, state.UiStateControlSupportedDataProtectionSw);
@@ -114,10 +79,6 @@ namespace Lannoria.UILogic.Screens
             ctrlhidNodeID.Load(data.datactrNodeIDUiData, null);
             ctrlhidParentNodeID.Load(data.datactrParentNodeIDUiData, null);
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
-        }
-
-        private void SaveControls()
-        {
         }
     }
 }

@@ -15,7 +15,6 @@ namespace Lannoria.UILogic.Screens
 
         private SystemScreenData data = new SystemScreenData();
         private SystemRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrlchkExternalDiskArray = new UIControl();
         public UIControl ctrlchkNetworkComponent = new UIControl();
@@ -54,46 +53,12 @@ namespace Lannoria.UILogic.Screens
             get { return Params.currentProject.Guid.ToString(); }
         }
 
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
-            Bind();
-            LoadControls();
-        }
-
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrlchkExternalDiskArray.Load(data.datactrChkExternalDiskAray, state.UiStateControlExternalDiskArray);
             ctrlchkNetworkComponent.Load(data.datactrChkNetworkComponents, state.UiStateControlNetworkComonent);
@@ -102,7 +67,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrChkExternalDiskAray = ctrlchkExternalDiskArray.UiData;
             data.datactrChkNetworkComponents = ctrlchkNetworkComponent.UiData;

@@ -31,13 +31,73 @@ namespace Lannoria.UILogic.Screens
 
         protected Parameters Params;
 
+        private bool entered = false;
+
         protected UIScreen()
         {
         }
 
-        public abstract void EnterScreen();
-        public abstract void ExitScreen();
-        public abstract void RefreshScreen();
+        public virtual void EnterScreen()
+        {
+            Bind();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public virtual void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+        }
+
+        public virtual void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            ApplyOperation();
+            LoadControls();
+        }
+
+        /// <summary>
+        /// Points the transporter at the project nodes this page shows.
+        /// </summary>
+        protected virtual void Bind()
+        {
+        }
+
+        /// <summary>
+        /// Fills the controls from the transporter and the state.
+        /// </summary>
+        protected virtual void LoadControls()
+        {
+        }
+
+        /// <summary>
+        /// Hands what the form left in the controls to the transporter.
+        /// </summary>
+        protected virtual void SaveControls()
+        {
+        }
+
+        /// <summary>
+        /// What RefreshScreen does between saving the controls and loading them again: a page
+        /// with list operations acts on Params.Operation here; by default the page binds again.
+        /// </summary>
+        protected virtual void ApplyOperation()
+        {
+            Bind();
+        }
 
         /// <summary>
         /// Name of the form that shows this screen (a LannoriaForm.WindowForms member name).
