@@ -108,11 +108,6 @@ namespace Lannoria.UILogic.Screens
             job.Paths.Add(new Path(job, volume, tapeVolume));
         }
 
-        public override string getName()
-        {
-            return "AssignScheduleScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.AssignSchedule.ToString(); }

@@ -37,11 +37,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "AuditScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Audit.ToString(); }

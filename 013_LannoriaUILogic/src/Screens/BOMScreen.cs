@@ -40,11 +40,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "BOMScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.BOM.ToString(); }

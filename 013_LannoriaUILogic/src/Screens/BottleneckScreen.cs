@@ -36,11 +36,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "BottleneckScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Bottleneck.ToString(); }

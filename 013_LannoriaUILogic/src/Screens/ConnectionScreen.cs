@@ -48,11 +48,6 @@ namespace Lannoria.UILogic.Screens
             return data.ValidateNetworkData();
         }
 
-        public override string getName()
-        {
-            return "ConnectionScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Connection.ToString(); }

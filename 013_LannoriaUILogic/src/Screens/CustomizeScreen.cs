@@ -46,11 +46,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "CustomizeScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Customize.ToString(); }

@@ -43,11 +43,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "DesignScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Design.ToString(); }

@@ -48,11 +48,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "ExternalArrayScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.ExternalArray.ToString(); }

@@ -46,11 +46,6 @@ namespace Lannoria.UILogic.Screens
             get { return Params.currentProject.Equipment.Node.RAIDs.Count; }
         }
 
-        public override string getName()
-        {
-            return "ExternalArraySummaryScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.ExternalArrays.ToString(); }

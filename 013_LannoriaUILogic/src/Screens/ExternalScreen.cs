@@ -14,11 +14,6 @@ namespace Lannoria.UILogic.Screens
             this.Params = Params;
         }
 
-        public override string getName()
-        {
-            return "ExternalScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.External.ToString(); }

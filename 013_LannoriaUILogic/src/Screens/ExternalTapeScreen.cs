@@ -107,11 +107,6 @@ namespace Lannoria.UILogic.Screens
             }
         }
 
-        public override string getName()
-        {
-            return "ExternalTapeScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.ExternalTape.ToString(); }

@@ -50,11 +50,6 @@ namespace Lannoria.UILogic.Screens
             }
         }
 
-        public override string getName()
-        {
-            return "ExternalTapeSummaryScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.ExternalTapes.ToString(); }

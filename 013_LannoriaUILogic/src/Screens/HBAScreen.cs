@@ -43,11 +43,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "HBAScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.HBA.ToString(); }

@@ -45,11 +45,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "InternalDiskDetailsScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.InternalDisk.ToString(); }

@@ -47,11 +47,6 @@ namespace Lannoria.UILogic.Screens
             get { return Params.currentProject.Equipment.Node.Servers[new Guid(Params.ParentNodeid)].HardDiskInternal.Count; }
         }
 
-        public override string getName()
-        {
-            return "InternalDiskSummaryScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.InternalDisks.ToString(); }

@@ -52,11 +52,6 @@ namespace Lannoria.UILogic.Screens
             get { return Params.currentProject.Equipment.Node.Servers[new Guid(Params.ParentNodeid)].TapeDriveInternal.Count; }
         }
 
-        public override string getName()
-        {
-            return "InternalTapeScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.InternalTape.ToString(); }

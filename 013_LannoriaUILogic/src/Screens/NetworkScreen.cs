@@ -56,11 +56,6 @@ namespace Lannoria.UILogic.Screens
             data.deviceIndex = topology.Switches.Count + topology.Bridges.Count + topology.Routers.Count + 1;
         }
 
-        public override string getName()
-        {
-            return "NetworkScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Network.ToString(); }

@@ -56,11 +56,6 @@ namespace Lannoria.UILogic.Screens
             get { return Params.currentProject.Interviewer.VisitedUIPages.Contains(EnumCommData.NodeType.Preferences.ToString() + "$" + Params.ParentNodeid); }
         }
 
-        public override string getName()
-        {
-            return "ParameterScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Parameters.ToString(); }

@@ -44,11 +44,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "PreferenceScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Preferences.ToString(); }

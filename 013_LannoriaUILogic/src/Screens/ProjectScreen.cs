@@ -60,11 +60,6 @@ namespace Lannoria.UILogic.Screens
             return EnumCommData.NodeType.Design.ToString() + " " + number.ToString();
         }
 
-        public override string getName()
-        {
-            return "ProjectScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Project.ToString(); }

@@ -40,11 +40,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "ProjectSummaryScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.ProjectSummary.ToString(); }

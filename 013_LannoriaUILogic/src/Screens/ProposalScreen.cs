@@ -51,11 +51,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "ProposalScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Proposal.ToString(); }

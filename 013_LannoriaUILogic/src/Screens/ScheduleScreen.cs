@@ -82,11 +82,6 @@ namespace Lannoria.UILogic.Screens
             data.autoCreateJob();
         }
 
-        public override string getName()
-        {
-            return "ScheduleScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.CreateSchedule.ToString(); }

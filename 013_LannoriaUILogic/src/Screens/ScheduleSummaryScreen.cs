@@ -57,11 +57,6 @@ namespace Lannoria.UILogic.Screens
             }
         }
 
-        public override string getName()
-        {
-            return "ScheduleSummaryScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.ScheduleSummary.ToString(); }

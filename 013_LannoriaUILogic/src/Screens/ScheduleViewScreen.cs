@@ -35,11 +35,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "ScheduleViewScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.ScheduleView.ToString(); }

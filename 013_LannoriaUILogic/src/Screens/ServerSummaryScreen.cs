@@ -38,11 +38,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "ServerSummaryScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Servers.ToString(); }

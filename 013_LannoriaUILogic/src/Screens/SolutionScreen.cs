@@ -43,11 +43,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "SolutionScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.Solution.ToString(); }

@@ -35,11 +35,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "SolutionSummaryScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.SolutionSets.ToString(); }

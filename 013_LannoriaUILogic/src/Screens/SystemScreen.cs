@@ -38,11 +38,6 @@ namespace Lannoria.UILogic.Screens
             return instance;
         }
 
-        public override string getName()
-        {
-            return "SystemScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.System.ToString(); }

@@ -100,9 +100,13 @@ namespace Lannoria.UILogic.Screens
         }
 
         /// <summary>
-        /// Name of the form that shows this screen (a LannoriaForm.WindowForms member name).
+        /// Name of the form that shows this screen (a LannoriaForm.WindowForms member name): the
+        /// screen's class name.
         /// </summary>
-        public abstract string getName();
+        public string getName()
+        {
+            return GetType().Name;
+        }
 
         /// <summary>
         /// Tree node type of this screen's page (an EnumCommData.NodeType name).
