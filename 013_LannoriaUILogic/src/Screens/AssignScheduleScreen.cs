@@ -113,11 +113,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.AssignSchedule.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void ApplyOperation()
         {
             if (Params.Operation == EnumOperations.OPR_SELECT)

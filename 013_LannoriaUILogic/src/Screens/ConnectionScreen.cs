@@ -53,11 +53,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.Connection.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         public override void ExitScreen()
         {
             // Leaving the page drops the message a refused connection left.

@@ -51,11 +51,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.ExternalArrays.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void ApplyOperation()
         {
             // Copy and Delete act on the arrays the form marked selected.

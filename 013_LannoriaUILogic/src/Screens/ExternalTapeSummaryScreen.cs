@@ -55,11 +55,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.ExternalTapes.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void ApplyOperation()
         {
             // Copy and Delete act on the tape devices the form marked selected.

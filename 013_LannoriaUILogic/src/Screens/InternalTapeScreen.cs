@@ -57,11 +57,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.InternalTape.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void Bind()
         {
             data.Project = Params.currentProject;

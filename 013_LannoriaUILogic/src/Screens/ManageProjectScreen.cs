@@ -42,11 +42,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.ManageProject.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void ApplyOperation()
         {
             // Delete acts on the projects the form marked selected: the default user's project

@@ -61,11 +61,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.Network.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void ApplyOperation()
         {
             TopologyNode topology = Params.currentProject.Equipment.Node;

@@ -45,11 +45,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.ProjectSummary.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void Bind()
         {
             data.Project = Params.currentProject;

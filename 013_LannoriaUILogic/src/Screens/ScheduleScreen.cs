@@ -87,11 +87,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.CreateSchedule.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void Bind()
         {
             data.Project = Params.currentProject;

@@ -62,11 +62,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.ScheduleSummary.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void ApplyOperation()
         {
             // Delete acts on the jobs the form marked selected.

@@ -43,11 +43,6 @@ namespace Lannoria.UILogic.Screens
             get { return EnumCommData.NodeType.Servers.ToString(); }
         }
 
-        protected override string PageID
-        {
-            get { return ""; }
-        }
-
         protected override void ApplyOperation()
         {
             // Copy and Delete act on the servers the form marked selected.

@@ -33,10 +33,6 @@ namespace Lannoria.UILogic.Screens
 
         private bool entered = false;
 
-        protected UIScreen()
-        {
-        }
-
         public virtual void EnterScreen()
         {
             Bind();
