@@ -11,10 +11,6 @@ namespace Lannoria.UILogic.Screens.Control
         public UIData.UIData UiData = new UIData.UIData();
         public UIState.UIState uiState = new UIState.UIState();
 
-        public UIControl()
-        {
-        }
-
         /// <summary>
         /// Takes a copy of the transporter's data and the state's UIState. Both hand out objects
         /// they reuse (a state returns one UIState for all its controls), so they are copied, not
