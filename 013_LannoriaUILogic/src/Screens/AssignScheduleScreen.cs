@@ -22,7 +22,6 @@ namespace Lannoria.UILogic.Screens
 
         private AssignScheduleScreenData data = new AssignScheduleScreenData();
         private AssignScheduleRootState state = new StateDefault();
-        private bool entered = false;
 
         public UIControl ctrlddlBackupJobs = new UIControl();
         public UIControl ctrlddlVolumes = new UIControl();
@@ -109,51 +108,13 @@ namespace Lannoria.UILogic.Screens
             job.Paths.Add(new Path(job, volume, tapeVolume));
         }
 
-        public override string getName()
-        {
-            return "AssignScheduleScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.AssignSchedule.ToString(); }
         }
 
-        protected override string PageID
+        protected override void ApplyOperation()
         {
-            get { return ""; }
-        }
-
-        public override void EnterScreen()
-        {
-            Bind();
-            state.Load();
-            LoadControls();
-            entered = true;
-        }
-
-        /// <summary>
-        /// Writes what the form left in the controls back through the transporter, to the nodes
-        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
-        /// </summary>
-        public override void ExitScreen()
-        {
-            if (!entered)
-            {
-                return;
-            }
-            SaveControls();
-            state.Save();
-        }
-
-        public override void RefreshScreen()
-        {
-            if (!entered)
-            {
-                EnterScreen();
-                return;
-            }
-            SaveControls();
             if (Params.Operation == EnumOperations.OPR_SELECT)
             {
                 // Backs up the chosen volume with the chosen job.
@@ -181,16 +142,15 @@ namespace Lannoria.UILogic.Screens
                     }
                 }
             }
-            LoadControls();
         }
 
-        private void Bind()
+        protected override void Bind()
         {
             data.Project = Params.currentProject;
             data.Network = Params.currentProject.Equipment;
         }
 
-        private void LoadControls()
+        protected override void LoadControls()
         {
             ctrlddlBackupJobs.Load(data.datactrddlBackupJobs, state.UiStateControlBackupJob);
             ctrlddlVolumes.Load(data.datactrddlVolumes, state.UiStateControlVolume);
@@ -198,7 +158,7 @@ namespace Lannoria.UILogic.Screens
             ctrltxtScreenTitle.Load(data.datactrtxtScreenTitle, null);
         }
 
-        private void SaveControls()
+        protected override void SaveControls()
         {
             data.datactrddlBackupJobs = ctrlddlBackupJobs.UiData;
             data.datactrddlVolumes = ctrlddlVolumes.UiData;

@@ -14,26 +14,9 @@ namespace Lannoria.UILogic.Screens
             this.Params = Params;
         }
 
-        public override string getName()
-        {
-            return "ExternalScreen";
-        }
-
         protected override string PageType
         {
             get { return EnumCommData.NodeType.External.ToString(); }
-        }
-
-        public override void EnterScreen()
-        {
-        }
-
-        public override void ExitScreen()
-        {
-        }
-
-        public override void RefreshScreen()
-        {
         }
     }
 }

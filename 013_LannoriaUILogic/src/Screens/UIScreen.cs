@@ -31,18 +31,78 @@ namespace Lannoria.UILogic.Screens
 
         protected Parameters Params;
 
-        protected UIScreen()
+        private bool entered = false;
+
+        public virtual void EnterScreen()
+        {
+            Bind();
+            LoadControls();
+            entered = true;
+        }
+
+        /// <summary>
+        /// Writes what the form left in the controls back through the transporter, to the nodes
+        /// bound by the last EnterScreen. Nothing is written before the screen was entered.
+        /// </summary>
+        public virtual void ExitScreen()
+        {
+            if (!entered)
+            {
+                return;
+            }
+            SaveControls();
+        }
+
+        public virtual void RefreshScreen()
+        {
+            if (!entered)
+            {
+                EnterScreen();
+                return;
+            }
+            SaveControls();
+            ApplyOperation();
+            LoadControls();
+        }
+
+        /// <summary>
+        /// Points the transporter at the project nodes this page shows.
+        /// </summary>
+        protected virtual void Bind()
         {
         }
 
-        public abstract void EnterScreen();
-        public abstract void ExitScreen();
-        public abstract void RefreshScreen();
+        /// <summary>
+        /// Fills the controls from the transporter and the state.
+        /// </summary>
+        protected virtual void LoadControls()
+        {
+        }
 
         /// <summary>
-        /// Name of the form that shows this screen (a LannoriaForm.WindowForms member name).
+        /// Hands what the form left in the controls to the transporter.
         /// </summary>
-        public abstract string getName();
+        protected virtual void SaveControls()
+        {
+        }
+
+        /// <summary>
+        /// What RefreshScreen does between saving the controls and loading them again: a page
+        /// with list operations acts on Params.Operation here; by default the page binds again.
+        /// </summary>
+        protected virtual void ApplyOperation()
+        {
+            Bind();
+        }
+
+        /// <summary>
+        /// Name of the form that shows this screen (a LannoriaForm.WindowForms member name): the
+        /// screen's class name.
+        /// </summary>
+        public string getName()
+        {
+            return GetType().Name;
+        }
 
         /// <summary>
         /// Tree node type of this screen's page (an EnumCommData.NodeType name).
