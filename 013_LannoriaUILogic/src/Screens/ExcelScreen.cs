@@ -1,5 +1,6 @@
 using System;
 using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.Excel;
 using Lannoria.UILogic.Transporter;
 
 namespace Lannoria.UILogic.Screens
@@ -13,6 +14,7 @@ namespace Lannoria.UILogic.Screens
         private static ExcelScreen instance = null;
 
         private ExcelScreenData data = new ExcelScreenData();
+        private ExcelRootState state = new StateDefault();
 
         public UIControl ctrllstBOMInfo = new UIControl();
         public UIControl ctrllstAccessoryInfo = new UIControl();

@@ -1,5 +1,6 @@
 using System;
 using Lannoria.UILogic.Screens.Control;
+using Lannoria.UILogic.StateMachine.States.Visio;
 using Lannoria.UILogic.Transporter;
 
 namespace Lannoria.UILogic.Screens
@@ -13,6 +14,7 @@ namespace Lannoria.UILogic.Screens
         private static VisioScreen instance = null;
 
         private VisioScreenData data = new VisioScreenData();
+        private VisioRootState state = new StateDefault();
 
         public UIControl ctrlhidNodeID = new UIControl();
         public UIControl ctrlhidParentNodeID = new UIControl();
