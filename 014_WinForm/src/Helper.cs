@@ -115,9 +115,9 @@ namespace WinForm
 		{
 			try
 			{
-				// Accepts only values in the Int16 range, -32768 to 32767; "40000" or "1.5" fail
-				// here and show the error.
-				System.Convert.ToInt16(inputData);
+				// Accepts only whole numbers in the Int32 range; "1.5" fails here and shows the
+				// error.
+				System.Convert.ToInt32(inputData);
 			}
 			catch
 			{

@@ -586,8 +586,8 @@ namespace WinForm
 					{
 						// The leading empty string fills the Select column, which shows only the
 						// check box.
-						string[] lstTaskServerMap = new string[] { "", server.Name.ToString() , server.Type.ToString() , server.DiskStorage.ToString() ,
-																		server.HBACount.ToString() , server.OS.ToString() };
+						string[] lstTaskServerMap = new string[] { "", server.Name , server.Type , server.DiskStorage ,
+																		server.HBACount.ToString() , server.OS };
 						
 						this.lstViewServer.Items.Add(new ListViewItem(lstTaskServerMap,0));
 					}

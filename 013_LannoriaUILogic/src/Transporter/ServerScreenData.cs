@@ -93,6 +93,11 @@ namespace Lannoria.UILogic.Transporter
         /// this value.
         /// </summary>
         private string strServerFamily = "IXVEVO ProLiant";
+        /// <summary>
+        /// The node strServerFamily was last taken for: a server with a model shows its own family
+        /// when its page is bound.
+        /// </summary>
+        private ServerNode familyNode = null;
         public UIData datactrServerModel
         {
             get
@@ -103,6 +108,12 @@ namespace Lannoria.UILogic.Transporter
 
                     StringCollection computerFamilyCollection = new StringCollection();
                     DeviceMap computerMap = GetAllComputers();
+                    if (familyNode != computerNode)
+                    {
+                        familyNode = computerNode;
+                        if (null != computerNode.DeviceDefinition)
+                            this.strServerFamily = computerNode.DeviceDefinition.ProductType.Family;
+                    }
                     string strComputerFamily = this.strServerFamily;
                     int iCount = computerMap.Count;
                     int iFamilyIndex = 0;

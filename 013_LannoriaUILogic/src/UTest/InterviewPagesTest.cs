@@ -97,15 +97,30 @@ namespace Lannoria.UILogic.UTest
 			// The model picked offers its operating systems and its integrated disk controller.
 			Assert.Contains("WinServer 2003 (32-bit)", server.ctrlOS.UiData.drpdwnLstData.Items);
 			Assert.Contains("Array controller 640", server.ctrlDiskController.UiData.drpdwnLstData.Items);
+			// Every family offered lists its models.
+			CollectionAssert.AreEqual(new[] { "RackLine", "UnixLine" }, server.ctrlServerModel.UiData.drpdwnLstData.Items);
+			string mail = Params.NodeID;
+			Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, mail);
+			// A second server of another family; the first one's page shows its own family again.
+			server = (ServerScreen) Request(EnumScreens.ServerSummaryScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
+			server.ctrlServerName.UiData.stringData = "Unix";
+			Select(server.ctrlServerModel, "UnixLine");
+			Request(EnumScreens.ServerScreen, EnumOperations.OPR_REFRESH, string.Empty, Params.NodeID);
 			Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, Params.NodeID);
+			server = (ServerScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_CLICKED, string.Empty, mail);
+			DropDownList family = server.ctrlServerModel.UiData.drpdwnLstData;
+			Assert.AreEqual("RackLine", family.Items[family.SelectedIndex]);
+			Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, mail);
 			foreach (ServerNode node in SaveAndOpen().Equipment.Node.Servers)
 			{
-				Assert.AreEqual("Mail", node.Name);
-				Assert.AreEqual("Server_DL3380", node.DeviceDefinition.ProductType.Name);
-				Assert.AreEqual("DiskDriveController_SA640", node.Motherboard.StorageController.DeviceDefinition.ProductType.Name);
-				return;
+				Assert.AreEqual(node.Name == "Mail" ? "Server_DL3380" : "Server_UX4640", node.DeviceDefinition.ProductType.Name);
+				if (node.Name == "Mail")
+				{
+					Assert.AreEqual("DiskDriveController_SA640", node.Motherboard.StorageController.DeviceDefinition.ProductType.Name);
+					return;
+				}
 			}
-			Assert.Fail("no server");
+			Assert.Fail("no server Mail");
 		}
 
 		[Test]
