@@ -2267,7 +2267,7 @@ namespace WinForm
 					}
 					else
 					{
-						this.ActiveTab = WinFormTabPages.ProjectsPage;
+						this.ActiveTab = WinFormTabPages.AdvancedPage;
 					}
 
 					// The loaded project is already in Helper.currentProject, so the refresh
@@ -2281,15 +2281,11 @@ namespace WinForm
 					// throws, and the catch reports the file as unopenable.
 					string[] splitstrings = activeUIpage.Split(new Char[] {'$'}, 2);
 					this.Params.NodeID = splitstrings[1];
-					// The saved page names no parent node. On a tree tab the tree built by
-					// ActivatePage has it, and UpdateSelection copies it to Params from the
-					// saved page's node.
-					if (this.ActiveTab != WinFormTabPages.ProjectsPage)
-					{
-						TreeData.ActiveNodeName = splitstrings[0];
-						TreeData.ActiveNodeID = splitstrings[1];
-						this.ShowTreeView();
-					}
+					// The saved page names no parent node. The tree built by ActivatePage has it,
+					// and UpdateSelection copies it to Params from the saved page's node.
+					TreeData.ActiveNodeName = splitstrings[0];
+					TreeData.ActiveNodeID = splitstrings[1];
+					this.ShowTreeView();
 					this.Params.Operation = EnumOperations.OPR_CLICKED;
 					this.Params.CurrentScreen = ScreenMap[splitstrings[0]];
 

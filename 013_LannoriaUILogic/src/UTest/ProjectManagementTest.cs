@@ -72,6 +72,22 @@ namespace Lannoria.UILogic.UTest
 			return null;
 		}
 
+		/// <summary>
+		/// LannoriaForm.OpenProject: the project is read back, the tree of the tab it was worked
+		/// on in is built (ActivatePage: the interviewer's, otherwise the advanced one), and the
+		/// saved page is routed with its tree node's parent.
+		/// </summary>
+		private UIScreen Open(string name, EnumScreens screen)
+		{
+			NewProject("Project1", "Default Project");
+			Params.currentProject = new Lannoria.Project.ManagerProject().Persistance.Load(ProjectFolder, name);
+			string[] split = Params.currentProject.Interviewer.ActiveUIPage.Split(new Char[] {'$'}, 2);
+			Params.Mode = Params.currentProject.Interviewer.InterviewerMode ? EnumAppMode.Interviewer : EnumAppMode.Advanced;
+			Request(EnumScreens.SystemScreen, EnumOperations.OPR_CLICKED, string.Empty, string.Empty);
+			TreeData node = Find(UIScreen.ctrltrTreeData.UiData.treeData, split[0], split[1]);
+			return Request(screen, EnumOperations.OPR_CLICKED, node.NodeParentID, split[1]);
+		}
+
 		[TearDown]
 		public void RemoveProjects()
 		{
@@ -117,12 +133,11 @@ namespace Lannoria.UILogic.UTest
 			server.ctrlServerName.UiData.stringData = "TestServer";
 			InternalDiskDetailsScreen disk = (InternalDiskDetailsScreen) Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, server.ServerData.datactrNodeIDUiData.stringData);
 			string page = Params.currentProject.Interviewer.ActiveUIPage;
+			Assert.AreEqual(EnumCommData.NodeType.InternalDisk.ToString(), page.Split('$')[0]);
 			Save();
 
-			// File > Open: the project is read back, the interviewer tree is built (ActivatePage),
-			// and the saved page is routed with its tree node's parent.
-			NewProject("Project1", "Default Project");
-			Params.currentProject = new Lannoria.Project.ManagerProject().Persistance.Load(ProjectFolder, name);
+			UIScreen screen = Open(name, EnumScreens.InternalDiskDetailScreen);
+			Assert.AreEqual(EnumAppMode.Interviewer, Params.Mode);
 			Assert.AreEqual(1, Params.currentProject.Designs.Count);
 			ServerNode saved = null;
 			foreach (ServerNode each in Params.currentProject.Equipment.Node.Servers)
@@ -131,14 +146,41 @@ namespace Lannoria.UILogic.UTest
 			}
 			Assert.AreEqual("TestServer", saved.Name);
 			Assert.AreEqual(page, Params.currentProject.Interviewer.ActiveUIPage);
-			Params.Mode = EnumAppMode.Interviewer;
-			Request(EnumScreens.SystemScreen, EnumOperations.OPR_CLICKED, string.Empty, string.Empty);
-			string[] split = page.Split(new Char[] {'$'}, 2);
-			TreeData node = Find(UIScreen.ctrltrTreeData.UiData.treeData, split[0], split[1]);
-			Assert.AreEqual(EnumCommData.NodeType.InternalDisk.ToString(), split[0]);
-			UIScreen screen = Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_CLICKED, node.NodeParentID, split[1]);
 			Assert.AreEqual("InternalDiskDetailsScreen", screen.getName());
 			Assert.AreEqual(disk.ctrltxtVolumeName.UiData.stringData, ((InternalDiskDetailsScreen) screen).ctrltxtVolumeName.UiData.stringData);
+		}
+
+		[Test]
+		public void ProjectSavedOutsideTheInterviewerOpensOnItsPage()
+		{
+			// A server entered in the advanced tree, then File > Save on its Internal Disks page.
+			// LannoriaForm.CallUILogic keeps the mode in the project before the next request.
+			string name = UniqueName("advanced");
+			NewProject(name, "saved");
+			Params.Mode = EnumAppMode.Advanced;
+			ServerScreen server = (ServerScreen) Request(EnumScreens.ServerSummaryScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
+			server.ctrlServerName.UiData.stringData = "TestServer";
+			string serverID = server.ServerData.datactrNodeIDUiData.stringData;
+			Request(EnumScreens.ServerScreen, EnumOperations.OPR_NEXT, string.Empty, serverID).UpdateProjectInfo();
+			Save();
+
+			InternalDiskSummaryScreen disks = (InternalDiskSummaryScreen) Open(name, EnumScreens.InternalDiskSummaryScreen);
+			Assert.AreEqual(EnumAppMode.Advanced, Params.Mode);
+			Assert.AreEqual(serverID, disks.ctrlhidParentNodeID.UiData.stringData);
+			Assert.AreEqual(name + ": System: Servers: TestServer: Internal Disks", disks.ctrltxtScreenTitle.UiData.stringData);
+
+			// A solution's Summary page, then its Proposal page: their parent is the design.
+			Lannoria.Project.Design design = Params.currentProject.Designs[0];
+			string solutionID = design.Solutions.CreateFromEquipment(true).GUID.ToString();
+			Request(EnumScreens.SummaryScreen, EnumOperations.OPR_CLICKED, design.Name, solutionID);
+			Save();
+			SummaryScreen summary = (SummaryScreen) Open(name, EnumScreens.SummaryScreen);
+			Assert.AreEqual(design.Name, summary.ctrlhidParentNodeID.UiData.stringData);
+
+			Request(EnumScreens.ProposalScreen, EnumOperations.OPR_CLICKED, design.Name, solutionID);
+			Save();
+			ProposalScreen proposal = (ProposalScreen) Open(name, EnumScreens.ProposalScreen);
+			Assert.AreEqual(name + ": System: " + design.Name + ": Solution Sets: " + design.Solutions[0].Name + ": Proposal", proposal.ctrltxtScreenTitle.UiData.stringData);
 		}
 
 		[Test]
