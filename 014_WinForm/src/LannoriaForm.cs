@@ -2372,7 +2372,12 @@ namespace WinForm
 					}
 					
 					ManagerProject project = new ManagerProject();
-					// The project takes the chosen file name before it is saved.
+					// The project takes the chosen file name before it is saved. Under another
+					// name it is a copy, with a GUID of its own, by which the project list opens it.
+					if (!sname.Equals(pname))
+					{
+						Helper.currentProject.Guid = Guid.NewGuid();
+					}
 					Helper.currentProject.Name = sname;
 					Helper.currentProject.DateModified = DateTime.Now;
 					project.Persistance.Save(spath,Helper.currentProject);

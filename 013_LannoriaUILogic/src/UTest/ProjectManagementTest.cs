@@ -35,6 +35,20 @@ namespace Lannoria.UILogic.UTest
 			new Lannoria.Project.ManagerProject().Persistance.Save(ProjectFolder, Params.currentProject);
 		}
 
+		/// <summary>
+		/// LannoriaForm.SaveProject's Save As: the project takes the chosen name, and under
+		/// another name it is a copy with a GUID of its own.
+		/// </summary>
+		private void SaveAs(string name)
+		{
+			if (!name.Equals(Params.currentProject.Name))
+			{
+				Params.currentProject.Guid = Guid.NewGuid();
+			}
+			Params.currentProject.Name = name;
+			Save();
+		}
+
 		private static string UniqueName(string what)
 		{
 			return "test-" + what + "-" + Guid.NewGuid().ToString().Substring(0, 8);
@@ -190,9 +204,8 @@ namespace Lannoria.UILogic.UTest
 			string second = UniqueName("list");
 			NewProject(first, "first");
 			Save();
-			NewProject(second, "second");
-			Save();
-			string secondID = Params.currentProject.Guid.ToString();
+			// File > Save As: the second is a copy of the first.
+			SaveAs(second);
 
 			// View > Home (and the Projects tab): the list holds both saved projects.
 			NewProject("Project1", "Default Project");
@@ -201,9 +214,12 @@ namespace Lannoria.UILogic.UTest
 			Assert.IsNotNull(Row(list, first));
 			Assert.IsNotNull(Row(list, second));
 
-			// Selecting a project in the list opens it on the project screen.
-			Assert.IsInstanceOf(typeof(ProjectScreen), Request(EnumScreens.ProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, secondID));
-			Assert.AreEqual(second, Params.currentProject.Name);
+			// Selecting a project in the list opens it on the project screen, the copy as itself.
+			foreach (string name in new string[] {first, second})
+			{
+				Assert.IsInstanceOf(typeof(ProjectScreen), Request(EnumScreens.ProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, Row(list, name).NodeId));
+				Assert.AreEqual(name, Params.currentProject.Name);
+			}
 
 			// The toolbar's Delete on the checked row: gone from the list and from the folder.
 			list = (ManageProjectScreen) Request(EnumScreens.ManageProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, string.Empty);
