@@ -593,6 +593,7 @@ namespace WinForm
 																				 this.FileSeparator5,
 																				 this.FileExit});
 			this.File.Text = "&File";
+			this.File.Popup += new System.EventHandler(this.MenuPopup);
 			// 
 			// FileNewProject
 			// 
@@ -704,6 +705,7 @@ namespace WinForm
 																				 this.ViewHome,
 																				 this.ViewProject});
 			this.View.Text = "&View";
+			this.View.Popup += new System.EventHandler(this.MenuPopup);
 			// 
 			// ViewToolbar
 			// 
@@ -1775,6 +1777,25 @@ namespace WinForm
 			this.LannoriaTabControl.SelectedTab = this.LannoriaTabProjectsPage;
 
 			this.CallUILogic();
+		}
+
+		/// <summary>
+		/// Under Mono a maximized MDI child shows a copy of MainMenu, made when it is first
+		/// maximized; as a menu of the copy opens, its items take the state set on MainMenu's.
+		/// </summary>
+		private void MenuPopup(object sender, System.EventArgs e)
+		{
+			foreach(MenuItem menu in this.MainMenu.MenuItems)
+			{
+				if(menu.Text == ((MenuItem)sender).Text)
+				{
+					foreach(MenuItem item in menu.MenuItems)
+					{
+						((MenuItem)sender).MenuItems[item.Index].Checked = item.Checked;
+						((MenuItem)sender).MenuItems[item.Index].Enabled = item.Enabled;
+					}
+				}
+			}
 		}
 
 		private void MenuItemHandler(object sender, System.EventArgs e)
