@@ -110,6 +110,21 @@ namespace WinForm
 		}
 
 		/// <summary>
+		/// Under Mono a maximized MDI child has a close box on the menu bar although ControlBox
+		/// is off. Each page is one shared form that InvokeForm shows again, so the user's close
+		/// hides it and leaves it to be shown.
+		/// </summary>
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			base.OnFormClosing(e);
+			if (e.CloseReason == CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+				this.Hide();
+			}
+		}
+
+		/// <summary>
 		/// Hands the operation on the current screen, of type TScreen, to the UI logic. The
 		/// message is shown when no screen is loaded.
 		/// </summary>
