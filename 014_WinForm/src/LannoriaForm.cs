@@ -2397,7 +2397,15 @@ namespace WinForm
 					// name it is a copy, with a GUID of its own, by which the project list opens it.
 					if (!sname.Equals(pname))
 					{
+						// The System and Project pages are visited under the project's GUID, so
+						// the copy keeps them visited under its own.
+						string guid = Helper.currentProject.Guid.ToString();
 						Helper.currentProject.Guid = Guid.NewGuid();
+						System.Collections.Hashtable visited = Helper.currentProject.Interviewer.VisitedUIPages.DictionaryEntries;
+						foreach (string page in new System.Collections.ArrayList(visited.Keys))
+						{
+							visited[page.Replace(guid, Helper.currentProject.Guid.ToString())] = visited[page];
+						}
 					}
 					Helper.currentProject.Name = sname;
 					Helper.currentProject.DateModified = DateTime.Now;
