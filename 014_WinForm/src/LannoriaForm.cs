@@ -593,6 +593,7 @@ namespace WinForm
 																				 this.FileSeparator5,
 																				 this.FileExit});
 			this.File.Text = "&File";
+			this.File.Popup += new System.EventHandler(this.MenuPopup);
 			// 
 			// FileNewProject
 			// 
@@ -704,6 +705,7 @@ namespace WinForm
 																				 this.ViewHome,
 																				 this.ViewProject});
 			this.View.Text = "&View";
+			this.View.Popup += new System.EventHandler(this.MenuPopup);
 			// 
 			// ViewToolbar
 			// 
@@ -1777,6 +1779,25 @@ namespace WinForm
 			this.CallUILogic();
 		}
 
+		/// <summary>
+		/// Under Mono a maximized MDI child shows a copy of MainMenu, made when it is first
+		/// maximized; as a menu of the copy opens, its items take the state set on MainMenu's.
+		/// </summary>
+		private void MenuPopup(object sender, System.EventArgs e)
+		{
+			foreach(MenuItem menu in this.MainMenu.MenuItems)
+			{
+				if(menu.Text == ((MenuItem)sender).Text)
+				{
+					foreach(MenuItem item in menu.MenuItems)
+					{
+						((MenuItem)sender).MenuItems[item.Index].Checked = item.Checked;
+						((MenuItem)sender).MenuItems[item.Index].Enabled = item.Enabled;
+					}
+				}
+			}
+		}
+
 		private void MenuItemHandler(object sender, System.EventArgs e)
 		{
 			try
@@ -2267,7 +2288,7 @@ namespace WinForm
 					}
 					else
 					{
-						this.ActiveTab = WinFormTabPages.ProjectsPage;
+						this.ActiveTab = WinFormTabPages.AdvancedPage;
 					}
 
 					// The loaded project is already in Helper.currentProject, so the refresh
@@ -2281,15 +2302,11 @@ namespace WinForm
 					// throws, and the catch reports the file as unopenable.
 					string[] splitstrings = activeUIpage.Split(new Char[] {'$'}, 2);
 					this.Params.NodeID = splitstrings[1];
-					// The saved page names no parent node. On a tree tab the tree built by
-					// ActivatePage has it, and UpdateSelection copies it to Params from the
-					// saved page's node.
-					if (this.ActiveTab != WinFormTabPages.ProjectsPage)
-					{
-						TreeData.ActiveNodeName = splitstrings[0];
-						TreeData.ActiveNodeID = splitstrings[1];
-						this.ShowTreeView();
-					}
+					// The saved page names no parent node. The tree built by ActivatePage has it,
+					// and UpdateSelection copies it to Params from the saved page's node.
+					TreeData.ActiveNodeName = splitstrings[0];
+					TreeData.ActiveNodeID = splitstrings[1];
+					this.ShowTreeView();
 					this.Params.Operation = EnumOperations.OPR_CLICKED;
 					this.Params.CurrentScreen = ScreenMap[splitstrings[0]];
 
@@ -2376,7 +2393,20 @@ namespace WinForm
 					}
 					
 					ManagerProject project = new ManagerProject();
-					// The project takes the chosen file name before it is saved.
+					// The project takes the chosen file name before it is saved. Under another
+					// name it is a copy, with a GUID of its own, by which the project list opens it.
+					if (!sname.Equals(pname))
+					{
+						// The System and Project pages are visited under the project's GUID, so
+						// the copy keeps them visited under its own.
+						string guid = Helper.currentProject.Guid.ToString();
+						Helper.currentProject.Guid = Guid.NewGuid();
+						System.Collections.Hashtable visited = Helper.currentProject.Interviewer.VisitedUIPages.DictionaryEntries;
+						foreach (string page in new System.Collections.ArrayList(visited.Keys))
+						{
+							visited[page.Replace(guid, Helper.currentProject.Guid.ToString())] = visited[page];
+						}
+					}
 					Helper.currentProject.Name = sname;
 					Helper.currentProject.DateModified = DateTime.Now;
 					project.Persistance.Save(spath,Helper.currentProject);
