@@ -657,7 +657,7 @@ namespace Lannoria.Schedule {
                 // we need to set this here.
                 int offset = ((int) dayItem.Day - (int) StartDate.DayOfWeek + 7) % 7;
                 TimeSpan tSpan = new TimeSpan (offset, 0, 0, 0);
-                DateTime start = this.StartDate + tSpan;
+                DateTime start = this.StartDate.Date + tSpan;
 
                 TimeSpan moreSpan = this.EndDate - start;
                 // Whole weeks left after the first occurrence, plus one for that occurrence

@@ -317,6 +317,9 @@ namespace Lannoria.UILogic.UTest
 			{
 				Assert.AreEqual("Mailstore", row.VolumeName);
 				Assert.AreEqual("Full", row.Type);
+				// The schedule page's default: Sunday at 18:00.
+				StringAssert.StartsWith(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedDayName(DayOfWeek.Sunday) + " ", row.Day);
+				Assert.AreEqual(new TimeSpan(18, 0, 0), DateTime.Parse(row.StartTime).TimeOfDay);
 				Assert.Greater(TimeSpan.Parse(row.EstimatedElapsedTime), TimeSpan.Zero);
 			}
 
