@@ -759,9 +759,9 @@ namespace WinForm
                 {
                     txtIssuerZipCode.Text = uiProposal.ctrltxtIssuerZipCode.UiData.stringData.ToString();
                 }
-                if (uiProposal.ctrltxtIssuerZipCode.UiData.format == EnumDataFormat.DF_STRING)
+                if (uiProposal.ctrltxtIssuerPhoneNum.UiData.format == EnumDataFormat.DF_STRING)
                 {
-                    txtIssuerZipCode.Text = uiProposal.ctrltxtIssuerZipCode.UiData.stringData.ToString();
+                    txtIssuerPhone.Text = uiProposal.ctrltxtIssuerPhoneNum.UiData.stringData.ToString();
                 }
             }
             catch (Exception ex)

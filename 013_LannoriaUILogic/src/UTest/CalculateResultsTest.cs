@@ -299,12 +299,17 @@ namespace Lannoria.UILogic.UTest
 			proposal.ctrltxtRecipientCompanyName.UiData.stringData = "Recipient Ltd";
 			proposal.ctrltxtIssuerName.UiData.stringData = "Ivo Issuer";
 			proposal.ctrltxtIssuerCompanyName.UiData.stringData = "Issuer Inc";
+			proposal.ctrltxtIssuerPhoneNum.UiData.stringData = "1-212-5550199";
 			System.IO.File.Delete(Temp("proposal.doc.txt"));
 			Request(EnumScreens.ProposalScreen, EnumOperations.OPR_SUBMIT);
 			string document = Written("proposal.doc.txt", "Ada Recipient");
 			StringAssert.Contains("Ada Recipient", document);
 			StringAssert.Contains("Issuer Inc", document);
+			StringAssert.Contains("1-212-5550199", document);
 			StringAssert.DoesNotContain("<%DAS_", document);
+			// The page shown again brings back the issuer's phone.
+			proposal = (ProposalScreen) Request(EnumScreens.ProposalScreen, EnumOperations.OPR_CLICKED);
+			Assert.AreEqual("1-212-5550199", proposal.ctrltxtIssuerPhoneNum.UiData.stringData);
 		}
 
 		[Test]
