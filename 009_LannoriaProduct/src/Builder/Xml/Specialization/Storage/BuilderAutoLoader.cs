@@ -37,6 +37,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Storage
             autoLoader.CleaningCatridge = Lannoria.Common.XmlUtils.Definitions.ToBoolean(Lannoria.Common.XmlUtils.Definitions.getNodeValue(nodeAutoLoader[XmlDefinition.AL_CLEANING_CARTRIDGE_NODE]));
             autoLoader.MaxCatridges = Lannoria.Common.XmlUtils.Definitions.ToUInt(Lannoria.Common.XmlUtils.Definitions.getNodeValue(nodeAutoLoader[XmlDefinition.AL_MAX_CARTRIDGE_NODE]));
 
+            autoLoader.Drive.Max = Lannoria.Common.XmlUtils.Definitions.ToInt(Lannoria.Common.XmlUtils.Definitions.getNodeValue(nodeAutoLoader[XmlDefinition.MAX_DRIVES_NODE]));
             GetDriveInfo(nodeAutoLoader[XmlDefinition.AL_DRIVE_NODE], autoLoader.Drive);
             // Takes the autoloader node itself, not a child node, because the HBA entries are
             // selected directly beneath it. It needs no null check here because buildObject has
