@@ -58,7 +58,7 @@ namespace Lannoria.UILogic.Screens
             ServerNode server = data.computer;
             if (Params.Operation == EnumOperations.OPR_NEW)
             {
-                server.StorageControllerCards.Add(data.hbaNode);
+                server.StorageControllerCards.Add(new StorageControllerCard(data.hbaNode.DeviceDefinition, data.hbaNode.Name, server));
                 data.hbaNode = new StorageControllerCard(string.Empty, server);
             }
             else if (Params.Operation == EnumOperations.OPR_COPY || Params.Operation == EnumOperations.OPR_DELETE)
@@ -87,7 +87,7 @@ namespace Lannoria.UILogic.Screens
         {
             data.Project = Params.currentProject;
             data.computer = Params.currentProject.Equipment.Node.Servers[new Guid(Params.ParentNodeid)];
-            // The name, type and model controls edit a card that New adds to the server.
+            // The name, type and model controls edit a card; New adds one with the ports of its model.
             data.hbaNode = new StorageControllerCard(string.Empty, data.computer);
         }
 

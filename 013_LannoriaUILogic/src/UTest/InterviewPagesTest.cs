@@ -438,6 +438,8 @@ namespace Lannoria.UILogic.UTest
 			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEW, server, string.Empty);
 			Assert.AreEqual(1, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
 			HBAInfo first = (HBAInfo) hba.ctrllstHBAInfoList.UiData.hbaInfoList[0];
+			// The card has the model's Fibre Channel port.
+			Assert.AreEqual(Lannoria.Network.Connector.EnumPhysicalConnector.FC_2GB, Params.currentProject.Equipment.Node.Servers[new Guid(server)].StorageControllerCards[new Guid(first.NodeId)].PeripheralConnectors[0].Type);
 			first.IsSelected = true;
 			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_COPY, server, string.Empty);
 			Assert.AreEqual(2, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
