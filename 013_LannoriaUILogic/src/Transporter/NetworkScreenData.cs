@@ -506,12 +506,12 @@ namespace Lannoria.UILogic.Transporter {
 
 			network.NodeID = networkingNode.GUID.ToString();
 			network.Name = networkingNode.Name;
-			network.Model = networkingNode.DeviceDefinition.ProductType.DisplayName;
+			network.Model = networkingNode.DeviceDefinition.ProductType.Name;
 			// The device type is the node class name without "Node", e.g. "RouterNode" becomes
 			// "Router", matching the names used by the device type list.
 			network.NetworkDeviceType = networkingNode.GetType().Name;
 			network.NetworkDeviceType = network.NetworkDeviceType.Replace("Node", String.Empty);
-			network.NetworkType = networkingNode.Ports[0].Protocols[0].Name.ToString();
+			network.NetworkType = ((NetworkDevice)networkingNode.DeviceDefinition).ConnectionType.Defs[0].Protocol;
 
 			return network;
 		}

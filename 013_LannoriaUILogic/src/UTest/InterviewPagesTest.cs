@@ -175,9 +175,9 @@ namespace Lannoria.UILogic.UTest
 		}
 
 		/// <summary>
-		/// Network page: a Fibre Channel switch from the catalogue; Connection page: the switch
-		/// connects to an array, an Ethernet switch is refused with the code's message, and a
-		/// connection is deleted.
+		/// Network page: a Fibre Channel switch from the catalogue, copied; Connection page: the
+		/// switch connects to an array, an Ethernet switch is refused with the code's message,
+		/// and a connection is deleted.
 		/// </summary>
 		[Test]
 		public void NetworkAndConnectionPages()
@@ -200,6 +200,16 @@ namespace Lannoria.UILogic.UTest
 			Shown(network.ctrlddlDeviceType, network.ctrlddlNetworkType, network.ctrlddlNetworkModel);
 			network = (NetworkScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
 			Assert.AreEqual(2, network.ctrllstNetworkInfoList.UiData.networkInfoList.Count);
+			foreach (NetworkInfo info in network.ctrllstNetworkInfoList.UiData.networkInfoList)
+			{
+				info.IsSelected = info.Name == "SAN1";
+			}
+			network = (NetworkScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_COPY, string.Empty, string.Empty);
+			Assert.AreEqual(3, network.ctrllstNetworkInfoList.UiData.networkInfoList.Count);
+			foreach (NetworkInfo info in network.ctrllstNetworkInfoList.UiData.networkInfoList)
+			{
+				Assert.AreEqual(info.Name == "LAN1" ? "24-port gigabit Ethernet switch" : "16-port 2Gb Fibre Channel switch", info.Model);
+			}
 
 			ConnectionScreen connection = (ConnectionScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
 			Assert.IsNull(connection.ctrllstInfrastructure.UiData.NodeInfoMap[-1]);
