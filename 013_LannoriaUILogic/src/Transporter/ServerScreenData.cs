@@ -270,6 +270,14 @@ namespace Lannoria.UILogic.Transporter
 
                 if (null != proDef)
                 {
+                    // A model chosen first or changed gives the board that model's on-board ports
+                    // (its network ports among them), as a board built from the model has.
+                    if (null == computerNode.DeviceDefinition || !proDef.ProductType.Name.Equals(computerNode.DeviceDefinition.ProductType.Name))
+                    {
+                        computerNode.Motherboard.ConnectorExternalList.Clear();
+                        foreach (ConnectionType onBoard in ((Lannoria.Product.Definition.Computer.Server)proDef).ComputerType.SystemBoard.arrOnBoardExternalConnector)
+                            computerNode.Motherboard.ConnectorExternalList.Add(Lannoria.Network.Connector.FactoryConnector.Instance().CreateAll(computerNode.Motherboard, onBoard));
+                    }
                     computerNode.DeviceDefinition =	(Lannoria.Product.Definition.Computer.Server)proDef;
                 }
 

@@ -176,14 +176,14 @@ namespace Lannoria.UILogic.UTest
 
 		/// <summary>
 		/// Network page: a Fibre Channel switch from the catalogue, copied; Connection page: the
-		/// switch connects to an array, an Ethernet switch is refused with the code's message,
-		/// and a connection is deleted.
+		/// switch connects to an array, an Ethernet switch is refused there with the code's
+		/// message and connects to the server, and connections are deleted.
 		/// </summary>
 		[Test]
 		public void NetworkAndConnectionPages()
 		{
 			Start(true, true);
-			Request(EnumScreens.SystemScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			NewServer();
 			ExternalArrayScreen array = (ExternalArrayScreen) Request(EnumScreens.ExternalArraySummaryScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
 			Select(array.ctrlddlDiskConfig, array.ctrlddlDiskConfig.UiData.drpdwnLstData.Items[0]);
 			array.ctrltxtArrayName.UiData.stringData = "ArrayA";
@@ -216,9 +216,10 @@ namespace Lannoria.UILogic.UTest
 			Assert.IsFalse(Connect(connection, "LAN1", "ArrayA"));
 			StringAssert.StartsWith("Failed to establish a connection", connection.ctrlstrErrorMessage.UiData.stringData);
 			Assert.IsTrue(Connect(connection, "SAN1", "ArrayA"));
+			Assert.IsTrue(Connect(connection, "LAN1", "Mail"));
 			Assert.AreEqual(string.Empty, connection.ctrlstrErrorMessage.UiData.stringData);
-			Assert.AreEqual(1, connection.ctrllstConnection.UiData.ConnectionMap.Count);
-			Assert.AreEqual(1, SaveAndOpen().Equipment.Node.Edges.Count);
+			Assert.AreEqual(2, connection.ctrllstConnection.UiData.ConnectionMap.Count);
+			Assert.AreEqual(2, SaveAndOpen().Equipment.Node.Edges.Count);
 
 			foreach (Connection each in connection.ctrllstConnection.UiData.ConnectionMap)
 			{
