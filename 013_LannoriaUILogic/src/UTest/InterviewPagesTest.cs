@@ -190,15 +190,15 @@ namespace Lannoria.UILogic.UTest
 		}
 
 		/// <summary>
-		/// Network page: a Fibre Channel switch from the catalogue; Connection page: the switch
-		/// connects to an array, an Ethernet switch is refused with the code's message, and a
-		/// connection is deleted.
+		/// Network page: a Fibre Channel switch from the catalogue, copied; Connection page: the
+		/// switch connects to an array, an Ethernet switch is refused there with the code's
+		/// message and connects to the server, and connections are deleted.
 		/// </summary>
 		[Test]
 		public void NetworkAndConnectionPages()
 		{
 			Start(true, true);
-			Request(EnumScreens.SystemScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			NewServer();
 			ExternalArrayScreen array = (ExternalArrayScreen) Request(EnumScreens.ExternalArraySummaryScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
 			Select(array.ctrlddlDiskConfig, array.ctrlddlDiskConfig.UiData.drpdwnLstData.Items[0]);
 			array.ctrltxtArrayName.UiData.stringData = "ArrayA";
@@ -215,15 +215,26 @@ namespace Lannoria.UILogic.UTest
 			Shown(network.ctrlddlDeviceType, network.ctrlddlNetworkType, network.ctrlddlNetworkModel);
 			network = (NetworkScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_NEW, string.Empty, string.Empty);
 			Assert.AreEqual(2, network.ctrllstNetworkInfoList.UiData.networkInfoList.Count);
+			foreach (NetworkInfo info in network.ctrllstNetworkInfoList.UiData.networkInfoList)
+			{
+				info.IsSelected = info.Name == "SAN1";
+			}
+			network = (NetworkScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_COPY, string.Empty, string.Empty);
+			Assert.AreEqual(3, network.ctrllstNetworkInfoList.UiData.networkInfoList.Count);
+			foreach (NetworkInfo info in network.ctrllstNetworkInfoList.UiData.networkInfoList)
+			{
+				Assert.AreEqual(info.Name == "LAN1" ? "24-port gigabit Ethernet switch" : "16-port 2Gb Fibre Channel switch", info.Model);
+			}
 
 			ConnectionScreen connection = (ConnectionScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
 			Assert.IsNull(connection.ctrllstInfrastructure.UiData.NodeInfoMap[-1]);
 			Assert.IsFalse(Connect(connection, "LAN1", "ArrayA"));
 			StringAssert.StartsWith("Failed to establish a connection", connection.ctrlstrErrorMessage.UiData.stringData);
 			Assert.IsTrue(Connect(connection, "SAN1", "ArrayA"));
+			Assert.IsTrue(Connect(connection, "LAN1", "Mail"));
 			Assert.AreEqual(string.Empty, connection.ctrlstrErrorMessage.UiData.stringData);
-			Assert.AreEqual(1, connection.ctrllstConnection.UiData.ConnectionMap.Count);
-			Assert.AreEqual(1, SaveAndOpen().Equipment.Node.Edges.Count);
+			Assert.AreEqual(2, connection.ctrllstConnection.UiData.ConnectionMap.Count);
+			Assert.AreEqual(2, SaveAndOpen().Equipment.Node.Edges.Count);
 
 			foreach (Connection each in connection.ctrllstConnection.UiData.ConnectionMap)
 			{
@@ -453,6 +464,8 @@ namespace Lannoria.UILogic.UTest
 			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEW, server, string.Empty);
 			Assert.AreEqual(1, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
 			HBAInfo first = (HBAInfo) hba.ctrllstHBAInfoList.UiData.hbaInfoList[0];
+			// The card has the model's Fibre Channel port.
+			Assert.AreEqual(Lannoria.Network.Connector.EnumPhysicalConnector.FC_2GB, Params.currentProject.Equipment.Node.Servers[new Guid(server)].StorageControllerCards[new Guid(first.NodeId)].PeripheralConnectors[0].Type);
 			first.IsSelected = true;
 			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_COPY, server, string.Empty);
 			Assert.AreEqual(2, hba.ctrllstHBAInfoList.UiData.hbaInfoList.Count);
