@@ -822,8 +822,14 @@ namespace Lannoria.UILogic.Transporter
                 nodeServer.StorageControllerCards.Add(card);
             }
 
+            // The placeholder is linked by one connector only: Fibre Channel for a SAN job on a
+            // server that has it, SCSI otherwise.
             HelperConnection connection = new HelperConnection();
-            Edge[] edges = connection.Execute(nodeServer, nodeTapeDrive, netNode);
+            Edge[] edges = EnumEnvironmentType.SAN.ToString() == jobType ? connection.Execute(nodeServer, nodeTapeDrive, netNode, Lannoria.Network.Connector.Family.EnumConnectorFamily.FC) : new Edge[0];
+            if (0 == edges.Length)
+            {
+                edges = connection.Execute(nodeServer, nodeTapeDrive, netNode, Lannoria.Network.Connector.Family.EnumConnectorFamily.SCSI);
+            }
             if (0 < edges.Length)
             {
                 return true;

@@ -306,7 +306,12 @@ namespace Lannoria.UILogic.UTest
 			disk.ctrltxtVolumeName.UiData.stringData = "Mailstore";
 			string server = disk.ctrlhidParentNodeID.UiData.stringData;
 			Request(EnumScreens.InternalDiskDetailScreen, EnumOperations.OPR_NEXT, server, disk.ctrlhidNodeID.UiData.stringData);
-			Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			// The server has a Fibre Channel card beside its SCSI ports.
+			HBAScreen hba = (HBAScreen) Request(EnumScreens.InternalDiskSummaryScreen, EnumOperations.OPR_NEXT, server, string.Empty);
+			Select(hba.ctrlddlHBA, "FibreChannel");
+			hba = (HBAScreen) Request(EnumScreens.HBAScreen, EnumOperations.OPR_REFRESH, server, string.Empty);
+			Select(hba.ctrlddlHBAModel, "2Gb Fibre Channel host bus adapter");
+			Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEW, server, string.Empty);
 			Request(EnumScreens.HBAScreen, EnumOperations.OPR_NEXT, server, string.Empty);
 			ScheduleScreen schedule = (ScheduleScreen) Request(EnumScreens.ServerSummaryScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
 			schedule.ctrltxtJobName.UiData.stringData = "Nightly";
@@ -321,6 +326,14 @@ namespace Lannoria.UILogic.UTest
 			Assert.AreEqual(1, assign.ctrllstJobAssignInfoList.UiData.jobAssignInfoList.Count);
 			ScheduleSummaryScreen schedules = (ScheduleSummaryScreen) Request(EnumScreens.AssignScheduleScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
 			Assert.AreEqual(1, schedules.Count);
+			// The default tape drive of the first job is linked by its Fibre Channel connector only.
+			foreach (Lannoria.Network.Node.Node node in Params.currentProject.Equipment.Node.Devices)
+			{
+				if (node is NearlineStoragePlaceholder)
+				{
+					Assert.AreEqual(Lannoria.Network.Connector.EnumPhysicalConnector.FC_2GB, ((NearlineStoragePlaceholder) node).ExternalConnector.Type);
+				}
+			}
 
 			ServerNode saved = SaveAndOpen().Equipment.Node.Servers[new Guid(server)];
 			foreach (Lannoria.Network.Node.Application.ISV.ISVNode isv in saved.ISV)
