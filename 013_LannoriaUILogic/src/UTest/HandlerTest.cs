@@ -93,5 +93,25 @@ namespace Lannoria.UILogic.UTest
 			Assert.AreEqual(new Data(120, Multiplier.Giga).Normalized, path.FromVolume.MaxSize.Normalized);
 			Assert.Greater(Params.currentProject.Designs[designNode.NodeID].Solutions.Count, 0);
 		}
+
+		[Test]
+		public void ExampleLinkOpensItsProject()
+		{
+			// The example in the project folder, as start.sh puts it there.
+			System.IO.Directory.CreateDirectory(ProjectFolder);
+			if (!System.IO.File.Exists(ProjectFolder + "Single server.xml"))
+			{
+				System.IO.File.Copy(System.IO.Path.Combine("data", "examples", "Single server.xml"), ProjectFolder + "Single server.xml");
+			}
+			Params = new Parameters();
+			Params.currentProject = new Lannoria.Project.ManagerProject().Persistance.Create("TempPath", "Project1");
+			ProjectSummaryScreen home = (ProjectSummaryScreen) Request(EnumScreens.SplashScreen, EnumOperations.OPR_STARTSIZING, string.Empty, string.Empty);
+
+			// HomeForm's "Single server" link.
+			ProjectScreen project = (ProjectScreen) Request(EnumScreens.ProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, home.ctrllblProjectSingleServerData.UiData.stringData);
+			Assert.AreEqual("Single server", Params.currentProject.Name);
+			Assert.AreEqual(1, Params.currentProject.Equipment.Node.Servers.Count);
+			StringAssert.Contains("Single server", project.ctrltxtScreenTitle.UiData.stringData);
+		}
 	}
 }
