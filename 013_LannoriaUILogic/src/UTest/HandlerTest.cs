@@ -4,6 +4,8 @@ using Lannoria.Common.Quantity;
 using Lannoria.Network.Node.Device.Computer;
 using Lannoria.Network.Node.Application.ISV;
 using Lannoria.UILogic.Screens;
+using Lannoria.UILogic.Screens.Control;
+using Lannoria.Network.Node.Device.Storage;
 using Lannoria.UILogic.Screens.Control.UIData.ComplexData;
 
 namespace Lannoria.UILogic.UTest
@@ -94,24 +96,63 @@ namespace Lannoria.UILogic.UTest
 			Assert.Greater(Params.currentProject.Designs[designNode.NodeID].Solutions.Count, 0);
 		}
 
-		[Test]
-		public void ExampleLinkOpensItsProject()
+		/// <summary>
+		/// An example in the project folder, as start.sh puts it there, opened by HomeForm's link.
+		/// </summary>
+		private ProjectScreen OpenExample(string name, Func<ProjectSummaryScreen, UIControl> link)
 		{
-			// The example in the project folder, as start.sh puts it there.
 			System.IO.Directory.CreateDirectory(ProjectFolder);
-			if (!System.IO.File.Exists(ProjectFolder + "Single server.xml"))
+			if (!System.IO.File.Exists(ProjectFolder + name + ".xml"))
 			{
-				System.IO.File.Copy(System.IO.Path.Combine("data", "examples", "Single server.xml"), ProjectFolder + "Single server.xml");
+				System.IO.File.Copy(System.IO.Path.Combine("data", "examples", name + ".xml"), ProjectFolder + name + ".xml");
 			}
 			Params = new Parameters();
 			Params.currentProject = new Lannoria.Project.ManagerProject().Persistance.Create("TempPath", "Project1");
 			ProjectSummaryScreen home = (ProjectSummaryScreen) Request(EnumScreens.SplashScreen, EnumOperations.OPR_STARTSIZING, string.Empty, string.Empty);
+			return (ProjectScreen) Request(EnumScreens.ProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, link(home).UiData.stringData);
+		}
 
-			// HomeForm's "Single server" link.
-			ProjectScreen project = (ProjectScreen) Request(EnumScreens.ProjectScreen, EnumOperations.OPR_CLICKED, string.Empty, home.ctrllblProjectSingleServerData.UiData.stringData);
+		[Test]
+		public void ExampleLinkOpensItsProject()
+		{
+			ProjectScreen project = OpenExample("Single server", home => home.ctrllblProjectSingleServerData);
 			Assert.AreEqual("Single server", Params.currentProject.Name);
 			Assert.AreEqual(1, Params.currentProject.Equipment.Node.Servers.Count);
 			StringAssert.Contains("Single server", project.ctrltxtScreenTitle.UiData.stringData);
+		}
+
+		/// <summary>
+		/// Tape libraries in the design's solutions.
+		/// </summary>
+		private int Libraries(Lannoria.Project.Design design)
+		{
+			int libraries = 0;
+			foreach (Lannoria.Project.Solution solution in design.Solutions)
+			{
+				foreach (Lannoria.Network.Node.Node node in solution.Node.SubNodes)
+				{
+					libraries += node is AutomationNode ? 1 : 0;
+				}
+			}
+			return libraries;
+		}
+
+		[Test]
+		public void LanExampleCalculatesAndEndsWithoutAFittingLibrary()
+		{
+			// The LAN example's design: the tree's design node, DesignForm, RequirementsForm1 and Calculate.
+			OpenExample("LAN clients single server", home => home.ctrllblProjectLANClientSingleServerData);
+			Lannoria.Project.Design design = Params.currentProject.Designs[0];
+			Request(EnumScreens.DesignScreen, EnumOperations.OPR_CLICKED, string.Empty, design.Name);
+			Request(EnumScreens.DesignScreen, EnumOperations.OPR_NEXT);
+			PreferenceScreen preference = (PreferenceScreen) Request(EnumScreens.ParameterScreen, EnumOperations.OPR_NEXT);
+			Assert.IsInstanceOf(typeof(SolutionSummaryScreen), Request(EnumScreens.PreferenceScreen, EnumOperations.OPR_CALCULATE));
+			Assert.Greater(Libraries(design), 0);
+
+			// DLT only: no library of the catalogue is DLT, so the search ends without one.
+			preference.ctrlchkLTO.UiData.boolData = false;
+			Assert.IsInstanceOf(typeof(SolutionSummaryScreen), Request(EnumScreens.PreferenceScreen, EnumOperations.OPR_CALCULATE));
+			Assert.AreEqual(0, Libraries(design));
 		}
 	}
 }

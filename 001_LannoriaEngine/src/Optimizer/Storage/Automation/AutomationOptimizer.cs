@@ -120,20 +120,23 @@ namespace Lannoria.Engine.Optimizer.Storage.Automation
             double smallestCartridgeInGiga = 12;
             minCapacity = new Lannoria.Common.Quantity.Data(normalized * (4-(smallestCartridgeInGiga/4)));
             maxCapacity = new Lannoria.Common.Quantity.Data(normalized * (4+(smallestCartridgeInGiga/2)));
-            Lannoria.Common.Quantity.Data upperlimit = new Lannoria.Common.Quantity.Data(Double.MaxValue);
-            // The step is the window width taken before the floors below raise the bounds, but
-            // never less than 250 giga.
-            double diff = maxCapacity.Normalized - minCapacity.Normalized;
+            // The largest capacity in the pool: a window starting above it can hold no library.
+            Lannoria.Common.Quantity.Data upperlimit = new Lannoria.Common.Quantity.Data(0);
+            foreach (AutomationNode node in this.Pool.AutomationNodes)
+                upperlimit.Normalized = Math.Max(upperlimit.Normalized, node.DeviceDefinition.Capacity.Normalized);
             // Floors of 500 and 1000 giga keep very small designs from searching a window too
             // small to hold any library.
             minCapacity.Normalized = Math.Max(minCapacity.Normalized, new Data(500, Multiplier.Giga).Normalized);
             maxCapacity.Normalized = Math.Max(maxCapacity.Normalized, new Data(1000, Multiplier.Giga).Normalized);
+            // The step is the window width after the floors, so the windows leave no gap between
+            // them, but never less than 250 giga.
+            double diff = maxCapacity.Normalized - minCapacity.Normalized;
             diff = Math.Max(diff, new Data(250, Multiplier.Giga).Normalized);
             StorageDefinitionList slots = new StorageDefinitionList();
-            // The window slides upward by the step until a match is found; it stops when
-            // maxCapacity reaches Double.MaxValue, and if nothing fits before then an empty list
-            // is returned.
-            while (slots.Count == 0 && (maxCapacity.Normalized < upperlimit.Normalized))
+            // The window slides upward by the step until a match is found; it stops once the
+            // window starts above the largest capacity in the pool, and if nothing fits before
+            // then an empty list is returned.
+            while (slots.Count == 0 && (minCapacity.Normalized <= upperlimit.Normalized))
             {
                 slots = this.Pool.Find(technologies, connectorSubFamily, minCapacity, maxCapacity);
                 minCapacity.Normalized = minCapacity.Normalized + diff;
