@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using Lannoria.Common.Quantity;
 using Lannoria.Diagnostics;
@@ -341,12 +342,13 @@ namespace Lannoria.Engine.Optimizer.Storage.Automation
         private void RemoveSuperfluousSolutions(ArrayResult resultArray)
         {
             ArrayResult removalArray = new ArrayResult();
+            HashSet<Result> tiedRemoved = new HashSet<Result>();
             foreach (Result result in resultArray)
             {
                 foreach (Result result1 in resultArray)
                 {
-                    // Every ordered pair is visited, so a tied pair appends both results; removal
-                    // applies to all appended results together after the scan.
+                    // Every ordered pair is visited; of a tied pair only the first one seen is
+                    // appended. Removal applies to all appended results together after the scan.
                     if (result != result1)
                     {
                         string name = result.NearlineNewDeviceNode.DeviceDefinition.ProductType.Name;
@@ -363,8 +365,11 @@ namespace Lannoria.Engine.Optimizer.Storage.Automation
                                 removalArray.Append(result);
                             else if (number.Drives > number1.Drives)
                                 removalArray.Append(result1);
-                            else
+                            else if (!tiedRemoved.Contains(result1))
+                            {
                                 removalArray.Append(result);
+                                tiedRemoved.Add(result);
+                            }
                         }
                     }
                 }
