@@ -288,7 +288,10 @@ namespace Lannoria.Project.Persistence
 
                 if (success)
                 {
-                    System.Data.SqlClient.SqlDataReader sreader = (System.Data.SqlClient.SqlDataReader)recordSet;
+                    System.Data.OleDb.OleDbDataAdapter dataAdapter = new System.Data.OleDb.OleDbDataAdapter();
+                    System.Data.DataSet dataSet = new System.Data.DataSet();
+                    dataAdapter.Fill(dataSet, recordSet, "ETFSASolutions");
+                    System.Data.DataTableReader sreader = dataSet.Tables[0].CreateDataReader();
 
                     while (sreader.HasRows)
                     {
