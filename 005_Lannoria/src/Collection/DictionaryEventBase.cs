@@ -115,7 +115,7 @@ namespace Lannoria.Collection
 		}
 
 		/// <summary>
-		/// Matches the type or a subclass of it, but removes by the given type as the key.
+		/// Matches the type or a subclass of it, and removes the matched sub-dictionary by its key.
 		/// </summary>
 		protected void Remove(Type type)
 		{
@@ -123,7 +123,7 @@ namespace Lannoria.Collection
 			{
 				if(subdictionary.ValueType.Equals(type) || type.IsSubclassOf(subdictionary.ValueType))
 				{
-					Dictionary.Remove(type);
+					Dictionary.Remove(subdictionary.ValueType);
 					break;
 				}
 			}
