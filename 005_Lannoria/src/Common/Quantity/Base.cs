@@ -156,8 +156,9 @@ namespace Lannoria.Common.Quantity {
 			set {
 				if (value == null) {
 					converter = new DefaultConverter();
+				} else {
+					converter = value;
 				}
-				converter = value;
 			}
 		}
 
