@@ -108,9 +108,9 @@ namespace Lannoria.Common.Quantity.Complex {
 
 		public Data DataTransferSize {
 			get {
-				// TimeSpan.Seconds is only the seconds part (0–59), not the total, so 1 min 30 s
-				// counts as 30. The result keeps the bandwidth's data multiplier.
-				float val = timeSpan.Seconds * (float)Bandwidth.Value;
+				// TimeSpan.TotalSeconds covers the whole span, so 1 min 30 s
+				// counts as 90. The result keeps the bandwidth's data multiplier.
+				float val = (float)timeSpan.TotalSeconds * (float)Bandwidth.Value;
 				return new Data(val,Bandwidth.Data.Multiplier);
 			}
 		}
