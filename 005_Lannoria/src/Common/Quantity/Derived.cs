@@ -65,9 +65,9 @@ namespace Lannoria.Common.Quantity
 		}
 		double GetMultiplied(Multiplier multiplierBytes, Multiplier multiplierTime)
 		{
-			// Both prefixes divide here, unlike the cached value, which multiplies by the
-			// denominator prefix.
-			return Normalized/multiplierBytes.Value/multiplierTime.Value; 
+			// Divides by the numerator prefix and multiplies by the denominator prefix, as the
+			// cached value does.
+			return Normalized/multiplierBytes.Value*multiplierTime.Value; 
 		}
 
 		protected Base Numerator
