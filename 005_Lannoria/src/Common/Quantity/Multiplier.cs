@@ -177,7 +177,7 @@ namespace Lannoria.Common.Quantity
 		{
 			// A null Multiplier operand throws NullReferenceException. Comparing a
 			// Multiplier-typed variable with null picks the (Multiplier, Multiplier) overload,
-			// which dereferences both sides.
+			// which treats null as equal only to null.
 			if (m.Value != d) return false;
 			return true;
 		}
@@ -189,11 +189,13 @@ namespace Lannoria.Common.Quantity
 
 		static public bool operator ==(Multiplier m1, Multiplier m2)
 		{
+			if ((object)m1 == null || (object)m2 == null) return (object)m1 == (object)m2;
 			if (m1.Value != m2.Value) return false;
 			return true;
 		}
 		static public bool operator !=(Multiplier m1, Multiplier m2)
 		{
+			if ((object)m1 == null || (object)m2 == null) return (object)m1 != (object)m2;
 			if (m1.Value == m2.Value) return false;
 			return true;
 		}
