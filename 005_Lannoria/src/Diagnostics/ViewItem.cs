@@ -46,7 +46,7 @@ namespace Lannoria.Diagnostics
                 // any entry whose namespace starts with it matches.
                 if( this.Namespace.EndsWith("*") )
                 {
-                    string name_space = this.Namespace.Substring(0, this.Namespace.Length-2);
+                    string name_space = this.Namespace.Substring(0, Math.Max(0, this.Namespace.Length-2));
                     if( ti.Namespace.StartsWith(name_space) )
                         return true;
                 }
