@@ -37,7 +37,7 @@ namespace Lannoria.Network.Algorithm.Graph.ShortestPath.Djiktra
       // Clears all state from any previous run, so one engine can be executed repeatedly.
       init(start);
       ConnectedNode node = null;
-      // The queue sorts ascending, so "smallest" here is the lowest bottleneck bandwidth, not the
+      // The queue sorts descending, so "smallest" here is the highest bottleneck bandwidth, the
       // widest path; NaN distances compare as equal to everything.
       while( (node = UnSettledNodes.ExtractSmallest() as ConnectedNode) != null ) // Find the smallest (longest) path from start to node
       {
@@ -625,8 +625,8 @@ namespace Lannoria.Network.Algorithm.Graph.ShortestPath.Djiktra
     
     internal void Modified()
     {
-      // Adding or removing items moves the stamp forward without resorting.
-      this.lastUpdated = DateTime.Now;
+      // Adding or removing items resets the stamp so the next extraction resorts.
+      this.lastUpdated = DateTime.MinValue;
     }
     #endregion
 
@@ -668,8 +668,8 @@ namespace Lannoria.Network.Algorithm.Graph.ShortestPath.Djiktra
         Node.Node y = (Node.Node) Y;
         // A NaN on either side makes both tests false, so unknown distances compare as equal.
         double diff = distanceMap[x] - distanceMap[y];
-        if (diff > 0) return 1;
-        if (diff < 0) return -1;
+        if (diff > 0) return -1;
+        if (diff < 0) return 1;
         return 0;
       }
     }
