@@ -15,12 +15,12 @@ namespace Lannoria.Network.Collection
 		{
 			get
 			{
-				return ( Job )this.Dictionary[GUID];
+				return ( Job )this.Dictionary[new Guid( GUID )];
 			}
 
 			set
 			{
-				this.Dictionary[GUID] = value;
+				this.Dictionary[new Guid( GUID )] = value;
 			}
 		}
 

@@ -336,6 +336,10 @@ namespace Lannoria.UILogic.UTest
 			}
 
 			ServerNode saved = SaveAndOpen().Equipment.Node.Servers[new Guid(server)];
+			// Delete on the schedule list removes the job marked selected.
+			((ScheduleInfo) schedules.ctrllstScheduleInfoList.UiData.scheduleInfoList[0]).IsSelected = true;
+			schedules = (ScheduleSummaryScreen) Request(EnumScreens.ScheduleSummaryScreen, EnumOperations.OPR_DELETE, string.Empty, string.Empty);
+			Assert.AreEqual(0, schedules.Count);
 			foreach (Lannoria.Network.Node.Application.ISV.ISVNode isv in saved.ISV)
 			{
 				foreach (Lannoria.Network.Node.Application.ISV.Job job in isv.Jobs)
