@@ -60,13 +60,14 @@ namespace Lannoria.Network.Collection
 
 		public object Clone()
 		{
-			// Enumeration runs from top to bottom. Pushing each node in turn puts the original
-			// bottom node on top of the copy.
+			// Enumeration runs from top to bottom, so the nodes are pushed bottom first
+			// to keep the original order in the copy.
 			NodeStack c = new NodeStack();
-			foreach( Node.Node node in stack )
+			Node.Node[] nodes = ToArray();
+			for( int i = nodes.Length - 1; i >= 0; i-- )
 			{
 				Diagnostics.Trace.WriteLine( "Code Not Tested NodeStack.cs - may reverse the stack - NodeStack::Clone()", Diagnostics.TraceLevel.Warning );
-				c.Push( node );
+				c.Push( nodes[ i ] );
 			}
 			return c;
 		}
