@@ -172,14 +172,16 @@ namespace Lannoria.Network.Connection
 
 
         /// <summary>
-        /// Calls DisConnect on both connectors, so it needs both to be non-null; Connect calls it
-        /// on the null-connector failure too.
+        /// Calls DisConnect on each connector that exists, so Connect can call it on the
+        /// null-connector failure too.
         /// </summary>
         public virtual void DisConnect()
         {
             Protocols.Clear();
-            this.EndPointOne.Connector.DisConnect();
-            this.EndPointTwo.Connector.DisConnect();
+            if (this.EndPointOne.Connector != null)
+                this.EndPointOne.Connector.DisConnect();
+            if (this.EndPointTwo.Connector != null)
+                this.EndPointTwo.Connector.DisConnect();
             Connected = false;
         }
 
