@@ -28,12 +28,12 @@ namespace Lannoria.Network.Edge
 		#region Overriden methods
 		public override void Connect()
 		{
-			// With physical validation on, connectors that both already hold an edge are rejected.
+			// With physical validation on, connectors that both already hold an edge are rejected,
+			// and their edges stay as they are.
 			if( Connection.Connection.ValidationLevel[EnumValidationLevel.Physical] )
 			{
 				if( this.ConnectorOne.Edge != null && this.ConnectorTwo.Edge != null )
 				{
-					DisConnect();
 					throw new Lannoria.Network.Exception.ExceptionEdge( "Cannot establish an edge connection as a connection already exists." );
 				}
 			}
