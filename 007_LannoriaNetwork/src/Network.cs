@@ -229,6 +229,11 @@ namespace Lannoria.Network
 						continue;
 					}
 
+					if( job.EnumEnvironmentType == EnumEnvironmentType.DAS )
+					{
+						continue;
+					}
+
 					if( env == job.EnumEnvironmentType )
 					{
 						env = job.EnumEnvironmentType;
