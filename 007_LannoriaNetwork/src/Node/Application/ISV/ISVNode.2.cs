@@ -622,8 +622,8 @@ namespace Lannoria.Network.Node.Application.ISV
 			if (currentTime > LastUpdate)
 			{
 				// Bytes read since the last tick are the elapsed seconds times the bandwidth
-				// sampled on the previous tick. After Start that sample is NaN, so the first
-				// active tick makes SizeRead NaN and exits early without sampling a new bandwidth.
+				// sampled on the previous tick. After Start that sample is zero, so the first
+				// active tick adds nothing and then samples a new bandwidth.
 				TimeSpan span = currentTime - LastUpdate;
 				SizeRead.Normalized += span.TotalSeconds * this.LastBandwidth.Normalized;
 			}
@@ -686,7 +686,7 @@ namespace Lannoria.Network.Node.Application.ISV
 			Common.Quantity.Bandwidth  t = this.Path.ToDataPath.TransferRate;
 			// Progress is reset so that a session started again counts from zero.
 			this.SizeRead.Normalized = 0;
-			this.LastBandwidth.Normalized = double.NaN;
+			this.LastBandwidth.Normalized = 0;
 			LastUpdate = currentTime;
 				
 			Diagnostics.Trace.WriteLine(this.GetType().Name +" Backup Started: " + currentTime.ToString(), Diagnostics.TraceLevel.Verbose);
