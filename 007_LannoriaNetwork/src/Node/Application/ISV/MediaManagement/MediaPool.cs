@@ -61,7 +61,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 			}
 		}
 		/// <summary>
-		/// Media not tracked as allocated are still added to the available list, and used size is
+		/// Media not tracked as allocated are still added to the available list unless already there, and used size is
 		/// reset to zero so a reused tape starts empty.
 		/// </summary>
 		internal void Return (Media media)
@@ -72,7 +72,10 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 			}
 
 			media.UsedSize.Normalized = 0;
-			Available.Add (media);
+			if (!Available.Contains (media))
+			{
+				Available.Add (media);
+			}
 		}
 		public int Size
 		{
