@@ -50,8 +50,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 				}
 			}
 
-			// A NaN count from a failed capacity lookup makes the floor cast undefined, so the
-			// capacity must be resolvable.
+			// A failed capacity lookup throws, so no session goes without its media.
 			double countDouble = DetermineMediaCount ((double) backupSize, (TapeDriveNode) session.Path.TapeDrive);
 			// Example: 250 units on 100-unit tapes gives 2.5, so two whole media plus one partial
 			// medium.
@@ -92,7 +91,7 @@ namespace Lannoria.Network.Node.Application.ISV.MediaManagement
 			catch (Exception)
 			{
 				Trace.WriteLine ("Unable to determine media count", TraceLevel.Info);
-				return double.NaN;
+				throw;
 			}
 		}
 
