@@ -21,12 +21,13 @@ namespace Lannoria.Network.Node.Device.Accessories
             
         }
         /// <summary>
-        /// The cable definition parameter is not read here, so both ends are the same fixed SCSI
+        /// The cable definition is kept as DeviceDefinition, and both ends are the same fixed SCSI
         /// Centronics connectors as in the name-only constructor.
         /// </summary>
         public CableNode(Product.Definition.Accessories.Cable cableDef, string name, CompoundConnectedNode parent)
             : base(name, parent)
         {
+            DeviceDefinition = cableDef;
             Behavior = new Behavior.PassthroughBehavior("Behavior : " + Name, this);
             connectorOne = new CableConnector(this, Network.Connector.EnumPhysicalConnector.SCSI_Centronics, Network.Connector.EnumGender.Male);
             connectorTwo = new CableConnector(this, Network.Connector.EnumPhysicalConnector.SCSI_Centronics, Network.Connector.EnumGender.Male);
