@@ -21,12 +21,14 @@ namespace Lannoria.Network.Node.Device.Computer.Part
 
         }
         /// <summary>
-        /// This constructor creates no connectors, so ConnectorExpansionCard and ConnectorBus are
-        /// null and Connectors returns two null entries.
+        /// This constructor creates the same card and bus connectors. The slot definition is not a
+        /// device definition, so the base gets none.
         /// </summary>
         public ExpansionSlotNode(Lannoria.Product.Definition.Computer.ExpansionSlot expansionSlot, string name, CompoundConnectedNode parent)
             : base(null, name, parent)
         {
+            connectorExpansionCard = Connector.FactoryConnector.Instance().Create(this, Network.Connector.EnumPhysicalConnector.PCI_100MHz, Network.Connector.EnumGender.Female);
+            connectorBus = Connector.FactoryConnector.Instance().Create(this, Network.Connector.EnumPhysicalConnector.PCI_100MHz, Network.Connector.EnumGender.Male);
             Behavior = new Behavior.PassthroughBehavior("Behavior:" + Name, this);
         }
         #region Properties
