@@ -114,7 +114,7 @@ namespace Lannoria.Network.Node.Device.Storage
         {
             int count = TapeDrives.Count;
 
-            if (TapeDrives.Count >= this.DeviceDefinition.DriveInfo.MaximumDriveCount)
+            if (!this.IsPlaceholder && TapeDrives.Count >= this.DeviceDefinition.DriveInfo.MaximumDriveCount)
             {
                 throw new ExceptionNode("Cannot add more than " + this.DeviceDefinition.DriveInfo.MaximumDriveCount + " drives." + "Current count is " + TapeDrives.Count);
             }
