@@ -30,9 +30,9 @@ namespace Lannoria.Network.Node.Device.Storage
 
         public RAIDNode(string name, CompoundConnectedNode parent) : base(name, parent)
         {
-            // Here the controller is created with the outer parent, while the definition-based
-            // constructor uses this RAID node as its parent.
-            this.RAIDController = new RAIDControllerChip("RAIDControllerChip:" + name, parent);
+            // As in the definition-based constructor, the controller uses this RAID node as its
+            // parent.
+            this.RAIDController = new RAIDControllerChip("RAIDControllerChip:" + name, this);
             this.ConstructorCommon();
         }
         public RAIDNode(RAID raidDef, string name, CompoundConnectedNode parent) : base(raidDef, name, parent)
