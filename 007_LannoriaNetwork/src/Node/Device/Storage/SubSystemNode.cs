@@ -94,17 +94,21 @@ namespace Lannoria.Network.Node.Device.Storage
                 TapeDriveNode td = (TapeDriveNode)n;
                 // Each volume moves to the first tape drive of this subsystem. The inner loop
                 // breaks after one drive, and with no drives the volumes stay where they are.
+                bool moved = false;
                 foreach( Volume.VolumeNode vn in td.Volumes)
                 {
                     foreach( TapeDriveNode tdn in this.TapeDrives)
                     {
                         vn.Parent = tdn;
                         tdn.Volumes.Add( vn);
-                        // Clearing the source collection while the outer foreach is still walking
-                        // it can end or break that enumeration after the first volume.
-                        td.Volumes.Clear();
+                        // The source collection is cleared once the outer foreach has finished.
+                        moved = true;
                         break;
                     }
+                }
+                if( moved)
+                {
+                    td.Volumes.Clear();
                 }
                 // Connectors are moved across before the base swap runs, so the base sees the
                 // rewired state.
