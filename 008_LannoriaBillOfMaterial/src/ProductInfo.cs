@@ -5,6 +5,7 @@ namespace Lannoria.BillOfMaterial
     /// <summary>
     /// Pricing data for one device. Item reads UnitPrice from it when it computes a line total.
     /// </summary>
+    [System.Serializable]
     public class ProductInfo
     {
         Device device;
