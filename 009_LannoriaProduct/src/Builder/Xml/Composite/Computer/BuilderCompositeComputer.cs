@@ -169,10 +169,9 @@ namespace Lannoria.Product.Builder.Xml.Composite.Computer
                     catch (Exception ex)
                     {
                         Trace.WriteLine(ex.Message, TraceLevel.Error);
-                        // Runs inside the catch, so it throws if ProductInfo or ProductName is
-                        // missing; that exception is not caught here and stops the whole blade
-                        // loop.
-                        Trace.WriteLine("Product ID : " + subNode["ProductInfo"]["ProductName"].InnerText, TraceLevel.Error);
+                        // Runs inside the catch; a missing ProductInfo or ProductName is traced
+                        // as an empty product ID so the blade loop goes on.
+                        Trace.WriteLine("Product ID : " + (subNode["ProductInfo"] != null && subNode["ProductInfo"]["ProductName"] != null ? subNode["ProductInfo"]["ProductName"].InnerText : string.Empty), TraceLevel.Error);
                         Trace.WriteLine(ex.StackTrace, TraceLevel.Error);
                     }
                 }
