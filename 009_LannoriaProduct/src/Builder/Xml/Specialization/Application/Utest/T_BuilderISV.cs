@@ -27,10 +27,10 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Application.Utest
 
 			if( iSVNodes.HasChildNodes )
 			{				
-				// The loop bound counts every child node, while nodeList holds only ISV elements,
-				// so the two counts must match for the loop to reach only real entries.
-				int iLen = iSVNodes.ChildNodes.Count;
+				// The loop bound counts only the ISV elements held in nodeList,
+				// so the loop reaches only real entries.
 				XmlNodeList nodeList = iSVNodes.SelectNodes ("ISV");
+				int iLen = nodeList.Count;
 				
 				for( int i=0; i<iLen; i++ )
 				{
