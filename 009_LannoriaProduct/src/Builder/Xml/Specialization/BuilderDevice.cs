@@ -147,10 +147,9 @@ namespace Lannoria.Product.Builder.Xml.Specialization
 			
 			//Marketting weight
 			XmlNode node=partNumNode.SelectSingleNode(XmlDefinition.MARKETTING_WEIGHT_NODE);
-			// float.Parse throws on an empty or non-numeric weight, unlike the Definitions
-			// converters used for the other fields.
+			// The weight is read with the Definitions converters, like the other fields.
 			if (null!=node)
-				partNumber.MarkettingWeight=float.Parse(Definitions.getNodeValue(node));
+				partNumber.MarkettingWeight=(float)Definitions.ToDouble(Definitions.getNodeValue(node));
 
 			//Accessories
 			node=partNumNode.SelectSingleNode(XmlDefinition.ACCESSORIES_NODE) ; //Accessories
@@ -303,10 +302,8 @@ namespace Lannoria.Product.Builder.Xml.Specialization
 			if (null!=xmlNode)
 			{
 				hPPartNumber.Value=Definitions.GetSubNodeValue(xmlNode,XmlDefinition.PARTNUMBER_VALUE); //Value
-				// Price goes through an unsigned integer conversion, so a fractional price such as
-				// 12.5 does not keep its fraction here, while the pre-merger reader below uses a
-				// double conversion.
-				hPPartNumber.Price=(float)Definitions.ToUInt(Definitions.GetSubNodeValue(xmlNode,XmlDefinition.PARTNUMBER_PRICE)); //Price
+				// Price goes through a double conversion, as in the pre-merger reader below.
+				hPPartNumber.Price=(float)Definitions.ToDouble(Definitions.GetSubNodeValue(xmlNode,XmlDefinition.PARTNUMBER_PRICE)); //Price
 				hPPartNumber.Color=Definitions.GetSubNodeValue(xmlNode,XmlDefinition.PARTNUMBER_COLOR); //Color
 			}
 			return bStatus;
