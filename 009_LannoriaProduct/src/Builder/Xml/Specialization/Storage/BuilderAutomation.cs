@@ -578,7 +578,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Storage
 
                 tempNode = autoRefNode.SelectSingleNode(XmlDefinition.COMBINATION_NODE);
                 if (tempNode != null)
-                    autoRef.MaxExpansion = Lannoria.Common.XmlUtils.Definitions.ToInt(Lannoria.Common.XmlUtils.Definitions.getNodeValue(tempNode));
+                    autoRef.Combination = Lannoria.Common.XmlUtils.Definitions.getNodeValue(tempNode);
             }
             return flag;
         }
