@@ -150,7 +150,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Storage
 					autoRef.MaxExpansion = XmlUtils.Definitions.ToInt(XmlUtils.Definitions.getNodeValue(nodeMi));
 				nodeMi = autoRefNode.SelectSingleNode(XmlDefinition.COMBINATION_NODE);
 				if( nodeMi != null)
-					autoRef.MaxExpansion = XmlUtils.Definitions.ToInt(XmlUtils.Definitions.getNodeValue(nodeMi));
+					autoRef.Combination = XmlUtils.Definitions.getNodeValue(nodeMi);
 			}
 			return blnRtn;
 		}
