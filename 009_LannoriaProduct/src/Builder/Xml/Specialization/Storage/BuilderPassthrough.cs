@@ -34,7 +34,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Storage
 			{
 				if(nodePassthrough != null)
 				{
-					Passthrough passthru = new Passthrough();
+					Passthrough passthru = this.Passthrough;
 					GetPassthrough(this.nodePassthrough, passthru);
 				}
 			}
