@@ -58,12 +58,12 @@ namespace Lannoria.Product.Definition {
 		}
 
 		/// <summary>
-		/// The hash comes from object identity, so two equal models usually hash differently and
-		/// behave as distinct keys in hash-based collections.
+		/// The hash comes from ModelName and IsNodeGroup, so two equal models hash alike and
+		/// behave as the same key in hash-based collections.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			return (this.modelName == null ? 0 : this.modelName.GetHashCode()) ^ this.isNodeGroup.GetHashCode();
 		}
 
 		public void Print()
