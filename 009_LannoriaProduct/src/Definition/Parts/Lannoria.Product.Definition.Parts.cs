@@ -60,12 +60,12 @@ namespace Lannoria.Product.Definition.Parts
         }
 
         /// <summary>
-        /// This keeps the base hash, so two Cooling objects that are Equal can still hash
-        /// differently in a Hashtable.
+        /// The hash is built from the three counts, so two Cooling objects that are Equal
+        /// hash alike in a Hashtable.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked((int)((maxModules * 31u + minModules) * 31u + standardModules));
         }
 
         public override void Print()
@@ -128,12 +128,12 @@ namespace Lannoria.Product.Definition.Parts
         }
 
         /// <summary>
-        /// The base hash is kept here too, so equal supplies are not guaranteed to share a hash
+        /// The hash is built from the three counts here too, so equal supplies share a hash
         /// code.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked((int)((maxModules * 31u + minModules) * 31u + standardModules));
         }
 
         public override void Print()
