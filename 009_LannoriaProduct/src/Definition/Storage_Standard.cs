@@ -210,7 +210,7 @@ namespace Lannoria.Product.Definition
 
 			/// <summary>
 			/// Never created here, so it stays null until PassThrough_ is set, and Print then
-			/// throws.
+			/// skips it.
 			/// </summary>
 			private PassThrough passThrough;
 			
@@ -285,7 +285,10 @@ namespace Lannoria.Product.Definition
 				System.Diagnostics.Trace.Write(grippers.ToString(), "Grippers");
 				System.Diagnostics.Trace.Write(redundancy.ToString(), "Redundancy");
 				support.Print();
-				passThrough.Print();
+				if(passThrough != null)
+				{
+					passThrough.Print();
+				}
 				System.Diagnostics.Trace.Write("Class Robotics End*****", string.Empty);
 				base.Print();
 			}
