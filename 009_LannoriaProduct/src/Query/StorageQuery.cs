@@ -22,8 +22,8 @@ namespace Lannoria.Product.Query
         /// </summary>
         public StorageDefinitionMap FindByCapacity(Data capacity, int percentClose)
         {
-            Data minCapacity = new Data(capacity.Normalized - (capacity.Normalized * percentClose));
-            Data maxCapacity = new Data(capacity.Normalized + (capacity.Normalized * percentClose));
+            Data minCapacity = new Data(capacity.Normalized - (capacity.Normalized * percentClose / 100));
+            Data maxCapacity = new Data(capacity.Normalized + (capacity.Normalized * percentClose / 100));
             
             return FindByCapacity(minCapacity, maxCapacity);
         }
