@@ -51,7 +51,7 @@ namespace Lannoria.Qualification.Collection
 
 			// Enumerates the stored values; each is a Matrix because keys and values are the same
 			// object.
-			foreach (Lannoria.Qualification.Matrix.Matrix entry in Dictionary)
+			foreach (Lannoria.Qualification.Matrix.Matrix entry in Dictionary.Values)
 			{
 				Trace.Write("Principle Count : " + entry.PrincipleMap.Count.ToString());
 				Trace.Write("Qualified Count : " + entry.QualifiedMap.Count.ToString());
