@@ -546,9 +546,9 @@ namespace Lannoria.Report.UnderConstruction
                 if (inner.ProdName.Equals(prodName))
                 {
                     inner.devCnt++;
-                    // Adding capacity to itself doubles it on every repeat. For example, 400
-                    // becomes 800 on the second unit and 1600 on the third.
-                    inner.capacity += inner.capacity;
+                    // Each repeat adds one unit's capacity. For example, 400 becomes 800 on the
+                    // second unit and 1200 on the third.
+                    inner.capacity += inner.capacity / (inner.devCnt - 1);
                     return true;
                 }
             }
