@@ -133,10 +133,9 @@ namespace Lannoria.SolutionFeeder.Builder.Xml.Specialization
 		{
 			if ( node != null)
 			{
-				// Only plain text is returned. If the node holds child elements or escaped
-				// characters, InnerXml differs from InnerText and the result is empty. For
-				// example, "a&amp;b" has InnerText "a&b", so the method returns an empty string.
-				if(node.InnerText == node.InnerXml)
+				// Only plain text is returned. If the node holds child elements, the result is
+				// empty. Escaped characters come back unescaped, so "a&amp;b" gives "a&b".
+				if(node.SelectSingleNode("*") == null)
 				{
 					return node.InnerText;
 				}
