@@ -56,7 +56,8 @@ namespace Lannoria.SolutionXMLGenerator.Build.Xml.Nodes
                         // attribute is written at all. An empty list writes an empty one.
                         if (networkNode.DeviceDefinition.ProductType.arrPartNumber.Count > 0)
                         {
-                            if (networkNode.DeviceDefinition.ProductType.arrPartNumber[0].MergerPartNumberInfo != null)
+                            if (networkNode.DeviceDefinition.ProductType.arrPartNumber[0].MergerPartNumberInfo != null
+                             && networkNode.DeviceDefinition.ProductType.arrPartNumber[0].MergerPartNumberInfo.PreMergerSolvorixPartNumber.Value != null)
                                 AddAttribute(nodeTemp, NodeNames.PartNo, networkNode.DeviceDefinition.ProductType.arrPartNumber[0].MergerPartNumberInfo.PreMergerSolvorixPartNumber.Value.ToString());
                         }
                         else
