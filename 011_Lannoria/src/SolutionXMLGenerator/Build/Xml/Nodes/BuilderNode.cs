@@ -77,6 +77,8 @@ namespace Lannoria.SolutionXMLGenerator.Build.Xml.Nodes
 			string message = string.Empty;
 			foreach (PartNumber  partNO in productType.arrPartNumber)
 			{
+				if(partNO.MergerPartNumberInfo==null)
+					continue;
 				
 				if(partNO.MergerPartNumberInfo.PreMergerSolvorixPartNumber.Value!=null)
 					message = partNO.MergerPartNumberInfo.PreMergerSolvorixPartNumber.Value;
