@@ -140,11 +140,11 @@ namespace Lannoria.SolutionXMLGenerator.Build.Xml.Nodes
 				
 				node = AddElementNode(tapeNode, NodeNames.Autoloader);
 				AddAttribute(node, NodeNames.Name, AutoLoaderNodeIn.Name);
-				// A missing definition ends the whole method, not just this item: the element
-				// keeps only its Name and later autoloaders are skipped.
+				// A missing definition ends only this item: the element keeps only its Name and
+				// later autoloaders are still written.
 				if(AutoLoaderNodeIn.DeviceDefinition == null)
 				{
-					return;	
+					continue;
 				}
 				AddAttribute(node, NodeNames.Model,  AutoLoaderNodeIn.DeviceDefinition.ProductType.DisplayName);
 				AddAttribute(node, NodeNames.NodeID, AutoLoaderNodeIn.GUID.ToString());
@@ -209,10 +209,10 @@ namespace Lannoria.SolutionXMLGenerator.Build.Xml.Nodes
 				boolparam = PreExistDevice(tapeAutomationNodeIn).ToString();
 				AddAttribute(node, NodeNames.PreExisting, boolparam);
 				// Without a definition the element is left with Name, NodeID and PreExisting only,
-				// and the loop stops for all remaining libraries.
+				// and the loop moves on to the remaining libraries.
 				if(tapeAutomationNodeIn.DeviceDefinition == null)
 				{
-					return;
+					continue;
 				}
 				Lannoria.Product.Definition.Storage.Automation automationDefinition = tapeAutomationNodeIn.DeviceDefinition;
 				if(tapeAutomationNodeIn.DeviceDefinition.ProductType.arrPartNumber.Count > 0)
@@ -278,11 +278,11 @@ namespace Lannoria.SolutionXMLGenerator.Build.Xml.Nodes
 				
 				node = AddElementNode(tapeNode, NodeNames.Drive);
 				AddAttribute(node, NodeNames.Name, tapeDriveNodeIn.Name);
-				// A drive with no definition keeps only its Name and ends the method, so later
-				// drives are not written.
+				// A drive with no definition keeps only its Name; later drives are still
+				// written.
 				if(tapeDriveNodeIn.DeviceDefinition == null)
 				{
-					return;
+					continue;
 				}
 				AddAttribute(node, NodeNames.Model, tapeDriveNodeIn.DeviceDefinition.ProductType.DisplayName);
 				AddAttribute(node, NodeNames.NodeID, tapeDriveNodeIn.GUID.ToString());
