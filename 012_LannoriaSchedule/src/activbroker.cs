@@ -488,16 +488,13 @@ namespace Lannoria.Schedule {
             TimeLine.Clear ();
 
             foreach (DateItem dateItem in this.arrayDateItem) {
-                // Each run starts in StartDate's month on the given day of the month. The DateTime
-                // constructor throws when that day does not exist in that month, such as 31 in a
-                // 30-day month. AddMonths then clamps to the month's last day, and the value stays
-                // clamped from then on, so a day of 31 drifts after the first short month.
-                for (DateTime otherDateTime = new DateTime (
-                    this.StartDate.Year, this.StartDate.Month,
-                    dateItem.Date, dateItem.Hour, dateItem.Minute,
-                    dateItem.Second);
+                // Each run starts in StartDate's month on the given day of the month. When that
+                // day does not exist in a month, such as 31 in a 30-day month, the month's last
+                // day is used; each month is computed afresh, so later months keep the given day.
+                int months = 0;
+                for (DateTime otherDateTime = DateInMonth (this.StartDate, months, dateItem);
                     otherDateTime <= this.EndDate;
-                    otherDateTime = otherDateTime.AddMonths (1)) {
+                    otherDateTime = DateInMonth (this.StartDate, ++months, dateItem)) {
 
                     // The first candidate may fall before StartDate within its month; it is
                     // skipped rather than moved a month on. Example: Jan 1 to Dec 31 2004 with day
@@ -511,6 +508,13 @@ namespace Lannoria.Schedule {
             }
 
             SortTimeLine ();
+        }
+
+        private static DateTime DateInMonth (DateTime start, int months, DateItem dateItem) {
+            DateTime month = new DateTime (start.Year, start.Month, 1).AddMonths (months);
+            int day = Math.Min (dateItem.Date, DateTime.DaysInMonth (month.Year, month.Month));
+            return new DateTime (month.Year, month.Month, day, dateItem.Hour,
+                dateItem.Minute, dateItem.Second);
         }
 
         #endregion
@@ -664,7 +668,7 @@ namespace Lannoria.Schedule {
                 // itself. Example: Jan 1 2004 to Feb 28 2004 with Wednesday gives start Jan 7, 52
                 // days left, 52/7+1 = 8 runs; Friday gives start Jan 2, 57 days, 9 runs; together
                 // the 17 the test expects.
-                int moreDays = moreSpan.Days / 7 + 1;
+                int moreDays = start.Date > this.EndDate.Date ? 0 : moreSpan.Days / 7 + 1;
 
                 for (int j=0; j<moreDays; j++) {
                     // The time of day is added to a midnight-based start only here, so the check
