@@ -986,9 +986,8 @@ namespace Lannoria.UILogic.Screens.Control.UIData.ComplexData.Shared
         {
             Lannoria.Diagnostics.Trace.Write("Class Schedule Info Start*****");
             this.backupwindow.Print();
-            // This throws NullReferenceException when restoreThreshold has never been set, because
-            // ToString is called on it directly.
-            Lannoria.Diagnostics.Trace.Write("Restore Threshold " + this.restoreThreshold.ToString());
+            // A restoreThreshold that has never been set prints as an empty string.
+            Lannoria.Diagnostics.Trace.Write("Restore Threshold " + this.restoreThreshold);
             Lannoria.Diagnostics.Trace.Write("Version " + this.version);
             Lannoria.Diagnostics.Trace.Write("Disk Controller " + this.diskController);
             Lannoria.Diagnostics.Trace.Write("Cluster Support " + this.clusterSupport.ToString());
@@ -1188,14 +1187,16 @@ namespace Lannoria.UILogic.Screens.Control.UIData.ComplexData.Shared
     public class Network : DeviceBase
     {
         /// <summary>
-        /// Only name, model and behaviour are stored. nodeID is accepted but not assigned, and the
-        /// parameterless constructor's default interface is not added on this path.
+        /// The parameterless constructor runs first, so the default interface is added. Name,
+        /// model, behaviour and nodeID are then stored.
         /// </summary>
         public Network(string name, string model, string behaviour, string nodeID)
+            : this()
         {
             this.Name = name;
             this.Model = model;
             this.Behavior = behaviour;
+            this.NodeID = nodeID;
         }
 
         public Network()
@@ -1410,9 +1411,9 @@ namespace Lannoria.UILogic.Screens.Control.UIData.ComplexData.Shared
         /// <param name="s">Storage</param>
         public void Copy(Storage s)
         {
-            // The base copy gives this storage a new NodeID. Capacity is not copied by this method
-            // and keeps its current value.
+            // The base copy gives this storage a new NodeID. Capacity is copied from the source.
             base.Copy(s);
+            this.Capacity = s.Capacity;
             // The collections are each rebuilt from new element instances so the copy shares no
             // Volume, Media or _Accessory objects with the source. Drivelist holds strings, so
             // copying each value is enough.
