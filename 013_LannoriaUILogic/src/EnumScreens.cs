@@ -44,10 +44,6 @@ namespace Lannoria.UILogic
 		BottleneckScreen,
 		CustomizeScreen,
 		ProposalScreen,
-        /// <summary>
-        /// Not matched by GetEnumOFScreenName, so its name cannot be turned back into this value
-        /// there.
-        /// </summary>
         ExternalScreen
 	}
 }

@@ -50,8 +50,8 @@ namespace Lannoria.UILogic
 		/// </summary>
 		public static EnumScreens GetEnumOFScreenName(string StrscreenName)
 		{
-            // Each member must be listed here to be reachable by name; ExternalScreen is not, so
-            // its name comes back as SplashScreen.
+            // Each member must be listed here to be reachable by name; an unlisted name
+            // comes back as SplashScreen.
             if (StrscreenName.Equals(EnumScreens.SplashScreen.ToString()))
             {
                 return EnumScreens.SplashScreen;
@@ -197,6 +197,10 @@ namespace Lannoria.UILogic
             if (StrscreenName.Equals(EnumScreens.ProposalScreen.ToString()))
             {
                 return EnumScreens.ProposalScreen;
+            }
+            if (StrscreenName.Equals(EnumScreens.ExternalScreen.ToString()))
+            {
+                return EnumScreens.ExternalScreen;
             }
             // Fallback for any name not matched above.
             return EnumScreens.SplashScreen;
