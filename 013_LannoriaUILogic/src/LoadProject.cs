@@ -66,11 +66,12 @@ namespace Lannoria.UILogic
 				metaData.Modified		=_Project.DateModified.ToString();
 				metaData.Creation		= _Project.DateCreate.ToString();
 				metaData.Designs		= _Project.Designs.Count;
-				// Each pass overwrites the count, so Solutions holds only the last design's
-				// solution count, and stays unset when there are no designs.
+				// Each pass adds the design's solution count, so Solutions holds the project total,
+				// or zero when there are no designs.
+				metaData.Solutions = 0;
 				foreach(Design design in _Project.Designs)
 				{
-					metaData.Solutions = design.Solutions.Count;
+					metaData.Solutions += design.Solutions.Count;
 				}
 				metaData.NodeID= _Project.Guid.ToString();
 				allproject.Add(metaData);
