@@ -458,19 +458,7 @@ namespace Lannoria.UILogic.Transporter
                         Connector destConnector = destination.connectorList[indexDest];
 
                         // A storage controller card lists its open PeripheralConnectors in
-                        // connectorList, but the index here is read against the full
-                        // PeripheralConnectors array. If a closed port comes before an open one,
-                        // the two positions no longer point to the same connector.
-                        if (sourceNode is StorageControllerCard)
-                        {
-                            StorageControllerCard hbaSource = sourceNode as StorageControllerCard;
-                            srcConnector = hbaSource.PeripheralConnectors[indexSource];
-                        }
-                        if (destNode is StorageControllerCard)
-                        {
-                            StorageControllerCard hbaDest = destNode as StorageControllerCard;
-                            destConnector = hbaDest.PeripheralConnectors[indexDest];
-                        }
+                        // connectorList, so its ports are read from that list like any other.
                         if (connectDevices(sourceNode, destNode, srcConnector, destConnector))
                         {
                             result = true;
