@@ -123,16 +123,16 @@ namespace Lannoria.UILogic.Transporter
 			}
 		}
 		/// <summary>
-		/// This returns the availability UIData object, so it overwrites what
-		/// datactrlblAvailability put there; whichever is read last decides the shared text.
+		/// This returns the node ID UIData object with empty text, separate from the
+		/// availability label.
 		/// </summary>
 		public UIData datactrhidNodeID
 		{
 			get
 			{
-				designScreenAvailabilityUiData.format = EnumDataFormat.DF_STRING;
-				designScreenAvailabilityUiData.stringData = string.Empty;
-				return designScreenAvailabilityUiData;
+				designScreenNodeIDUiData.format = EnumDataFormat.DF_STRING;
+				designScreenNodeIDUiData.stringData = string.Empty;
+				return designScreenNodeIDUiData;
 			}
 			set
 			{
