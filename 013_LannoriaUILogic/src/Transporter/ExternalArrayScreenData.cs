@@ -388,8 +388,11 @@ namespace Lannoria.UILogic.Transporter
 			set
 			{
 				externalArrayPageInterfaceUiData.Copy(value);
-				// This indexes Items without checking for -1, so a reply with no selection throws.
-				this.selInterface = externalArrayPageInterfaceUiData.drpdwnLstData.Items[externalArrayPageInterfaceUiData.drpdwnLstData.SelectedIndex];
+				// A reply with no selection keeps the remembered interface.
+				if (-1 != externalArrayPageInterfaceUiData.drpdwnLstData.SelectedIndex)
+				{
+					this.selInterface = externalArrayPageInterfaceUiData.drpdwnLstData.Items[externalArrayPageInterfaceUiData.drpdwnLstData.SelectedIndex];
+				}
 			}
 		}
 		#endregion
