@@ -48,8 +48,8 @@ namespace Lannoria.UILogic.Transporter
                         ExternalArrayInfo pInfo = new ExternalArrayInfo();
                         pInfo.NodeId = item.GUID.ToString();
                         pInfo.Name = item.Name;
-                        pInfo.Type = pArray.Model.ModelName;
-                        pInfo.Model = pArray.ProductType.DisplayName;
+                        pInfo.Type = pArray.ProductType.DisplayName;
+                        pInfo.Model = pArray.Model.ModelName;
                         float gBytesStogeUsed = 0.0f;
                         string typeStr = string.Empty;
                         foreach (VolumeNode volItem in ((Network.Node.Device.Storage.StorageNode)item).Volumes)
