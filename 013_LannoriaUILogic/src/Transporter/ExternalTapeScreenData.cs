@@ -25,8 +25,7 @@ namespace Lannoria.UILogic.Transporter {
         /// </summary>
         public Storage externalTape;
         /// <summary>
-        /// Backs the max cartridges field despite its name; its setter reads this object, not the
-        /// incoming value.
+        /// Backs the max cartridges field despite its name.
         /// </summary>
         public UIData internalTapePageUiData = new UIData();
         public UIData extTapePageNameUiData = new UIData();
@@ -513,8 +512,7 @@ namespace Lannoria.UILogic.Transporter {
         }
 
         /// <summary>
-        /// A computed count of 0 is shown as 2. The setter ignores its argument and stores whatever
-        /// this object last held.
+        /// A computed count of 0 is shown as 2. The setter stores the incoming value.
         /// </summary>
         public UIData datactrtxtMaxCartridges {
             get {
@@ -531,6 +529,7 @@ namespace Lannoria.UILogic.Transporter {
                 return this.internalTapePageUiData;
             }
             set {
+                this.internalTapePageUiData.Copy(value);
                 this.externalTape.MaxCartridge = this.internalTapePageUiData.intData;
             }
         }
@@ -542,10 +541,8 @@ namespace Lannoria.UILogic.Transporter {
 
                 if (string.Empty != this.externalTape.MediaType) {
                     this.extTapePageMaxCartridgeUiData.intData = GetNumberofTapedrives();
-                    // The fallback to 2 checks the stored TapeDriveCount, not the computed value,
-                    // so a count of 0 from the catalogue is still shown when a count is already
-                    // saved.
-                    if (externalTape.TapeDriveCount == 0) {
+                    // A computed count of 0 is shown as 2.
+                    if (extTapePageMaxCartridgeUiData.intData == 0) {
                         extTapePageMaxCartridgeUiData.intData = 2;
                     }
                 }
