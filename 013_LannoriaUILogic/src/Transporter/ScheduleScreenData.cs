@@ -242,8 +242,15 @@ namespace Lannoria.UILogic.Transporter
             {
                 UIData tempUIData = value;
                 // The setter stores the displayed text, and createNewJob later parses it back into
-                // EnumEnvironmentType, ignoring case; an index of -1 would throw here.
-                jobType = tempUIData.drpdwnLstData.Items[tempUIData.drpdwnLstData.SelectedIndex];
+                // EnumEnvironmentType, ignoring case; an index of -1 leaves it empty.
+                if (tempUIData.drpdwnLstData.SelectedIndex != -1)
+                {
+                    jobType = tempUIData.drpdwnLstData.Items[tempUIData.drpdwnLstData.SelectedIndex];
+                }
+                else
+                {
+                    jobType = string.Empty;
+                }
             }
         }
 
