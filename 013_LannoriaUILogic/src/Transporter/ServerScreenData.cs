@@ -107,7 +107,7 @@ namespace Lannoria.UILogic.Transporter
                     serverModelUiData.format = EnumDataFormat.DF_DROPDOWNLIST;
 
                     StringCollection computerFamilyCollection = new StringCollection();
-                    DeviceMap computerMap = GetAllComputers();
+                    DeviceMap computerMap = ManagerDevice.Instance().ManagerComputer.ManagerServer;
                     if (familyNode != computerNode)
                     {
                         familyNode = computerNode;
@@ -124,7 +124,7 @@ namespace Lannoria.UILogic.Transporter
                     int icnt = 0;
                     foreach (Device computer in computerMap)
                     {
-                        // Families are de-duplicated across all computer kinds, and products with
+                        // Families are de-duplicated across the server products, and products with
                         // an empty family are left out of the list.
                         if (string.Empty == computer.ProductType.Family || computerFamilyCollection.Contains(computer.ProductType.Family))
                             continue;
@@ -579,10 +579,11 @@ namespace Lannoria.UILogic.Transporter
             {
                 serverDiskConfigUiData.format = EnumDataFormat.DF_DROPDOWNLIST;
                 serverDiskConfigUiData.drpdwnLstData.Items.Clear();
-
+                try
+                {
                 ComputerDevice compDef = (ComputerDevice)serverProliantModelUiData.drpdwnLstData.DataArray[serverProliantModelUiData.drpdwnLstData.SelectedIndex];
-                // Assumes the node already has a storage controller; unlike the other getters
-                // there is no catch here, so a null controller throws to the caller.
+                // Assumes the node already has a storage controller; as in the other getters,
+                // a null controller is caught and logged.
                 string strDefaultValue = computerNode.Motherboard.StorageController.Config.ToString();
                 string[] strNameArray = Enum.GetNames(typeof(StorageControllerChip.EnumDiskConfig));
                 foreach (string strName in strNameArray)
@@ -609,6 +610,12 @@ namespace Lannoria.UILogic.Transporter
                 }
                 serverDiskConfigUiData.drpdwnLstData.SelectedIndex = iDefSel;
                 serverDiskConfigUiData.drpdwnLstData.Sort();
+                }
+                catch (Exception e)
+                {
+                    Trace.WriteLine("Exception in class " + this.GetType().Name);
+                    Trace.WriteLine(e.Message);
+                }
 
                 return serverDiskConfigUiData;
             }
