@@ -101,8 +101,8 @@ namespace Lannoria.UILogic.Transporter
 		{
 			get { 
 				systemAutoUiData.format = EnumDataFormat.DF_BOOL;
-				// Always reports true, regardless of ManualTapeConnection.
-				systemAutoUiData.boolData = true;
+				// Reports the opposite of ManualTapeConnection.
+				systemAutoUiData.boolData = !this.Project.System.ManualTapeConnection;
 				return systemAutoUiData; 
 			}
 			set
