@@ -182,9 +182,9 @@ namespace Lannoria.UILogic.Transporter
 								assignSchedulePageServerUiData.drpdwnLstData.DataArray.Add(volume);
 
 								// RAID entries are labelled with the array name alone, and the
-								// selection test compares that label with the selected volume's
-								// name.
-								if((SelectedVolume!=null)&&(SelectedVolume.Name.Equals(label)))
+								// selection test compares the volume's GUID with the selected
+								// volume's GUID.
+								if((SelectedVolume!=null)&&(SelectedVolume.GUID.Equals(volume.GUID)))
 									selectedIndex=itemIndex;
 
 								itemIndex++;
