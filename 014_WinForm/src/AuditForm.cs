@@ -34,6 +34,9 @@ namespace WinForm
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
+
+		// True when the last UpdateProject call stored the typed growth value.
+		private bool projectUpdated = false;
 		
 		
 		
@@ -429,13 +432,15 @@ namespace WinForm
                 if (auditScreenObject.ctrltxtAnnualGrowth.UiData.format == Lannoria.UILogic.EnumDataFormat.DF_INT)
                 {
                     // Convert.ToInt32 throws on non-numeric or out-of-range text, such as "12.5"
-                    // or "99999999999". The catch below reports the error without rethrowing, so
-                    // callers carry on with the stored growth value unchanged.
+                    // or "99999999999". The catch below reports the error and clears projectUpdated,
+                    // so callers stop before calling the UI logic.
                     auditScreenObject.ctrltxtAnnualGrowth.UiData.intData = Convert.ToInt32(txtAnnualGrowth.Text);
                 }
+                projectUpdated = true;
 			}
 			catch (Exception e )
 			{
+				projectUpdated = false;
 				MessageBox.Show("Error Message : " + e.Message, "Error Message");  
 			}
 		}
@@ -502,6 +507,10 @@ namespace WinForm
 			{
 				// Runs first so the UI logic sees the growth figure typed by the user.
 				UpdateProject();
+				if (!projectUpdated)
+				{
+					return;
+				}
 
 				LannoriaForm f = (LannoriaForm)this.MdiParent;
 				f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AuditScreen;
@@ -543,6 +552,10 @@ namespace WinForm
 				// Saves the typed growth before the estimate is computed. Without it the estimate
 				// would use the previous value.
 				UpdateProject();
+				if (!projectUpdated)
+				{
+					return;
+				}
 
 				LannoriaForm f = (LannoriaForm)this.MdiParent;
 				f.Params.CurrentScreen = Lannoria.UILogic.EnumScreens.AuditScreen;
