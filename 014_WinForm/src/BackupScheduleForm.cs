@@ -877,6 +877,8 @@ namespace WinForm
 				// depend on them. The differential count is checked only while its box is enabled,
 				// matching UpdateProjectSectionThreeControls, which converts it only then.
 				validate_CreateJob();
+				if(txtCreateJob.Text == "")
+					return;
 				//Validation of  BACKUP SETS
 				if(validate_Range(txtBackupSets,BACKUP_NUM) == false)				
 				    return;
@@ -1478,7 +1480,7 @@ namespace WinForm
 
 			// Next_Click range-checks the set counts before reaching here. From Back_Click they
 			// are converted as typed, and a conversion failure is caught and shown by
-			// UpdateProject.
+			// the calling handler.
 			uiScrn.ctrltxtBackupSetsCount.UiData.intData      = Convert.ToInt32(txtBackupSets.Text);
 			if(txtDifferentialBackupSets.Enabled == true)
 			{
@@ -1496,27 +1498,19 @@ namespace WinForm
 		}
 
 		/// <summary>
-		/// The three sections are saved in order inside one try, so a failure in one skips the
-		/// later ones. The exception is shown and not rethrown, so the calling handler carries on
-		/// navigating.
+		/// The three sections are saved in order, so a failure in one skips the later ones. The
+		/// exception goes to the calling handler, which shows it and does not navigate.
 		/// </summary>
 		private void UpdateProject()
 		{
-			try
-			{
-				//Update Section-1 controls
-				UpdateProjectSectionOneControls();
+			//Update Section-1 controls
+			UpdateProjectSectionOneControls();
                 
-				//Update Section-2 Controls
-				UpdateProjectSectionTwoControls();				
+			//Update Section-2 Controls
+			UpdateProjectSectionTwoControls();				
 		
-				//Update Section-3 Controls
-				UpdateProjectSectionThreeControls();
-			}
-			catch(Exception ex)
-			{
-				MessageBox.Show("Error Message : " + ex.Message, "Error Message");
-			}			
+			//Update Section-3 Controls
+			UpdateProjectSectionThreeControls();
 		}//End of mtehod
 
 		#endregion
@@ -1847,7 +1841,14 @@ namespace WinForm
 
 		private void txtBackupSets_Leave(object sender, System.EventArgs e)
 		{
-			validate_Range(txtBackupSets,BACKUP_NUM);
+			try
+			{
+				validate_Range(txtBackupSets,BACKUP_NUM);
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show("Error Message : " + ex.Message, "Error Message");
+			}
 		}
 
 		/// <summary>
