@@ -682,6 +682,7 @@ namespace WinForm
 						cSolutinInfo.SolutionName = this.lstSolutionsListView.Items[index].SubItems[0].Text.ToString();
 						cSolutinInfo.Relevance = this.lstSolutionsListView.Items[index].SubItems[1].Text.ToString();
 						cSolutinInfo.Description = this.lstSolutionsListView.Items[index].SubItems[2].Text.ToString();
+						uiObj.ctrllstDesignInfoList.UiData.designInfoList.Add(cSolutinInfo);
 					}
 				}
 			}
