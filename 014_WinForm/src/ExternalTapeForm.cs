@@ -418,10 +418,12 @@ namespace WinForm
 				if ( noOfChecked <= 0 )
 				{
 					MessageBox.Show(GlobalDefinition.ERR_MESSAGE1);
+					return;
 				}
 				if ( noOfChecked > 1 )
 				{
 					MessageBox.Show(GlobalDefinition.ERR_EXT_TAPE_SCREEN_COPY);
+					return;
 				}
 
 				for(int i=0; i<noOfChecked; i++)
