@@ -2154,8 +2154,8 @@ namespace WinForm
 				this.LannoriaTabControl.SelectedTab = this.LannoriaTabProjectsPage;
 				this.Params.Operation = EnumOperations.OPR_CLICKED;
 				this.Params.CurrentScreen = EnumScreens.ProjectScreen;
-				// SelectedIndexChanged also fires when the selection is cleared. The first item is
-				// then used, so the list must hold at least one item.
+				// SelectedIndexChanged also fires when the selection is cleared. Nothing is opened
+				// then.
 				if (ProjectsListView.SelectedIndices.Count > 0)
 				{
 					int i = ProjectsListView.SelectedIndices[0];
@@ -2163,7 +2163,7 @@ namespace WinForm
 				}
 				else
 				{
-					this.Params.NodeID = ProjectsListView.Items[0].Tag.ToString();
+					return;
 				}
 				// Switching to the Interviewer tab routes the request as the interviewer view of
 				// the chosen project. Further list events are ignored until the Projects tab is
