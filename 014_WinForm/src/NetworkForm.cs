@@ -969,6 +969,10 @@ namespace WinForm
                     }
 
                 }
+                if (networkScreen.ctrltxtPortSpeed.UiData.format == EnumDataFormat.DF_STRING)
+                    networkScreen.ctrltxtPortSpeed.UiData.stringData = txtPortSpeed.Text;
+                if (networkScreen.ctrltxtPorts.UiData.format == EnumDataFormat.DF_INT)
+                    networkScreen.ctrltxtPorts.UiData.intData = Convert.ToInt32(txtPorts.Text.ToString());
 
             }
             catch (Exception ex)
