@@ -422,15 +422,14 @@ namespace WinForm
 							
 							// The order must match the column order: Select, Job, Location, Name,
 							// Size, Tape Rotation, Day, Type. The first cell is blank because the
-							// Select column holds only the check box. The Day cell is always
-							// written empty here.
+							// Select column holds only the check box.
 							string[] scheduleInfoList = new string[]{""
 							,siObj.JobName.ToString()
 							,siObj.Location.ToString()
 							,siObj.VolumeName.ToString()
 							,siObj.VolumeSize.ToString()
 							,siObj.TapeRotation.ToString()
-							,System.String.Empty
+							,Convert.ToString(siObj.Day)
 							,siObj.Type.ToString()};
 							
 							// Rows are added in the same order as scheduleInfoList, so a row index
