@@ -636,10 +636,13 @@ namespace WinForm
 				
 				if (uiObj.ctrllstServerInfoList.UiData.format == EnumDataFormat.DF_SERVERINFO)
 				{
+					ServerInfo[] previous = new ServerInfo[uiObj.ctrllstServerInfoList.UiData.servrInfoList.Count];
+					for(int j=0;j<previous.Length;j++)
+						previous[j] = uiObj.ctrllstServerInfoList.UiData.servrInfoList[j];
 					uiObj.ctrllstServerInfoList.UiData.servrInfoList.Clear();
 					for(int i=0;i<this.lstViewServer.Items.Count;i++)
 					{
-						ServerInfo server = new ServerInfo();
+						ServerInfo server = (i < previous.Length) ? previous[i] : new ServerInfo();
 						
 						server.Name     = this.lstViewServer.Items[i].SubItems[1].Text.ToString();
 						server.Type     = this.lstViewServer.Items[i].SubItems[2].Text.ToString();
