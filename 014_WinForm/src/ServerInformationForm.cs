@@ -534,6 +534,7 @@ namespace WinForm
 		{
 			try
 			{
+				invalid_event = true;
 				ServerScreen objServerScreen = (ServerScreen)Helper.uiScreen;
 				if(objServerScreen == null)
 				{
@@ -633,6 +634,10 @@ namespace WinForm
 			catch(Exception ex)
 			{
 				MessageBox.Show("Error Message : "+ex.Message,"Error Message");
+			}
+			finally
+			{
+				invalid_event = false;
 			}
 		}
 		
@@ -741,8 +746,7 @@ namespace WinForm
 		{
 			// Any change of selection in the server family, model, operating system or disk
 			// controller list saves every field and reruns the UI logic. This includes a change
-			// made in code while invalid_event is false, such as the SelectedIndex assignments in
-			// LoadControlData.
+			// made in code while invalid_event is false.
 			if(invalid_event)
 			{
 				return;
