@@ -79,6 +79,8 @@ public class SplashFadeAppContext : ApplicationContext {
 
    protected override void OnMainFormClosed(object sender, EventArgs e) {
       if (sender is Splash) {
+         this.splashTimer.Enabled = false;
+         this.splashTimer.Dispose();
          this.MainForm = mainForm;
          this.MainForm.Show();
       } else if(sender is LannoriaForm) {
