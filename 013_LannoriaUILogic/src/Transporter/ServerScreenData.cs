@@ -168,51 +168,6 @@ namespace Lannoria.UILogic.Transporter
             }
         }
 
-        /// <summary>
-        /// Merges blades, NAS servers, servers and workstations into one map keyed by product name.
-        /// A name that appears under two kinds can make Add fail, and the catch then returns only
-        /// what was collected so far.
-        /// </summary>
-        internal DeviceMap GetAllComputers()
-        {
-            DeviceMap computerMap = new DeviceMap();
-
-            try
-            {
-                DeviceMap tempCompMap = ManagerDevice.Instance().ManagerComputer.ManagerBlade;
-                foreach (Device device in tempCompMap)
-                {
-                    computerMap.Add(device.ProductType.Name, device);
-                }
-
-                tempCompMap = ManagerDevice.Instance().ManagerComputer.ManagerNasServer;
-                foreach (Device device in tempCompMap)
-                {
-                    computerMap.Add(device.ProductType.Name, device);
-                }
-
-                tempCompMap = ManagerDevice.Instance().ManagerComputer.ManagerServer;
-                foreach (Device device in tempCompMap)
-                {
-                    computerMap.Add(device.ProductType.Name, device);
-                }
-
-                tempCompMap = ManagerDevice.Instance().ManagerComputer.ManagerWorkstation;
-                foreach (Device device in tempCompMap)
-                {
-                    computerMap.Add(device.ProductType.Name, device);
-                }
-                
-            }
-            catch (Exception e)
-            {
-                Trace.WriteLine("Exception in class " + this.GetType().Name);
-                Trace.WriteLine(e.Message);
-            }
-
-            return computerMap;
-        }
-
 
         #region other useful server UI Datas
         private UIData serverProliantModelUiData = new UIData();
