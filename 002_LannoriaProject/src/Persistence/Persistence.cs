@@ -95,6 +95,7 @@ namespace Lannoria.Project.Persistence
             Stream stream = File.OpenRead(filename);
 
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            formatter.Binder = new ProjectBinder();
 
             Project project = (Project)formatter.Deserialize(stream);
 
@@ -252,6 +253,7 @@ namespace Lannoria.Project.Persistence
                                 System.IO.MemoryStream streamMem = new System.IO.MemoryStream(ImageData);
 
                                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                                formatter.Binder = new ProjectBinder();
                                 project = (Project)formatter.Deserialize(streamMem);
 
                                 break;
@@ -304,6 +306,7 @@ namespace Lannoria.Project.Persistence
 
                         System.IO.MemoryStream streamMem = new System.IO.MemoryStream(ImageData);
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        formatter.Binder = new ProjectBinder();
 
                         Project project = (Project)formatter.Deserialize(streamMem);
 
@@ -568,6 +571,7 @@ namespace Lannoria.Project.Persistence
             Stream stream = File.OpenRead(filename);
 
             System.Runtime.Serialization.Formatters.Soap.SoapFormatter formatter = new System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
+            formatter.Binder = new ProjectBinder();
 
             Project project = (Project) formatter.Deserialize(stream);
 
@@ -653,6 +657,7 @@ namespace Lannoria.Project.Persistence
             MemoryStream stream = new MemoryStream(serializedProject);
 
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            formatter.Binder = new ProjectBinder();
 
             Project binaryProject = formatter.Deserialize(stream) as Project;
             stream.Close();
