@@ -39,14 +39,10 @@ namespace Lannoria.Diagnostics
 		private static Trace _instance_;
 
 		/// <summary>
-		/// PerspectiveSetup runs before tracing is switched off, so anything it does while
-		/// constructing sees tracing still enabled.
+		/// Registers the views; building the singleton leaves Enabled as it is.
 		/// </summary>
 		private Trace() {
 			PerspectiveSetup.Execute(this);
-			// Building the singleton turns tracing off, so the first public call that creates the
-			// instance disables every later call that checks Enabled.
-			Trace.Enabled = false;
 		}
 
 		~Trace() {
@@ -289,9 +285,10 @@ namespace Lannoria.Diagnostics
 
 		private static string WriteMessage = string.Empty;
 		/// <summary>
-		/// Starts true, but constructing the instance sets it false.
+		/// Starts false, as the program runs without tracing; a caller's Enabled turns it on and
+		/// building the instance leaves it as set.
 		/// </summary>
-		private static bool enabled = true;
+		private static bool enabled = false;
 		#endregion
 
 	}

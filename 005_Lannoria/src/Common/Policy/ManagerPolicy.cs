@@ -32,12 +32,13 @@ namespace Lannoria.Common.Policy
 		private ManagerPolicy () 
 		{
 			string url = ConfigManager.Instance().PolicyXML.ToString();
-			// The persistence holds this manager's policy object, so Load fills Policy in place.
-			this.persistance = new XmlPersistance(url, this.Policy);
+			// The persistence starts from this manager's default policy; Load replaces it with the
+			// file's, which Policy then returns.
+			this.persistance = new XmlPersistance(url, this.policy);
 		}
 
 		public Policy Policy {
-			get { return policy;}
+			get { return persistance.Policy;}
 		}
 
 		internal Lannoria.Common.Policy.Persistance.Persistance Persistance {

@@ -10,15 +10,15 @@ namespace Lannoria.Common.Policy.Persistance
 	{
 
 		/// <summary>
-		/// The shared policy object that subclasses fill on Load and write on Save.
+		/// The policy object that subclasses replace on Load and write on Save.
 		/// </summary>
 		protected Policy policy;
 
 		private string url;
 
 		/// <summary>
-		/// Holds the given policy rather than a copy, so loading changes the object that callers
-		/// already have.
+		/// Holds the given policy until Load replaces it; callers read the current one through
+		/// Policy.
 		/// </summary>
 		public Persistance(string url, Policy policy) {
             this.url = url;

@@ -112,15 +112,15 @@ namespace Lannoria.Common.Quantity.Complex {
 		public override bool Equals(object obj) {
 			if (obj.GetType().Equals(base.GetType())) {
 				Performance performance = (Performance)obj;
-				// Bandwidth and Time use ==. Utilization and Angular use !=, with only the fields
-				// from this list being compared. Swap, inventory, passthrough and rotation speed
-				// are left out.
+				// Bandwidth and Time use ==, Utilization and Angular their Equals, with only the
+				// fields from this list being compared. Swap, inventory, passthrough and rotation
+				// speed are left out.
 				if ( !(performance.deviceBandwidthMax == this.deviceBandwidthMax) ||
 					!(performance.throughput == this.throughput) ||
-					performance.utilization!=this.utilization ||
+					!performance.utilization.Equals(this.utilization) ||
 					performance.compressionRatio!=this.compressionRatio ||
 					performance.efficiencyRatio!=this.efficiencyRatio ||
-					performance.angularVelocity!=this.angularVelocity ||
+					!performance.angularVelocity.Equals(this.angularVelocity) ||
 					!(performance.meanAccessTime == this.meanAccessTime)) 
 				{
 					return false;
