@@ -185,8 +185,8 @@ namespace Lannoria.Network.Behavior
 
       // For each connector
       Connector.Connector[] connectors = this.Node.Connectors;
-      // The total is declared outside the loop, so it keeps summing across connectors; each
-      // connector divides by the running total so far.
+      // The device limit is shared by the flows of all connectors, so the total is summed over
+      // every connector before any flow is leveled.
       double total_bandwidth = 0.0;
       foreach( Connector.Connector connector in connectors )
       {
@@ -198,7 +198,12 @@ namespace Lannoria.Network.Behavior
             Lannoria.Common.Quantity.Affinity affinity = dataflow[connector].Affinity;
             total_bandwidth += Math.Abs(affinity.Normalized);
           }
-
+        }
+      }
+      foreach( Connector.Connector connector in connectors )
+      {
+        if ( connector.IsConnected )
+        {
           // For each edge-dataflow
           foreach( ElementDataPath dataflow in connector.Edge.ElementDataPaths )
           {

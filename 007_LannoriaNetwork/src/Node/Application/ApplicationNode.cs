@@ -16,10 +16,7 @@ namespace Lannoria.Network.Node.Application
 		protected ApplicationNode(string name,ComputerNode parent):base(name,parent)
 		{	
 		}
-		/// <summary>
-		/// The definition is not stored here.
-		/// </summary>
-		protected ApplicationNode(ApplicationDevice applicationDefinition,string name,ComputerNode parent):base(name,parent)
+		protected ApplicationNode(ApplicationDevice applicationDefinition,string name,ComputerNode parent):base(applicationDefinition,name,parent)
 		{
 		}
 		public VolumeNode InstallVolume

@@ -41,9 +41,6 @@ namespace Lannoria.Network.Node.Application
 		internal override NetworkEvent NextEvent(DateTime t)
 		{
 			// generate the next event from this Node
-			Events.Clear();
-			// Clearing first means each call starts from an empty event set, so nothing queued
-			// earlier is returned.
 			return Events.NextEvent(t);
 		}
 

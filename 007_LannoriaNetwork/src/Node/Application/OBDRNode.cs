@@ -41,9 +41,6 @@ namespace Lannoria.Network.Node.Application
 		internal override NetworkEvent NextEvent(DateTime t)
 		{
 			// generate the next event from this Node
-			Events.Clear();
-			// Pending events are dropped on every call, so the result never reflects events queued
-			// by earlier calls.
 			return Events.NextEvent(t);
 		}
 

@@ -8,10 +8,7 @@ namespace Lannoria.Network.Node.Device
 		protected SoftwareNode(string name,CompoundConnectedNode parent):base(name,parent)
 		{
 		}
-		/// <summary>
-		/// The definition is not kept; only the name and parent reach the base.
-		/// </summary>
-		protected SoftwareNode(Lannoria.Product.Definition.Device softwareDefinition,string name,CompoundConnectedNode parent):base(name,parent)
+		protected SoftwareNode(Lannoria.Product.Definition.Device softwareDefinition,string name,CompoundConnectedNode parent):base(softwareDefinition,name,parent)
 		{ 
 		}
 	}

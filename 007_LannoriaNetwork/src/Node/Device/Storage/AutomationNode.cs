@@ -297,8 +297,8 @@ namespace Lannoria.Network.Node.Device.Storage
             base.OnAddPending(subNode);
         }
         /// <summary>
-        /// A tape drive being replaced by this automation hands its volumes over. Each volume is
-        /// added to every tape drive here, and ends up parented to the last one.
+        /// A tape drive being replaced by this automation hands its volumes over to the first tape
+        /// drive here.
         /// </summary>
         protected override void OnSwapFrom(Node oldNode)
         {
@@ -317,6 +317,7 @@ namespace Lannoria.Network.Node.Device.Storage
                     {
                         volume.Parent = newTape;
                         newTape.Volumes.Add(volume);
+                        break;
                     }
                 }
                 // Cleared after the loop, because clearing inside the foreach would break the
