@@ -125,8 +125,6 @@ namespace Lannoria.Product.Definition.Storage
         public Lannoria.Product.Collection.StorageDefinitionMap Opticals
         {
 
-            // The optical names are looked up in the tape drive manager, the same one the Tapes
-            // getter uses.
             get
             {
                 if (isInitializedOpticals)
@@ -137,7 +135,7 @@ namespace Lannoria.Product.Definition.Storage
                 foreach (string key in arrOpticalAutomation)
                 {
                     StorageDevice drive = (StorageDevice)
-                        ManagerDevice.Instance().ManagerStorage.ManagerTapeDrive.Query.FindByName(key);
+                        ManagerDevice.Instance().ManagerStorage.ManagerOptical.Query.FindByName(key);
                     // No null check here, unlike Tapes, so a name the lookup does not find is
                     // added as null.
                     opticals.Add(drive);

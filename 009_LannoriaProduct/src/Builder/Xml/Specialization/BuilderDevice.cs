@@ -403,7 +403,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization
 			performanceType.InventoryTime=Definitions.ToUInt(Definitions.GetSubNodeValue(xmlNode,XmlDefinition.APP_INVENTORY_TIME)); 
 
 			//Passthrough Time
-			performanceType.InventoryTime=Definitions.ToUInt(Definitions.GetSubNodeValue(xmlNode,XmlDefinition.APP_PASSTHROUGH_TIME)); 
+			performanceType.PassthroughTime=Definitions.ToUInt(Definitions.GetSubNodeValue(xmlNode,XmlDefinition.APP_PASSTHROUGH_TIME)); 
 					
 			return bStatus;
 		}

@@ -288,6 +288,8 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Storage
                 {
                     InterfaceType interfaceType = new InterfaceType();
                     flag = GetInterfaceList(tmpNodeS, interfaceType);
+                    foreach (ConnectionType connection in interfaceType.arrConnections)
+                        roboticsInfo.arrInterface.Add(connection);
                 }
             }
             return flag;

@@ -33,8 +33,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Storage
 			{
 				if(nodeExpansion != null)
 				{
-					ExpansionType expType = new ExpansionType();
-					GetExpansion(this.nodeExpansion, expType);
+					GetExpansion(this.nodeExpansion, Expansion.AutomationExpansion);
 				}
 			}
 			
