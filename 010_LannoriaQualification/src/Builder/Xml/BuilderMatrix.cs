@@ -151,14 +151,11 @@ namespace Lannoria.Qualification.Builder.Xml
 		}
 
 		/// <summary>
-		/// Appends ruleTwo to the rightmost leaf of ruleOne as "leaf AND ruleTwo". An empty ruleOne
-		/// takes a copy of ruleTwo.
+		/// Makes ruleOne "ruleOne AND ruleTwo", so the whole of each rule must hold. An empty
+		/// ruleOne takes a copy of ruleTwo.
 		/// </summary>
 		private void appendRule(ref IRule ruleOne, IRule ruleTwo)
 		{
-
-			Expression expTemp = null;
-			CompoundTerm termTemp = null;
 
 			IRule currRule = ruleOne;
 
@@ -174,36 +171,12 @@ namespace Lannoria.Qualification.Builder.Xml
 			}
 			else 
 			{
-				// Walks down RuleB of Expressions and into the inner rule of CompoundTerms until
-				// it reaches a Term or Feature.
-				while( currRule != null )
-				{
-
-					Definitions.enumRuleType ruleType = Definitions.getRuleType(currRule);
-
-					switch(ruleType)
-					{
-						case Definitions.enumRuleType.Expression:
-							expTemp = (Expression)currRule;
-							currRule = expTemp.RuleB;
-							break;
-
-						case Definitions.enumRuleType.Term: case Definitions.enumRuleType.Feature: 
-						expAnomaly.RuleA = currRule;
-							expAnomaly.OperatorBinary = OperatorBinary.AND;
-							expAnomaly.RuleB = ruleTwo; // Remember RuleB is where CE parsing will stop
-							// expTemp is the last Expression passed, so the leaf it pointed to is
-							// replaced by the new AND node.
-							expTemp.RuleB = expAnomaly;
-							currRule = null;
-							break;
-
-						case Definitions.enumRuleType.CompoundTerm:
-							termTemp = (CompoundTerm)currRule;
-							currRule = termTemp.Rule;
-							break;
-					}
-				}	
+				// The new AND node takes the whole of ruleOne, so an OR in it stays inside the
+				// first operand.
+				expAnomaly.RuleA = currRule;
+				expAnomaly.OperatorBinary = OperatorBinary.AND;
+				expAnomaly.RuleB = ruleTwo;
+				ruleOne = expAnomaly;
 			}
 		}	
 
