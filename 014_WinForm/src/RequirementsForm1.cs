@@ -996,7 +996,14 @@ namespace WinForm
 					// Index and item are both stored so the screen holds the position and the text
 					// of the choice.
 					sc.ctrlddlCost.UiData.drpdwnLstData.SelectedIndex = this.cmbCost.SelectedIndex;
-					sc.ctrlddlCost.UiData.drpdwnLstData.SelectedItem = this.cmbCost.SelectedItem.ToString();
+					if (this.cmbCost.SelectedItem != null)
+					{
+						sc.ctrlddlCost.UiData.drpdwnLstData.SelectedItem = this.cmbCost.SelectedItem.ToString();
+					}
+					else
+					{
+						sc.ctrlddlCost.UiData.drpdwnLstData.SelectedItem = String.Empty;
+					}
 				}
 				if(sc.ctrlddlPerformance.UiData.format == EnumDataFormat.DF_DROPDOWNLIST)
 				{

@@ -551,9 +551,12 @@ namespace Lannoria.UILogic.Transporter {
 				NetworkDevice networkDevice = (NetworkDevice)ManagerDevice.Instance().ManagerNetwork.FindByName(networkObject.Model);
       
 				// A temporary node is built from the current form values only to read the speed of
-				// its first connector; it returns empty when Model is empty or the node has no
-				// connectors.
+				// its first connector; it returns empty when Model is empty, the type has no network
+				// node (ServerlessBackup) or the node has no connectors.
 				Network.Node.Device.Networking.NetworkingNode networkingNode = NetworkToNetworkNode(networkObject);
+				if (networkingNode == null) {
+					return speed;
+				}
 				networkingNode.SwapFrom(networkingNode);
         foreach (Connector port in networkingNode.Connectors) {
           speed = port.BandwidthMax.ToString();

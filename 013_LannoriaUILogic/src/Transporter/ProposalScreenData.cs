@@ -97,10 +97,11 @@ namespace Lannoria.UILogic.Transporter
                 if ((null != proposalScreenRcpntNameUiData.stringData) &&
                     (string.Empty != proposalScreenRcpntNameUiData.stringData))
                 {
-                    // The whole edited text goes into First only; a full name typed here becomes
-                    // the first name, and the getter then rebuilds it with any existing middle and
-                    // last names.
+                    // The box shows the full name, so the whole edited text goes into First and the
+                    // middle and last names are cleared; the getter then shows the text as typed.
                     receiver.Name.First = proposalScreenRcpntNameUiData.stringData;
+                    receiver.Name.Middle = string.Empty;
+                    receiver.Name.Last = string.Empty;
                 }
             }
         }
@@ -325,8 +326,10 @@ namespace Lannoria.UILogic.Transporter
             {
                 proposalScreenIssuerNameUiData.Copy(value);
                 // Unlike the recipient name, empty or null input is written too, which clears the
-                // issuer's first name.
+                // issuer's name. As for the recipient, the full name goes into First alone.
                 issuer.Name.First = proposalScreenIssuerNameUiData.stringData;
+                issuer.Name.Middle = string.Empty;
+                issuer.Name.Last = string.Empty;
             }
         }
 

@@ -431,13 +431,13 @@ namespace Lannoria.UILogic.StateMachine.Factories
                     NextScreen.EnterScreen();
                     break;
 
-                // The error is shown only when SaveProject returns true.
+                // The error is shown when SaveProject fails.
                 case EnumOperations.OPR_SAVE :	// save Project info
                     {
                         bool bErrorFlag = SaveProject();
                         NextScreen = Screens.ProjectScreen.getInstance(Params);
                         NextScreen.RefreshScreen();
-                        if(bErrorFlag == true)
+                        if(bErrorFlag == false)
                         {
                             NextScreen.SetErrorMessage(strErrorMessage);
                         }
@@ -560,7 +560,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
                 case EnumOperations.OPR_SAVE:		// save
                     bool SavedOK = SaveProject();
                     NextScreen = Screens.ServerSummaryScreen.getInstance(Params);
-                    if(SavedOK == true)
+                    if(SavedOK == false)
                     {
                         NextScreen.SetErrorMessage(strErrorMessage);
                     }
@@ -936,7 +936,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
                 case EnumOperations.OPR_SAVE:		// save project infor
                     bool SavedOK = SaveProject();
                     NextScreen = Screens.HBAScreen.getInstance(Params);
-                    if(SavedOK == true)
+                    if(SavedOK == false)
                     {
                         NextScreen.SetErrorMessage(strErrorMessage);
                     }
@@ -1216,7 +1216,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
                     bool SavedOK = SaveProject();
                     NextScreen = Screens.ExternalTapeSummaryScreen.getInstance(Params);
                     NextScreen.RefreshScreen();
-                    if (SavedOK == true)
+                    if (SavedOK == false)
                     {
                         NextScreen.SetErrorMessage(strErrorMessage);
                     }
@@ -1372,7 +1372,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
                 case EnumOperations.OPR_SAVE:		// save project info
                     bool SavedOK = SaveProject();
                     NextScreen = Screens.NetworkScreen.getInstance(Params);
-                    if(SavedOK == true)
+                    if(SavedOK == false)
                     {
                         NextScreen.SetErrorMessage(strErrorMessage);
                     }
@@ -1561,7 +1561,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
                 case EnumOperations.OPR_SAVE:		// save project infor
                     bool SavedOK = SaveProject();
                     NextScreen = Screens.ScheduleSummaryScreen.getInstance(Params);
-                    if(SavedOK == true)
+                    if(SavedOK == false)
                     {
                         NextScreen.SetErrorMessage(strErrorMessage);
                     }
@@ -1980,7 +1980,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
                 case EnumOperations.OPR_SAVE :
                     bool SavedOK = SaveProject();
                     NextScreen = Screens.SolutionSummaryScreen.getInstance(Params);
-                    if(SavedOK == true)
+                    if(SavedOK == false)
                     {
                         NextScreen.SetErrorMessage(strErrorMessage);
                     }

@@ -39,7 +39,7 @@ namespace Lannoria.SolutionFeeder.Builder.Xml.Specialization.Nodes.Storage
 
 			nas.PartNo			= Definitions.getAttributeValue(nasNode,XmlDefinition.PART_NO_ATTRIBUTE);
 			nas.OS				= Definitions.GetSubNodeValue(nasNode,XmlDefinition.OS_NODE);
-			nas.Cluster			= Definitions.ToBoolean( Definitions.GetSubNodeValue(nasNode,XmlDefinition.OS_NODE));
+			nas.Cluster			= Definitions.ToBoolean( Definitions.GetSubNodeValue(nasNode,XmlDefinition.CLUSTER_NODE));
 
 			//read file system size
 			XmlNode tempNode	= nasNode.SelectSingleNode(XmlDefinition.FILESYSTEM_SIZE_NODE);
