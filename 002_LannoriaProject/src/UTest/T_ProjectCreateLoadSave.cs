@@ -92,6 +92,16 @@ namespace Lannoria.Project.UTest
             {
                 Trace.WriteLine(deviceNode.GetType().ToString() + " : " + deviceNode.GUID);
             }
+
+            // STEP 8. A file whose data holds a type that is not the program's is refused.
+            string path = directory.Name + @"\" + fileInfo.Name + ".xml";
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.Load(path);
+            MemoryStream stream = new MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new System.Text.StringBuilder("not a project"));
+            document["Lannoria"]["Data"].InnerText = Convert.ToBase64String(stream.ToArray());
+            document.Save(path);
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => managerProject.Persistance.Load(directory.Name, fileInfo.Name));
         }
 
 		[TearDown]

@@ -218,6 +218,35 @@ namespace Lannoria.Network.UTest
 		}
 
 		[Test]
+		public void SwapTapeDriveIntoAutomation()
+		{
+			// An automation with two drives takes over the placeholder drive that holds two
+			// volumes: each volume goes to one drive, which is its parent.
+			DAS das = new DAS("Swap DAS");
+			ServerNode server = new ServerNode("puma1", das);
+			das.Devices.Add( server );
+			server.StorageControllerCards.Add( new StorageControllerCard("Default HBA", EnumPhysicalConnector.SCSI_VHDCI, server) );
+			NearlineStoragePlaceholder tape = new NearlineStoragePlaceholder("Tape Solution", das);
+			tape.Volumes.Add( new Lannoria.Network.Node.Volume.VolumeNode("first", tape) );
+			tape.Volumes.Add( new Lannoria.Network.Node.Volume.VolumeNode("second", tape) );
+			das.Devices.Add( tape );
+			new HelperConnection().Execute( server, tape, das );
+			AutomationNode automation = new AutomationNode((Lannoria.Product.Definition.Storage.Automation)Lannoria.Product.Manager.ManagerDevice.Instance().FindByName("Library_Mid_LTO2"), "Library", das);
+			automation.NewTapeDrive(true);
+
+			automation.SwapFrom( tape );
+
+			int volumes = 0;
+			foreach (TapeDriveNode drive in automation.TapeDrives)
+				foreach (Lannoria.Network.Node.Volume.VolumeNode volume in drive.Volumes)
+				{
+					Assert.AreSame(drive, volume.Parent);
+					volumes += volume.Name == "first" || volume.Name == "second" ? 1 : 0;
+				}
+			Assert.AreEqual(2, volumes);
+		}
+
+		[Test]
 		public void SwapCompoundNode()
 		{			
 			this.____TestStart____("Swaps Compound Nodes");

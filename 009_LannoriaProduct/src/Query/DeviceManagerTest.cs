@@ -41,5 +41,22 @@ namespace Lannoria.Product.Query
             foreach (Definition.Storage.TapeDrive drive in drives)
                 Assert.AreEqual("LTO", drive.ProductType.Family);
         }
+
+        [Test()]
+        public void CatalogueListsKeepTheirKinds()
+        {
+            Manager.ManagerDevice mgrDevice = Manager.ManagerDevice.Instance();
+            // The DL3380 board has two Gigabit Ethernet ports outside and integrated SCSI inside.
+            Definition.Computer.SystemBoard board = ((Definition.Computer.Server)mgrDevice.FindByName("Server_DL3380")).ComputerType.SystemBoard;
+            Assert.AreEqual(1, board.arrOnBoardExternalConnector.Count);
+            Assert.AreEqual(1, board.arrOnBoardInternalConnector.Count);
+
+            Definition.Storage.Expansion expansion = (Definition.Storage.Expansion)mgrDevice.ManagerStorage.ManagerAutomation.expansionMap["Expansion_ESL"];
+            Assert.AreEqual(1, expansion.AutomationExpansion.arrAssociation.Count);
+
+            Definition.Storage.AutomationType automationType = new Definition.Storage.AutomationType();
+            automationType.arrOpticalAutomation.Add("Optical_DVD_ROM");
+            Assert.IsNotNull(automationType.Opticals["Optical_DVD_ROM"]);
+        }
     }
 }

@@ -294,6 +294,7 @@ namespace Lannoria.UILogic.UTest
 		public void ProposalFinishWritesTheDocument()
 		{
 			Open(0);
+			Params.currentProject.Receiver.Name.Last = "Lovelace";
 			ProposalScreen proposal = (ProposalScreen) Request(EnumScreens.ProposalScreen, EnumOperations.OPR_CLICKED);
 			proposal.ctrltxtRecipientName.UiData.stringData = "Ada Recipient";
 			proposal.ctrltxtRecipientCompanyName.UiData.stringData = "Recipient Ltd";
@@ -310,6 +311,8 @@ namespace Lannoria.UILogic.UTest
 			// The page shown again brings back the issuer's phone.
 			proposal = (ProposalScreen) Request(EnumScreens.ProposalScreen, EnumOperations.OPR_CLICKED);
 			Assert.AreEqual("1-212-5550199", proposal.ctrltxtIssuerPhoneNum.UiData.stringData);
+			// The recipient kept a last name; the full name typed over it comes back as typed.
+			Assert.AreEqual("Ada Recipient", proposal.ctrltxtRecipientName.UiData.stringData);
 		}
 
 		[Test]

@@ -244,6 +244,20 @@ namespace Lannoria.UILogic.UTest
 			Assert.AreEqual(0, connection.ctrllstConnection.UiData.ConnectionMap.Count);
 		}
 
+		[Test]
+		public void ServerlessBackupModelOnTheNetworkPage()
+		{
+			Start(false, true);
+			NewServer();
+			NetworkScreen network = (NetworkScreen) Request(EnumScreens.ServerSummaryScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
+			Select(network.ctrlddlDeviceType, "ServerlessBackup");
+			network = (NetworkScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_REFRESH, string.Empty, string.Empty);
+			Select(network.ctrlddlNetworkType, "FC");
+			network = (NetworkScreen) Request(EnumScreens.NetworkScreen, EnumOperations.OPR_REFRESH, string.Empty, string.Empty);
+			Assert.Contains("Server-less backup (extended copy) engine", network.ctrlddlNetworkModel.UiData.drpdwnLstData.Items);
+			Assert.AreEqual(string.Empty, network.ctrltxtPortSpeed.UiData.stringData);
+		}
+
 		/// <summary>
 		/// With the automatic schedule, the server list leads to Parameters; its priorities and
 		/// device kinds, and the Preferences page's tape technologies, region and backup

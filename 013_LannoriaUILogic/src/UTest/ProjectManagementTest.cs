@@ -123,6 +123,16 @@ namespace Lannoria.UILogic.UTest
 		}
 
 		[Test]
+		public void FailedSaveToTheSolutionsDatabaseShowsItsError()
+		{
+			// A signed-in user saves to the solutions database, which cannot be reached here.
+			NewProject(UniqueName("db"), "saved to the database");
+			Params.UserName = "SignedInUser";
+			UIScreen screen = Request(EnumScreens.ProjectScreen, EnumOperations.OPR_SAVE, string.Empty, string.Empty);
+			Assert.IsNotEmpty(screen.ctrlstrErrorMessage.UiData.stringData);
+		}
+
+		[Test]
 		public void NewProjectShowsItsSummary()
 		{
 			string name = UniqueName("new");

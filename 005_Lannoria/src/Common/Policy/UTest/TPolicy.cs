@@ -26,6 +26,8 @@ namespace Lannoria.Common.Policy.UTest
 			// The test only loads, so the stored policy file is not overwritten.
 			Lannoria.Diagnostics.Trace.WriteLine("No performing save to preserve previous versions", Lannoria.Diagnostics.TraceLevel.Warning);
 			ManagerPolicy.Instance().Persistance.Load();
+			// Callers read the policy that was loaded.
+			Assert.AreSame(ManagerPolicy.Instance().Persistance.Policy, ManagerPolicy.Instance().Policy);
 
 		}
 

@@ -40,6 +40,11 @@ namespace Lannoria.Common.Quantity.UTest {
 			Trace.WriteLine("-------------------------------------------");
 		}
 
+		[Test]
+		public void PerformancesWithTheSameDataAreEqual() {
+			Assert.IsTrue(new Complex.Performance().Equals(new Complex.Performance()));
+		}
+
 		private void VerifyResults(TQuantity b, double normalized, double val, Multiplier mul) {
 			Assert.AreEqual(b.Normalized, (double) normalized);
 			Assert.AreEqual(b.Value, (double) val);

@@ -175,5 +175,14 @@ namespace Lannoria.Report.UnderConstruction.UTest
 			listener.Flush();
 			StringAssert.Contains("NetVisioManager failed", log.ToString());
 		}
+
+		[Test] public void DrawingReadsTheNASClusterFlag()
+		{
+			XmlDocument document = new XmlDocument();
+			document.LoadXml("<NAS Name=\"Filer\"><OS>Windows Storage Server</OS><Cluster>true</Cluster></NAS>");
+			SolutionFeeder.Definition.Nodes.Storage.NAS nas = new SolutionFeeder.Definition.Nodes.Storage.NAS();
+			new SolutionFeeder.Builder.Xml.Specialization.Nodes.Storage.BuilderNAS(document.DocumentElement, nas).buildObject();
+			Assert.IsTrue(nas.Cluster);
+		}
 	}
 }

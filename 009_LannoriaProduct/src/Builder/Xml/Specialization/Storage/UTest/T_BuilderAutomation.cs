@@ -40,5 +40,20 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Storage.UTest
 			BuilderAutomation bStorage1		= new BuilderAutomation( node1, automationDetail2 );
 			bStorage1.buildObject();
 		}
+
+		[Test]
+		public void PerformanceTimesAndRoboticsInterfaces()
+		{
+			XmlDocument document = new XmlDocument();
+			document.LoadXml("<Performance><EfficiencyRatio>0.8</EfficiencyRatio><SwapTime>12</SwapTime><InventoryTime>120</InventoryTime><PassthroughTime>30</PassthroughTime></Performance>");
+			Lannoria.Common.Quantity.Complex.Performance performance = new Lannoria.Common.Quantity.Complex.Performance();
+			new BuilderAutomation(document.DocumentElement, new Automation()).GetPerformanceInfo(document.DocumentElement, performance);
+			Assert.AreEqual(120, performance.InventoryTime);
+			Assert.AreEqual(30, performance.PassthroughTime);
+
+			// The catalogue's ESL robot has one Fibre Channel interface.
+			Automation library = (Automation)Lannoria.Product.Manager.ManagerDevice.Instance().FindByName("Library_ESL");
+			Assert.AreEqual(1, library.RoboticsType.arrInterface.Count);
+		}
 	}
 }
