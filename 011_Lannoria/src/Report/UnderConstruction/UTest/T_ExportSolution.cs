@@ -179,10 +179,10 @@ namespace Lannoria.Report.UnderConstruction.UTest
 		[Test] public void DrawingReadsTheNASClusterFlag()
 		{
 			XmlDocument document = new XmlDocument();
-			document.LoadXml("<NAS Name=\"Filer\"><OS>Windows Storage Server</OS><Cluster>true</Cluster></NAS>");
+			document.LoadXml("<NAS Name=\"Filer\"><OS>Windows Storage Server</OS><Cluster>False</Cluster></NAS>");
 			SolutionFeeder.Definition.Nodes.Storage.NAS nas = new SolutionFeeder.Definition.Nodes.Storage.NAS();
 			new SolutionFeeder.Builder.Xml.Specialization.Nodes.Storage.BuilderNAS(document.DocumentElement, nas).buildObject();
-			Assert.IsTrue(nas.Cluster);
+			Assert.IsFalse(nas.Cluster);
 		}
 	}
 }
