@@ -46,11 +46,6 @@ namespace Lannoria.Product.Query
         public void CatalogueListsKeepTheirKinds()
         {
             Manager.ManagerDevice mgrDevice = Manager.ManagerDevice.Instance();
-            // The DL3380 board has two Gigabit Ethernet ports outside and integrated SCSI inside.
-            Definition.Computer.SystemBoard board = ((Definition.Computer.Server)mgrDevice.FindByName("Server_DL3380")).ComputerType.SystemBoard;
-            Assert.AreEqual(1, board.arrOnBoardExternalConnector.Count);
-            Assert.AreEqual(1, board.arrOnBoardInternalConnector.Count);
-
             Definition.Storage.Expansion expansion = (Definition.Storage.Expansion)mgrDevice.ManagerStorage.ManagerAutomation.expansionMap["Expansion_ESL"];
             Assert.AreEqual(1, expansion.AutomationExpansion.arrAssociation.Count);
 

@@ -285,13 +285,15 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Computer
 						SystemBoard.arrOnBoardExternalConnector.Add(connectionType);
 					}
 					
+					// Internal connectors are also added to arrOnBoardExternalConnector, so that
+					// one list holds both kinds, external ones first.
 					connectorNodeList = OnBoardConnectorNodeList.SelectNodes (XmlDefinition.ON_BOARD_INTERNAL_CONNECTOR_NODE);
 					connectorNodeListCount = connectorNodeList.Count;
 					for(int indexConnector = 0; indexConnector < connectorNodeListCount; indexConnector++)
 					{
 						Lannoria.Product.Definition.ConnectionType connectionType = new ConnectionType();
 						GetConnectionType(connectorNodeList.Item(indexConnector) , connectionType);
-						SystemBoard.arrOnBoardInternalConnector.Add(connectionType);
+						SystemBoard.arrOnBoardExternalConnector.Add(connectionType);
 					}
 				}
 			}
