@@ -677,6 +677,8 @@ namespace Lannoria.BillOfMaterial
       foreach (String name in autoLoader.Drive.arrtapeAutomation) 
       {
         TapeDrive tapeDrive = (TapeDrive)ManagerDevice.Instance().ManagerStorage.ManagerTapeDrive.Query.FindByName(name);
+        // A drive name that the catalogue does not define bills no media.
+        if (tapeDrive == null) continue;
         
         // Only the first supported media of each drive type is billed.
         if (!MediaNames.Contains(tapeDrive.SupportedMedias[0]))
@@ -703,6 +705,7 @@ namespace Lannoria.BillOfMaterial
       foreach (String name in automation.DriveInfo.AutomationType.arrtapeAutomation) 
       {
         TapeDrive tapeDrive = (TapeDrive)ManagerDevice.Instance().ManagerStorage.ManagerTapeDrive.Query.FindByName(name);
+        if (tapeDrive == null) continue;
         
         if (!MediaNames.Contains(tapeDrive.SupportedMedias[0]))
         {

@@ -67,9 +67,9 @@ namespace Lannoria.UILogic
 		}
 
 		/// <summary>
-		/// errMsg is passed by value, so the message set here never reaches the caller.
+		/// When the project already holds jobs of another type, returns false and errMsg tells why.
 		/// </summary>
-		public bool IsValidJobType(TopologyNode topology,Network.EnumEnvironmentType jobType,string errMsg)
+		public bool IsValidJobType(TopologyNode topology,Network.EnumEnvironmentType jobType,ref string errMsg)
 		{
 			errMsg = string.Empty;
 			if(topology == null)

@@ -134,8 +134,8 @@ namespace Lannoria.Engine.Analyzer
 
 		protected override void OnReset()
 		{
-				// Only the result object is recreated; Count and SumReliability are not reset
-				// here.
+				Count = 0;
+				SumReliability = new Reliability();
 				systemReliability = new Reliability();
 		}
 
@@ -151,9 +151,9 @@ namespace Lannoria.Engine.Analyzer
             get
             {
                 // Average MTBF over counted paths, recomputed on every read; for example sums of
-                // 20000 and 40000 hours over 2 paths give 30000. With Count at 0 this divides by
-                // zero.
-                systemReliability.MTBF.Normalized = SumReliability.MTBF.Normalized / Count;
+                // 20000 and 40000 hours over 2 paths give 30000. With no counted path it stays 0.
+                if (Count > 0)
+                    systemReliability.MTBF.Normalized = SumReliability.MTBF.Normalized / Count;
                 return systemReliability;
             }
         }

@@ -35,6 +35,9 @@ namespace Lannoria.Engine.UTest
 			Design design = project.Designs.Default;
 			new NearlineStorageEngine(project, design).Run();
 
+			// A drive that an autoloader lists and the catalogue does not define bills no media.
+			foreach (AutoLoader definition in Lannoria.Product.Manager.ManagerDevice.Instance().ManagerStorage.ManagerAutoLoader)
+				definition.Drive.arrtapeAutomation.Add("TapeDrive_NotInTheCatalogue");
 			bool autoloader = false;
 			foreach (Solution solution in design.Solutions)
 			{
@@ -75,6 +78,8 @@ namespace Lannoria.Engine.UTest
 				Assert.IsTrue(solution.Summary.TapeMediaCount > 0);
 				Assert.AreEqual(solution.Summary.TapeMediaCount, bom.BOMList["SX-1330"].Quantity, "media for " + solution.Description);
 			}
+			foreach (AutoLoader definition in Lannoria.Product.Manager.ManagerDevice.Instance().ManagerStorage.ManagerAutoLoader)
+				definition.Drive.arrtapeAutomation.Remove("TapeDrive_NotInTheCatalogue");
 			Assert.IsTrue(autoloader, "no autoloader solution");
 		}
 	}

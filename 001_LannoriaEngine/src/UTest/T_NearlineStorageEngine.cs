@@ -95,7 +95,12 @@ namespace Lannoria.Engine.UTest
 		private ArrayList Run(Project.Project project)
 		{
 			Design design = project.Designs.Default;
-			new NearlineStorageEngine(project, design).Run();
+			NearlineStorageEngine engine = new NearlineStorageEngine(project, design);
+			engine.Run();
+			// Unsimulated, the equipment has no data paths, so no path counts: 0 hours, not NaN.
+			Analyzer.ReliabilityAnalyzer unsimulated = new Analyzer.ReliabilityAnalyzer();
+			unsimulated.Execute(project.Equipment);
+			Assert.AreEqual(0, unsimulated.SystemReliability.MTBF.Normalized, "no path");
 
 			Assert.IsTrue(design.Solutions.Count > 0, "no solution");
 			Assert.IsTrue(design.Solutions.Count <= 6, "more than six solutions kept");
@@ -129,6 +134,10 @@ namespace Lannoria.Engine.UTest
 				Assert.IsTrue(solution.Summary.BackupWindowMax > 0, "backup window");
 				Assert.IsTrue(solution.Summary.NearlineMax.Normalized > 0, "nearline capacity");
 				Assert.IsTrue(solution.Summary.NearlineMaxPerJob.Normalized > 0, "nearline per job");
+				// Each solution's reliability is its own, whatever the engine analyzed before it.
+				Analyzer.ReliabilityAnalyzer reliability = new Analyzer.ReliabilityAnalyzer();
+				reliability.Execute(engine.Simulate(solution));
+				Assert.AreEqual(reliability.SystemReliability.MTBF.Normalized, solution.Summary.Reliability.MTBF.Normalized, "reliability");
 			}
 			return names;
 		}

@@ -32,7 +32,7 @@ namespace Lannoria.Network.Match
             int newConnectedConnectorCount, int newRemainingConnectorCount, 
             Connector[] connectorExisting, Connector[] connectorNew)
         {
-            // Partial accepts any count; All requires at least as many remaining receiving
+            // Partial accepts any count; Full requires at least as many remaining receiving
             // connectors as remaining new ones. Example: 2 receiving against 3 new throws.
             if (this.Policy == EnumConnectPolicy.Partial) return;
             else if (this.Policy == EnumConnectPolicy.Full && receivingRemainingConnectorCount >= newRemainingConnectorCount) return;

@@ -48,6 +48,13 @@ namespace Lannoria.Product.Query
             Manager.ManagerDevice mgrDevice = Manager.ManagerDevice.Instance();
             Definition.Storage.Expansion expansion = (Definition.Storage.Expansion)mgrDevice.ManagerStorage.ManagerAutomation.expansionMap["Expansion_ESL"];
             Assert.AreEqual(1, expansion.AutomationExpansion.arrAssociation.Count);
+            Assert.AreEqual(1, expansion.AutomationExpansion.arrAutomationRef.Count);
+            Assert.AreEqual(1, expansion.AutomationExpansion.arrPassThroughRef.Count);
+            System.Xml.XmlDocument passThru = new System.Xml.XmlDocument();
+            passThru.LoadXml("<Passthrough><Location>Top</Location><MaxExpansion>2</MaxExpansion></Passthrough>");
+            Definition.Storage.PassThroughRef passThroughRef = new Definition.Storage.PassThroughRef();
+            Builder.Xml.Specialization.Storage.BuilderExpansion.GetPassThru(passThru.DocumentElement, passThroughRef);
+            Assert.AreEqual("Top", passThroughRef.Location);
 
             Definition.Storage.AutomationType automationType = new Definition.Storage.AutomationType();
             automationType.arrOpticalAutomation.Add("Optical_DVD_ROM");

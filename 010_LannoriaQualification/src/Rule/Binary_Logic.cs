@@ -19,11 +19,11 @@ namespace Lannoria.Qualification.Rule
     public enum OperatorUnary
     {
         /// <summary>
-        /// NONE means no unary operator is applied, so it sits beside NOT instead of being a
-        /// missing value.
+        /// NONE means no unary operator is applied. It comes first, so a rule built without an
+        /// operator tests presence.
         /// </summary>
-        NOT,
         NONE,
+        NOT,
     }
     #endregion
 

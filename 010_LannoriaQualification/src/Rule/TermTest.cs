@@ -54,6 +54,10 @@ namespace Lannoria.Qualification.Rule
 			term.ProductId = "TapeDrive_AIT100_200External";
 			evaluated = term.Evaluate(query);
 			Assertion.AssertEquals("Term evaluation failed", false, evaluated);
+
+			// TEST FIVE score : true. A term built without an operator tests presence.
+			evaluated = new Term("OS_WinServer_2003_32").Evaluate(query);
+			Assertion.AssertEquals("Term evaluation failed", true, evaluated);
 		}
 	}
 }

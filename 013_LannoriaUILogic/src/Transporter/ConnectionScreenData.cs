@@ -489,11 +489,12 @@ namespace Lannoria.UILogic.Transporter
             return this.ValidateAllConnection();
         }
         /// <summary>
-        /// Result is true when the first RAID, tape drive or computer node
-        /// has a connection, otherwise False.
+        /// Result is true when every RAID, tape drive and computer node
+        /// has a connection, and False when one has none or there are none.
         /// </summary>
         internal bool ValidateAllConnection()
         {
+            bool result = false;
             CompoundConnectedNode parentNode = this.Network.Node;
             foreach (Node node in parentNode.SubNodes)
             {
@@ -511,15 +512,15 @@ namespace Lannoria.UILogic.Transporter
                         continue;
                     }
                 }
-                // The return sits inside the loop, so the first node that matches ends the scan
-                // whether it is connected or not.
                 if (nodeSelected == true)
                 {
-                    return IsConnected(nodeconnect);
+                    result = IsConnected(nodeconnect);
+                    if (result == false)
+                        return false;
                 }
 
             }
-            return false;
+            return result;
         }
         /// <summary>
         /// The network data is valid only when at least one server node exists.

@@ -162,8 +162,7 @@ namespace Lannoria.UILogic.Transporter
 				foreach (Solution item in dsgn.Solutions)
 				{
 					DesignInfo designInfo = new DesignInfo();
-					// NodeId is assigned to itself and stays at its default.
-					designInfo.NodeId = designInfo.NodeId;
+					designInfo.NodeId = item.GUID.ToString();
 					designInfo.SolutionName = item.Name;
 					// Format "###.#" gives at most one decimal place with no forced leading zero,
 					// for example 87.25 becomes "87.3" and 0.04 becomes "".

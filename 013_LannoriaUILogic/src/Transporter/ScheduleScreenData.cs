@@ -207,24 +207,25 @@ namespace Lannoria.UILogic.Transporter
 
                 ScheduleValidations val = new ScheduleValidations();
 
-                // An empty window duration is passed for every check.
+                // Each check sets the message of why a type is refused; the list only needs the
+                // results.
                 string tempWindowDuration = string.Empty;
 
                 // Each valid topology resets SelectedIndex to 0, so the first entry is always
                 // preselected when any exist.
-                if (val.IsValidJobType(Project.Equipment.Node, EnumEnvironmentType.LAN, tempWindowDuration))
+                if (val.IsValidJobType(Project.Equipment.Node, EnumEnvironmentType.LAN, ref tempWindowDuration))
                 {
                     tempUIData.drpdwnLstData.Items.Add(EnumEnvironmentType.LAN.ToString());
                     tempUIData.drpdwnLstData.SelectedIndex = 0;
                 }
 
-                if (val.IsValidJobType(Project.Equipment.Node, EnumEnvironmentType.LANnSAN, tempWindowDuration))
+                if (val.IsValidJobType(Project.Equipment.Node, EnumEnvironmentType.LANnSAN, ref tempWindowDuration))
                 {
                     tempUIData.drpdwnLstData.Items.Add(EnumEnvironmentType.LANnSAN.ToString());
                     tempUIData.drpdwnLstData.SelectedIndex = 0;
                 }
 
-                if (val.IsValidJobType(Project.Equipment.Node, EnumEnvironmentType.SAN, tempWindowDuration))
+                if (val.IsValidJobType(Project.Equipment.Node, EnumEnvironmentType.SAN, ref tempWindowDuration))
                 {
                     tempUIData.drpdwnLstData.Items.Add(EnumEnvironmentType.SAN.ToString());
                     tempUIData.drpdwnLstData.SelectedIndex = 0;

@@ -149,6 +149,12 @@ namespace Lannoria.UILogic.UTest
 			Assert.AreEqual("Solution 1", solution.ctrllblSolutionName.UiData.stringData);
 			Assert.IsInstanceOf(typeof(ProposalScreen), Request(EnumScreens.SolutionScreen, EnumOperations.OPR_BACK));
 			Assert.AreEqual(((SolutionInfo) list[0]).NodeId, Params.NodeID);
+
+			// The design page's rows name their solutions by ID.
+			DesignScreen design = (DesignScreen) Request(EnumScreens.DesignScreen, EnumOperations.OPR_CLICKED, string.Empty, designID);
+			DesignInfo row = design.ctrllstDesignInfoList.UiData.designInfoList[0];
+			Assert.AreEqual(Params.currentProject.Designs[designID].Solutions[0].GUID.ToString(), row.NodeId);
+			Assert.AreEqual(Params.currentProject.Designs[designID].Solutions[0].Name, row.SolutionName);
 		}
 
 		[Test]

@@ -231,7 +231,10 @@ namespace Lannoria.UILogic.UTest
 			Assert.IsFalse(Connect(connection, "LAN1", "ArrayA"));
 			StringAssert.StartsWith("Failed to establish a connection", connection.ctrlstrErrorMessage.UiData.stringData);
 			Assert.IsTrue(Connect(connection, "SAN1", "ArrayA"));
+			// Next asks that every server and array be connected.
+			Assert.IsFalse(connection.ValidateConnections());
 			Assert.IsTrue(Connect(connection, "LAN1", "Mail"));
+			Assert.IsTrue(connection.ValidateConnections());
 			Assert.AreEqual(string.Empty, connection.ctrlstrErrorMessage.UiData.stringData);
 			Assert.AreEqual(2, connection.ctrllstConnection.UiData.ConnectionMap.Count);
 			Assert.AreEqual(2, SaveAndOpen().Equipment.Node.Edges.Count);
@@ -340,6 +343,10 @@ namespace Lannoria.UILogic.UTest
 			Assert.AreEqual(1, assign.ctrllstJobAssignInfoList.UiData.jobAssignInfoList.Count);
 			ScheduleSummaryScreen schedules = (ScheduleSummaryScreen) Request(EnumScreens.AssignScheduleScreen, EnumOperations.OPR_NEXT, string.Empty, string.Empty);
 			Assert.AreEqual(1, schedules.Count);
+			// A LAN job cannot join the project's SAN job, and the check says why.
+			string message = string.Empty;
+			Assert.IsFalse(new ScheduleValidations().IsValidJobType(Params.currentProject.Equipment.Node, Lannoria.Network.EnumEnvironmentType.LAN, ref message));
+			StringAssert.Contains("SAN", message);
 			// The default tape drive of the first job is linked by its Fibre Channel connector only.
 			foreach (Lannoria.Network.Node.Node node in Params.currentProject.Equipment.Node.Devices)
 			{

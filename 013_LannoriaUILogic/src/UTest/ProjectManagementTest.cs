@@ -130,6 +130,8 @@ namespace Lannoria.UILogic.UTest
 			Params.UserName = "SignedInUser";
 			UIScreen screen = Request(EnumScreens.ProjectScreen, EnumOperations.OPR_SAVE, string.Empty, string.Empty);
 			Assert.IsNotEmpty(screen.ctrlstrErrorMessage.UiData.stringData);
+			screen = Request(EnumScreens.ExternalArraySummaryScreen, EnumOperations.OPR_SAVE, string.Empty, string.Empty);
+			Assert.IsNotEmpty(screen.ctrlstrErrorMessage.UiData.stringData);
 		}
 
 		[Test]

@@ -216,6 +216,7 @@ namespace Lannoria.Product.Builder.Xml
 		public const string EXP_NOTES_NODE = "Notes";
 		public const string INITIAL_NODE = "Initial";
 		public const string MAX_EXP_NODE = "MaxExpansion";
+		public const string LOCATION_NODE = "Location";
 		public const string COMBINATION_NODE = "Combination";
 		public const string LIBRARY_NODE = "Library";
 		#endregion

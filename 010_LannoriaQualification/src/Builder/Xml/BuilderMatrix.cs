@@ -192,8 +192,8 @@ namespace Lannoria.Qualification.Builder.Xml
 
 		/// <summary>
 		/// Chains the expression list rightwards, e.g. [A or, B and, C] gives A OR (B AND C). The
-		/// last element contributes only its RuleA. With fewer than two entries, rule is left
-		/// unchanged.
+		/// last element contributes only its RuleA. A single entry gives its RuleA; with none, rule
+		/// is left unchanged.
 		/// </summary>
 		private void constructRules(ref IRule rule, RuleCollection expArray)
 		{
@@ -220,6 +220,10 @@ namespace Lannoria.Qualification.Builder.Xml
 						temp.RuleB = tempNext;
 					}
 				}
+			}
+			else if(expArray.Count == 1)
+			{
+				rule = ((Expression)expArray[0]).RuleA;
 			}
 		}
 

@@ -51,12 +51,14 @@ namespace Lannoria.Qualification.Builder.Xml
 		[Test]
 		public void AnomalyRulesOfACellMustAllHold()
 		{
-			// The cell holds only where the OS is HP-UX 11.0 or 11.11, and where it is not 11.22.
+			// The cell holds only where the OS is HP-UX 11.0 or 11.11, where it is not 11.22, and,
+			// by a rule of a single product id, where it is not 11.11.
 			XmlDocument document = new XmlDocument();
 			document.LoadXml("<Matrix><Principle ID=\"ISV_TapeWare\"><Qualified ID=\"TapeDrive_LTO2External\">"
-				+ "<Anomalies RulesID=\"OldUnix\" /><Anomalies RulesID=\"NotNewUnix\" /></Qualified></Principle><Rules>"
+				+ "<Anomalies RulesID=\"OldUnix\" /><Anomalies RulesID=\"NotNewUnix\" /><Anomalies RulesID=\"Not1111\" /></Qualified></Principle><Rules>"
 				+ "<Definition Name=\"OldUnix\"><ProductId>OS_HP-UX_11.0</ProductId><OR /><ProductId>OS_HP-UX_11.11</ProductId></Definition>"
 				+ "<Definition Name=\"NotNewUnix\"><NOT /><ProductId>OS_HP-UX_11.22</ProductId><AND /><NOT /><ProductId>OS_WinServer_2003_64</ProductId></Definition>"
+				+ "<Definition Name=\"Not1111\"><NOT /><ProductId>OS_HP-UX_11.11</ProductId></Definition>"
 				+ "</Rules></Matrix>");
 			XmlNode root = Definitions.nodeRootQualification;
 			Definitions.nodeRootQualification = document.DocumentElement;
@@ -72,6 +74,9 @@ namespace Lannoria.Qualification.Builder.Xml
 			Cell cell = matrix.CellMap[matrix.GenerateNeutralizedKey("ISV_TapeWare", "TapeDrive_LTO2External")];
 
 			Query query = new Query();
+			query.Add((Lannoria.Product.Definition.OperatingSystem.OS)Lannoria.Product.Manager.ManagerDevice.Instance().FindByName("OS_HP-UX_11.11"));
+			Assert.IsFalse(cell.Rule.Evaluate(query));
+			query = new Query();
 			query.Add((Lannoria.Product.Definition.OperatingSystem.OS)Lannoria.Product.Manager.ManagerDevice.Instance().FindByName("OS_HP-UX_11.0"));
 			Assert.IsTrue(cell.Rule.Evaluate(query));
 			query.Add((Lannoria.Product.Definition.OperatingSystem.OS)Lannoria.Product.Manager.ManagerDevice.Instance().FindByName("OS_HP-UX_11.22"));

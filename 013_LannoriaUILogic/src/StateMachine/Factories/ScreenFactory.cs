@@ -1071,7 +1071,7 @@ namespace Lannoria.UILogic.StateMachine.Factories
                 case EnumOperations.OPR_SAVE: // save project infor
                     bool SavedOK = SaveProject();
                     NextScreen = Screens.ExternalArraySummaryScreen.getInstance(Params);
-                    if(SavedOK == true)
+                    if(SavedOK == false)
                     {
                         NextScreen.SetErrorMessage(strErrorMessage);
                         Params.NodeID = string.Empty;

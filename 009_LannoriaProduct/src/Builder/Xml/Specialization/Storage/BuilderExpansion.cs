@@ -86,7 +86,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Storage
 						PassThroughRef value = new PassThroughRef();
 						blnRtn = GetPassThru(node, value);
 						if(blnRtn)
-							expType.arrAutomationRef.Add(value.ToString());
+							expType.arrPassThroughRef.Add(value.ToString());
 					}
 				}
 
@@ -120,7 +120,7 @@ namespace Lannoria.Product.Builder.Xml.Specialization.Storage
 				if( nodeMi != null)
 					passthruRef.Initial =XmlUtils.Definitions.ToBoolean(XmlUtils.Definitions.getNodeValue(nodeMi));
 
-				nodeMi = passthruNode.SelectSingleNode(XmlDefinition.MAX_EXP_NODE);
+				nodeMi = passthruNode.SelectSingleNode(XmlDefinition.LOCATION_NODE);
 				if( nodeMi != null)
 					passthruRef.Location = XmlUtils.Definitions.getNodeValue(nodeMi);
 				
